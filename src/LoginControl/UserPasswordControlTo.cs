@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Drawing;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using System.Threading;
+using ZalneRia.BLL;
+
+namespace ZalneRia.LoginControl
+{
+    public partial class UserPasswordControlTo : UserControl
+    {
+
+        private String codeid;
+
+        private Int32 PhoneNumber = 60;
+        private Boolean IsNext = false;
+        public UserPasswordControlTo()
+        {
+            InitializeComponent();
+        }
+
+        #region 文本框事件
+        private void txtUserPhone_TextChanged(object sender, EventArgs e)
+        {
+            IsNext = false;
+            FormSetPassword.lblMsg.Visible = false;
+            if (this.txtUserPhone.Text.Length == 0)
+            {
+                this.lblUserPhone.Visible = true;
+                this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+            }
+            else if (this.txtUserPhone.Text.Length == 11)
+            {
+                if (this.txtUserCode.Text.Length == 6)
+                {
+                    this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-on");
+                    this.IsNext = true;
+                }
+                else
+                {
+                    this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+                }
+            }
+            else
+            {
+                this.lblUserPhone.Visible = false;
+                this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+            }
+        }
+        private void txtUserCode_TextChanged(object sender, EventArgs e)
+        {
+            IsNext = false;
+            FormSetPassword.lblMsg.Visible = false;
+            if (this.txtUserCode.Text.Length == 0)
+            {
+                this.lblUserCode.Visible = true;
+                this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+            }
+            else if (this.txtUserCode.Text.Length == 6)
+            {
+                if (this.txtUserPhone.Text.Length == 11)
+                {
+                    this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-on");
+                    this.IsNext = true;
+                }
+                else
+                {
+                    this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+                }
+            }
+            else
+            {
+                this.lblUserCode.Visible = false;
+                this.pbNext.BackgroundImage = PlatformDataBLL.GetImageByName("nextstep-off");
+            }
+        }
+        private void lblUserPhone_Click(object sender, EventArgs e)
+        {
+            this.txtUserPhone.Focus();
+            this.lblUserPhone.Visible = false;
+        }
+        private void lblUserCode_Click(object sender, EventArgs e)
+        {
+            this.txtUserCode.Focus();
+            this.lblUserCode.Visible = false;
+        }
+        #endregion
+
+        public delegate void LabelLogin(object sender, EventArgs e);
+
+        private static LabelLogin u;
+
+        public static event LabelLogin labelLogin
+        {
+            add { LabelLogin l, lu; do { l = u; lu = (LabelLogin)Delegate.Combine(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref u, lu, l)); }
+            remove { LabelLogin l, lu; do { l = u; lu = (LabelLogin)Delegate.Remove(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref u, lu, l)); }
+        }
+
+        private void lblLogin_Click(object sender, EventArgs e)
+        {
+            if (u != null)
+            {
+                u(sender, e);
+            }
+        }
+
+        public delegate void LabelNext(object sender, EventArgs e);
+
+        private static LabelNext v;
+
+        public static event LabelNext labelNext
+        {
+            add { LabelNext l, lv; do { l = v; lv = (LabelNext)Delegate.Combine(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref v, lv, l)); }
+            remove { LabelNext l, lv; do { l = v; lv = (LabelNext)Delegate.Remove(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref v, lv, l)); }
+        }
+
+        private void pbNext_Click(object sender, EventArgs e)
+        {
+            if (this.IsNext)
+            {
+                this.IsNext = false;
+                String strPhone = this.txtUserPhone.Text.ToString();
+                String strCode = this.txtUserCode.Text.ToString();
+                if (strPhone == "")
+                {
+                    FormSetPassword.lblMsg.Text = "请输入手机号！";
+                    FormSetPassword.lblMsg.Visible = true;
+                    return;
+                }
+                if (strCode == "")
+                {
+                    FormSetPassword.lblMsg.Text = "请输入验证码！";
+                    FormSetPassword.lblMsg.Visible = true;
+                    return;
+                }
+                if (strPhone != "" && strCode != "")
+                {
+                    JObject o = NUserBLL.UpdateUserPass(strPhone, strCode, this.codeid);
+                    if (o != null)
+                    {
+                        if (o["issuccess"].ToString() == "1")
+                        {
+                            FormUserLogin.userid = o["message"].ToString();
+                            if (v != null)
+                            {
+                                v(sender, e);
+                            }
+                        } 
+                        else
+                        {
+                            FormSetPassword.lblMsg.Text = "验证码错误，请重新输入";
+                            FormSetPassword.lblMsg.Visible = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void lblGetCode_Click(object sender, EventArgs e)
+        {
+            if (this.lblGetCode.Text == "获取验证码")
+            {
+                String userCode = this.txtUserPhone.Text.ToString();
+                if (userCode == "")
+                {
+                    FormSetPassword.lblMsg.Text = "手机号码不能为空";
+                    FormSetPassword.lblMsg.Visible = true;
+                    return;
+                }
+                if (userCode.Length < 11)
+                {
+                    FormSetPassword.lblMsg.Text = "手机号码错误！";
+                    FormSetPassword.lblMsg.Visible = true;
+                    return;
+                }
+                String RegexString = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                Regex r = new Regex(RegexString);
+                if (r.IsMatch(userCode))
+                {
+                    JObject iPhoneCode = NUserBLL.GetPhoneCode(userCode, "3");
+                    if (iPhoneCode != null)
+                    {
+                        this.PhoneNumber = 60;
+                        this.timer1.Enabled = true;
+                        this.codeid = iPhoneCode["message"].ToString();
+                    }
+                    else
+                    {
+                        FormUserLogin.lblShowMsg.Text = iPhoneCode["message"].ToString();
+                        FormUserLogin.lblShowMsg.Visible = true;
+                    }
+                }
+                else
+                {
+                    FormSetPassword.lblMsg.Text = "手机号码错误";
+                    FormSetPassword.lblMsg.Visible = true;
+                }
+            }
+            else
+            {
+                FormSetPassword.lblMsg.Text = "验证码已发送";
+                FormSetPassword.lblMsg.Visible = true;
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (this.PhoneNumber > 1)
+            {
+                this.lblGetCode.Location = new Point(201, 11); //更改位置
+                this.PhoneNumber -= 1;
+                this.lblGetCode.Text = PhoneNumber.ToString();
+            }
+            else
+            {
+                this.lblGetCode.Location = new Point(171, 11);
+                this.lblGetCode.Text = "获取验证码";
+                this.PhoneNumber = 60;
+                this.timer1.Enabled = false;
+            }
+        }
+
+        private void txtUserPhone_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)8 || e.KeyChar == (char)22)
+            {
+                e.Handled = false;
+            }
+            else if (e.KeyChar >= '0' && e.KeyChar <= '9')
+            {
+                e.Handled = false;
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void txtUserPhone_Leave(object sender, EventArgs e)
+        {
+            if (this.txtUserPhone.Text.ToString() == "")
+            {
+                this.lblUserPhone.Visible = true;
+            }
+        }
+        private void txtUserCode_Leave(object sender, EventArgs e)
+        {
+            if (this.txtUserCode.Text.ToString() == "")
+            {
+                this.lblUserCode.Visible = true;
+            }
+        }
+        private void UserPasswordControl_Load(object sender, EventArgs e)
+        {
+            this.txtUserPhone.Focus();
+        }
+    }
+
+}
