@@ -10,7 +10,8 @@ namespace ZalneRia
         /// <summary>
         /// Paper picker for one course. courseID chooses which rows of the fixed list are enabled
         /// on each edition tab: units 01–09 in A/B, then mid-term and final in A–C. It also forms
-        /// the server folder for every download. The ids handled are s2201a to s2206b.
+        /// the server folder for every download. The ids handled are s2201a to s2206b (数学) and
+        /// s1201a to s1206b (语文).
         /// </summary>
         private string courseID = "";
         /// <summary>
@@ -563,6 +564,8 @@ namespace ZalneRia
             if (courseID == "s2204a") return "数学四年级上册_";
             if (courseID == "s2205a") return "数学五年级上册_";
             if (courseID == "s2206a") return "数学六年级上册_";
+            // 语文 ids s1201a..s1206b: the same grade digit and term letter.
+            if (courseID.StartsWith("s12")) return "语文" + "一二三四五六"[courseID[4] - '1'] + "年级" + (courseID[5] == 'a' ? "上册_" : "下册_");
 
             return "";
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Newtonsoft.Json;
-using ZalneRia.JsonClass;
 using ZalneRia.BLL;
 using System.Xml;
 using System.Diagnostics;

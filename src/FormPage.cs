@@ -422,32 +422,32 @@ namespace ZalneRia
             if (UserPageControl.SelTab == 1)
             {
                 if (pictureBox.Name == "pbChinese1a")
-                    new FormCourse2().ShowDialog();
+                    new FormCourse5("s1201a").ShowDialog();
                 else if (pictureBox.Name == "pbChinese1b")
-                    new FormCourse("s1201b").ShowDialog();
+                    new FormCourse5("s1201b").ShowDialog();
                 else if (pictureBox.Name == "pbChinese2a")
-                    new FormCourse("s1202a").ShowDialog();
+                    new FormCourse5("s1202a").ShowDialog();
                 else if (pictureBox.Name == "pbChinese2b")
-                    new FormCourse("s1202b").ShowDialog();
+                    new FormCourse5("s1202b").ShowDialog();
                 else if (pictureBox.Name == "pbChinese3a")
-                    new FormCourse("s1203a").ShowDialog();
+                    new FormCourse5("s1203a").ShowDialog();
                 else if (pictureBox.Name == "pbChinese3b")
-                    new FormCourse("s1203b").ShowDialog();
+                    new FormCourse5("s1203b").ShowDialog();
                 else if (pictureBox.Name == "pbChinese4a")
-                    new FormCourse("s1204a").ShowDialog();
+                    new FormCourse5("s1204a").ShowDialog();
                 else if (pictureBox.Name == "pbChinese4b")
-                    new FormCourse("s1204b").ShowDialog();
+                    new FormCourse5("s1204b").ShowDialog();
                 else if (pictureBox.Name == "pbChinese5a")
-                    new FormCourse("s1205a").ShowDialog();
+                    new FormCourse5("s1205a").ShowDialog();
                 else if (pictureBox.Name == "pbChinese5b")
-                    new FormCourse("s1205b").ShowDialog();
+                    new FormCourse5("s1205b").ShowDialog();
                 else if (pictureBox.Name == "pbChinese6a")
-                    new FormCourse("s1206a").ShowDialog();
+                    new FormCourse5("s1206a").ShowDialog();
                 else
                 {
                     if (!(pictureBox.Name == "pbChinese6b"))
                         return;
-                    new FormCourse4().ShowDialog();
+                    new FormCourse5("s1206b").ShowDialog();
                 }
             }
             else

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -17,6 +17,9 @@ namespace ZalneRia
 
         private void FormStrart_Load(object sender, EventArgs e)
         {
+            thrStrart = new System.Threading.Thread(SetStrart);
+            thrStrart.IsBackground = true;
+            thrStrart.Start();
         }
 
         private void SetStrart()

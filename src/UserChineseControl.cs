@@ -13,7 +13,7 @@ namespace ZalneRia
 	{
 		/// <summary>
 		/// Only the value 1 is tested anywhere in this class. Every other value, including 0 or
-		/// negatives, selects the pbshuxue pictures and the FormCourse3 lessons.
+		/// negatives, selects the pbshuxue pictures and the s22 lessons.
 		/// </summary>
 		int SelTab = 1;
 
@@ -377,9 +377,7 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					// In the first set this tile is the one exception: it opens FormCourse2 with
-					// no lesson code, while every other tile passes a code to FormCourse.
-					FormCourse2 Ins = new FormCourse2();
+					FormCourse5 Ins = new FormCourse5("s1201a");
 					Ins.ShowDialog();
 				}
 				else
@@ -387,7 +385,7 @@ namespace ZalneRia
 					// Lesson codes follow the tile name: the prefix "s12" for the first set or
 					// "s22" for the second, then "0", the tile number and the letter. For example,
 					// tile 3b gives "s1203b" or "s2203b".
-					FormCourse3 Ins = new FormCourse3("s2201a");
+					FormCourse5 Ins = new FormCourse5("s2201a");
 					Ins.ShowDialog();
 				}
 			}
@@ -399,12 +397,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1201b");
+					FormCourse5 Ins = new FormCourse5("s1201b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2201b");
+					FormCourse5 Ins = new FormCourse5("s2201b");
 					Ins.ShowDialog();
 				}
 			}
@@ -416,12 +414,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1202a");
+					FormCourse5 Ins = new FormCourse5("s1202a");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2202a");
+					FormCourse5 Ins = new FormCourse5("s2202a");
 					Ins.ShowDialog();
 				}
 			}
@@ -433,12 +431,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1202b");
+					FormCourse5 Ins = new FormCourse5("s1202b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2202b");
+					FormCourse5 Ins = new FormCourse5("s2202b");
 					Ins.ShowDialog();
 				}
 			}
@@ -450,12 +448,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1203a");
+					FormCourse5 Ins = new FormCourse5("s1203a");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2203a");
+					FormCourse5 Ins = new FormCourse5("s2203a");
 					Ins.ShowDialog();
 				}
 			}
@@ -467,12 +465,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1203b");
+					FormCourse5 Ins = new FormCourse5("s1203b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2203b");
+					FormCourse5 Ins = new FormCourse5("s2203b");
 					Ins.ShowDialog();
 				}
 			}
@@ -484,12 +482,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1204a");
+					FormCourse5 Ins = new FormCourse5("s1204a");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2204a");
+					FormCourse5 Ins = new FormCourse5("s2204a");
 					Ins.ShowDialog();
 				}
 			}
@@ -501,12 +499,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1204b");
+					FormCourse5 Ins = new FormCourse5("s1204b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2204b");
+					FormCourse5 Ins = new FormCourse5("s2204b");
 					Ins.ShowDialog();
 				}
 			}
@@ -518,12 +516,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1205a");
+					FormCourse5 Ins = new FormCourse5("s1205a");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2205a");
+					FormCourse5 Ins = new FormCourse5("s2205a");
 					Ins.ShowDialog();
 				}
 			}
@@ -535,12 +533,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1205b");
+					FormCourse5 Ins = new FormCourse5("s1205b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2205b");
+					FormCourse5 Ins = new FormCourse5("s2205b");
 					Ins.ShowDialog();
 				}
 			}
@@ -552,12 +550,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1206a");
+					FormCourse5 Ins = new FormCourse5("s1206a");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2206a");
+					FormCourse5 Ins = new FormCourse5("s2206a");
 					Ins.ShowDialog();
 				}
 			}
@@ -569,12 +567,12 @@ namespace ZalneRia
 			{
 				if (SelTab == 1)
 				{
-					FormCourse Ins = new FormCourse("s1206b");
+					FormCourse5 Ins = new FormCourse5("s1206b");
 					Ins.ShowDialog();
 				}
 				else
 				{
-					FormCourse3 Ins = new FormCourse3("s2206b");
+					FormCourse5 Ins = new FormCourse5("s2206b");
 					Ins.ShowDialog();
 				}
 			}

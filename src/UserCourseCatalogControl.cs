@@ -55,7 +55,7 @@ namespace ZalneRia
 
 		private UserCourseCatalogQueryControl userCourseCatalogQuery;
 
-		private UserScoreListControl userScoreList;
+		private FormScoreList userScoreList;
 
 		private string CourseAll = "0";
 
@@ -216,9 +216,13 @@ namespace ZalneRia
 						{
 							this.userScoreList.Dispose();
 						}
-						this.userScoreList = new UserScoreListControl();
+						this.userScoreList = new FormScoreList();
+						// A Form added to a panel must not be top level. Show raises its Load, which
+						// fills the list.
+						this.userScoreList.TopLevel = false;
 						this.userScoreList.MouseWheel += new MouseEventHandler(this.userScoreList_MouseWheel);
 						this.panelCourse.Controls.Add(this.userScoreList);
+						this.userScoreList.Show();
 					}
 					else
 					{
@@ -602,7 +606,7 @@ namespace ZalneRia
 							// gives ".../flashs/13201/2/start.swf".
 							if (text.Substring(0, 2) == "13" || text.Substring(0, 2) == "23" || text.Substring(0, 2) == "23" || text.Substring(0, 2) == "33" || text.Substring(0, 2) == "42")
 							{
-								FormMessageTo formMessageTo = new FormMessageTo();
+								FormMessageTo2 formMessageTo = new FormMessageTo2();
 								DialogResult dialogResult = formMessageTo.ShowDialog();
 								if (dialogResult == DialogResult.OK)
 								{
@@ -611,7 +615,7 @@ namespace ZalneRia
 										"http://media.example/flashs/",
 										text,
 										"/",
-										FormMessageTo.CDIndex,
+										FormMessageTo2.CDIndex,
 										"/start.swf"
 									});
 									this.Visible = false;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZalneRia.BLL;
-using ZalneRia.Common;
 using ZalneRia.Model;
 
 namespace ZalneRia

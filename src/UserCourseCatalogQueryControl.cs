@@ -5,6 +5,7 @@ using System.Drawing;
 
 using ZalneRia.BLL;
 using ZalneRia.Model;
+using ZalneRia.Helper;
 using System.Threading;
 using System.Net;
 using System.Text;
@@ -240,11 +241,11 @@ namespace ZalneRia
                         // 部分课程跳转到播放界面之前先弹出选碟提示
                         if (model_id.Substring(0, 2) == "13" || model_id.Substring(0, 2) == "23" || model_id.Substring(0, 2) == "23" || model_id.Substring(0, 2) == "33" || model_id.Substring(0, 2) == "42" || model_id.Substring(0, 2) == "52")
                         { 
-                            FormMessageTo form = new FormMessageTo();
+                            FormMessageTo2 form = new FormMessageTo2();
                             DialogResult result = form.ShowDialog(); 
                             if (result == DialogResult.OK)
                             {
-                                model.CoursePlay = "http://courses.example/flashs/" + model_id + "/" + FormMessageTo.CDIndex + "/start.swf";
+                                model.CoursePlay = "http://courses.example/flashs/" + model_id + "/" + FormMessageTo2.CDIndex + "/start.swf";
                                 this.Visible = false;
                                 FormPlaySwf formSwf = new FormPlaySwf(model, 1);
                                 formSwf.ShowDialog();

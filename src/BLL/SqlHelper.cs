@@ -43,7 +43,7 @@ namespace ZalneRia.BLL
             {
                 string SKey = "Zenretro";
                 DESCryptoServiceProvider dsp = new DESCryptoServiceProvider();
-                byte[] keyByte = UnicodeEncoding.Unicode.GetBytes(SKey);
+                byte[] keyByte = Encoding.ASCII.GetBytes(SKey);
                 byte[] clearByte = UnicodeEncoding.Unicode.GetBytes(xmlString);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, dsp.CreateEncryptor(keyByte, keyByte),
@@ -109,7 +109,7 @@ namespace ZalneRia.BLL
                 //进行读出操作
                 string SKey = "Zenretro";
                 DESCryptoServiceProvider dsp = new DESCryptoServiceProvider();
-                byte[] keyByte = UnicodeEncoding.Unicode.GetBytes(SKey);
+                byte[] keyByte = Encoding.ASCII.GetBytes(SKey);
                 byte[] enStrByte = Convert.FromBase64String(sEnXml);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, dsp.CreateDecryptor(keyByte, keyByte), CryptoStreamMode.Write);
@@ -145,7 +145,7 @@ namespace ZalneRia.BLL
                 //进行读出操作
                 string SKey = "Zenretro";
                 DESCryptoServiceProvider dsp = new DESCryptoServiceProvider();
-                byte[] keyByte = UnicodeEncoding.Unicode.GetBytes(SKey);
+                byte[] keyByte = Encoding.ASCII.GetBytes(SKey);
                 byte[] enStrByte = Convert.FromBase64String(sEnXml);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, dsp.CreateDecryptor(keyByte, keyByte), CryptoStreamMode.Write);

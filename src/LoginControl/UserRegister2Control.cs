@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ZalneRia.Views;
 using Newtonsoft.Json.Linq;
 using ZalneRia.BLL;
 namespace ZalneRia.LoginControl
@@ -32,12 +31,12 @@ namespace ZalneRia.LoginControl
             {
                 case "0":
                     this.UserPassIndex = "1";
-                    this.pbUserPass.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("eyes-on");
+                    this.pbUserPass.BackgroundImage = PlatformDataBLL.GetImageByName("eyes-on");
                     this.txtUserPass.UseSystemPasswordChar = false;
                     break;
                 case "1":
                     this.UserPassIndex = "0";
-                    this.pbUserPass.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("eyes-off");
+                    this.pbUserPass.BackgroundImage = PlatformDataBLL.GetImageByName("eyes-off");
                     this.txtUserPass.UseSystemPasswordChar = true;
                     break;
             }
@@ -50,12 +49,12 @@ namespace ZalneRia.LoginControl
             {
                 case "0":
                     this.UserIsPassIndex = "1";
-                    this.pbIsPass.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("eyes-on");
+                    this.pbIsPass.BackgroundImage = PlatformDataBLL.GetImageByName("eyes-on");
                     this.txtIsPass.UseSystemPasswordChar = false;
                     break;
                 case "1":
                     this.UserIsPassIndex = "0";
-                    this.pbIsPass.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("eyes-off");
+                    this.pbIsPass.BackgroundImage = PlatformDataBLL.GetImageByName("eyes-off");
                     this.txtIsPass.UseSystemPasswordChar = true;
                     break;
             }
@@ -67,16 +66,16 @@ namespace ZalneRia.LoginControl
             switch (pb.Name)
             {
                 case "pbStudent":
-                    this.pbStudent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("student-on");
+                    this.pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-on");
                     break;
                 case "pbParent":
-                    this.pbParent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("parent-on");
+                    this.pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-on");
                     break;
                 case "pbTeacher":
-                    this.pbTeacher.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("teacher-on");
+                    this.pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-on");
                     break;
                 case "pbSchool":
-                    this.pbSchool.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("school-on");
+                    this.pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-on");
                     break;
             }
         }
@@ -87,16 +86,16 @@ namespace ZalneRia.LoginControl
             switch (pb.Name)
             {
                 case "pbStudent":
-                    this.pbStudent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("student-off");
+                    this.pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-off");
                     break;
                 case "pbParent":
-                    this.pbParent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("parent-off");
+                    this.pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-off");
                     break;
                 case "pbTeacher":
-                    this.pbTeacher.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("teacher-off");
+                    this.pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-off");
                     break;
                 case "pbSchool":
-                    this.pbSchool.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("school-off");
+                    this.pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-off");
                     break;
             }
         }
@@ -105,28 +104,28 @@ namespace ZalneRia.LoginControl
         {
             PictureBox pb = (PictureBox)sender;
             #region 全部选项初始
-            this.pbStudent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("student-off");
-            this.pbParent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("parent-off");
-            this.pbTeacher.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("teacher-off");
-            this.pbSchool.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("school-off");
+            this.pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-off");
+            this.pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-off");
+            this.pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-off");
+            this.pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-off");
             #endregion 全部选项初始
             #region 根据被点击对象进行相关属性改变
             switch (pb.Name)
             {
                 case "pbStudent":
-                    this.pbStudent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("student-on");
+                    this.pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-on");
                     this.lblUserRole.Text = "学生";
                     break;
                 case "pbParent":
-                    this.pbParent.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("parent-on");
+                    this.pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-on");
                     this.lblUserRole.Text = "家长";
                     break;
                 case "pbTeacher":
-                    this.pbTeacher.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("teacher-on");
+                    this.pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-on");
                     this.lblUserRole.Text = "教师";
                     break;
                 case "pbSchool":
-                    this.pbSchool.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("school-on");
+                    this.pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-on");
                     this.lblUserRole.Text = "学校";
                     break;
             }
@@ -134,18 +133,18 @@ namespace ZalneRia.LoginControl
             #region 表单检验相关提示调整
             if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2)
             {
-                this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-on");
+                this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                 this.IsNext = true;
             }
             else
             {
-                this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-off");
+                this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-off");
                 this.IsNext = false;
             }
             #endregion 表单检验相关提示调整
             #region 控件相关属性变化
             this.UserRoleIndex = "0";
-            this.pbUserRole.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("combo_s");
+            this.pbUserRole.BackgroundImage = PlatformDataBLL.GetImageByName("combo_s");
 
             this.panelUserRole.Visible = false;
             #endregion 控件相关属性变化
@@ -162,7 +161,7 @@ namespace ZalneRia.LoginControl
             this.IsNext = false;
             if (this.txtUserName.Text.Length == 0)
             {
-                this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-off");
+                this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-off");
                 this.lblUserName.Visible = true;
             }
             else
@@ -171,7 +170,7 @@ namespace ZalneRia.LoginControl
                 this.lblUserName.Visible = false;
                     if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2)
                     { 
-                        this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-on");
+                        this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
                     }
                 
@@ -192,7 +191,7 @@ namespace ZalneRia.LoginControl
             this.IsNext = false;
             if (this.txtUserPass.Text.Length == 0)
             {
-                this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-off");
+                this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-off");
                 this.lblUserPass.Visible = true;
             }
             else
@@ -201,7 +200,7 @@ namespace ZalneRia.LoginControl
                 this.lblUserPass.Visible = false;
                  if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2 )
                     {
-                        this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-on");
+                        this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
                     }
                 
@@ -222,7 +221,7 @@ namespace ZalneRia.LoginControl
             this.IsNext = false;
             if (this.txtIsPass.Text.Length == 0)
             {
-                this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-off");
+                this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-off");
                 this.lblIsPass.Visible = true;
             }
             else
@@ -231,7 +230,7 @@ namespace ZalneRia.LoginControl
                 this.lblIsPass.Visible = false;
                  if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2 )
                     { 
-                        this.pbOK.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("confirm-on");
+                        this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
                     }
                 #endregion
@@ -252,13 +251,13 @@ namespace ZalneRia.LoginControl
             {
                 case "0":
                     this.UserRoleIndex = "1";
-                    this.pbUserRole.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("combo_n");
+                    this.pbUserRole.BackgroundImage = PlatformDataBLL.GetImageByName("combo_n");
 
                     this.panelUserRole.Visible = true;
                     break;
                 case "1":
                     this.UserRoleIndex = "0";
-                    this.pbUserRole.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("combo_s");
+                    this.pbUserRole.BackgroundImage = PlatformDataBLL.GetImageByName("combo_s");
 
                     this.panelUserRole.Visible = false;
                     break;
@@ -272,13 +271,13 @@ namespace ZalneRia.LoginControl
             {
                 case "0":
                     this.UserRoleIndex = "1";
-                    this.pbUserRole.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("combo_n");
+                    this.pbUserRole.BackgroundImage = PlatformDataBLL.GetImageByName("combo_n");
 
                     this.panelUserRole.Visible = true;
                     break;
                 case "1":
                     this.UserRoleIndex = "0";
-                    this.pbUserRole.BackgroundImage = Languages.PlatformDataBLL.GetImageByName("combo_s");
+                    this.pbUserRole.BackgroundImage = PlatformDataBLL.GetImageByName("combo_s");
 
                     this.panelUserRole.Visible = false;
                     break;
