@@ -4,7 +4,7 @@
 # - Xvfb when there is no display; MONO_IOMAP=all for the code's backslash paths.
 # libwininet.so (stubs/wininet) is built beside the exe by the build.
 ZALNERIA_PORT=${ZALNERIA_PORT:-8765}
-export ZALNERIA_SERVER_LOG=${ZALNERIA_SERVER_LOG:-/tmp/zalneria-server.log}
+export ZALNERIA_SERVER_LOG=${ZALNERIA_SERVER_LOG:-/tmp/zalneria-server-$ZALNERIA_PORT.log}
 dotnet stubs/Server/bin/Debug/net10.0/Server.dll $ZALNERIA_PORT --log "$ZALNERIA_SERVER_LOG" >/dev/null 2>&1 &
 ZALNERIA_SERVER_PID=$!
 trap 'kill $ZALNERIA_SERVER_PID ${ZALNERIA_XVFB_PID:-} 2>/dev/null' EXIT
