@@ -1322,6 +1322,7 @@ namespace ZalneRia
         {
             this.formTop.bLogin = true;
             this.formBottom.bCD = true;
+            this.notifyIconZenretro.Visible = false;
             this.Close();
         }
         private void tmiService_Click(object sender, EventArgs e) => new FormSetUp().ShowDialog();
@@ -1405,6 +1406,7 @@ namespace ZalneRia
                             {
                                 num = 0;
                                 byte[] bytes = Encoding.UTF8.GetBytes(html);
+                                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\System");
                                 using (FileStream fileStream = new FileStream(this.newMsgsPath, FileMode.Create, FileAccess.Write))
                                 {
                                     fileStream.Write(bytes, 0, bytes.Length);

@@ -648,7 +648,7 @@ namespace ZalneRia
 
         private static bool IsInsideFolder(string baseFolder, string file)
         {
-            string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + "\\";
+            string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             return Path.GetFullPath(file).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
         private void checkislogin()

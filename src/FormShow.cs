@@ -34,8 +34,7 @@ namespace ZalneRia
 
             System.Threading.Thread.Sleep(1000);
             // Setting DialogResult ends a modal ShowDialog one second after load, returning OK.
-            this.DialogResult = DialogResult.OK;
-            this.Visible = false;
+            this.BeginInvoke(new MethodInvoker(() => { this.DialogResult = DialogResult.OK; this.Visible = false; }));
             thrClose.Abort();
         }
         #endregion

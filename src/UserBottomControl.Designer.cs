@@ -41,6 +41,7 @@ namespace ZalneRia
             this.lblUpgrade.TabIndex = 0;
             this.lblUpgrade.Text = "平台版本：V1.0.0.1";
             this.lblUpgrade.MouseClick += new System.Windows.Forms.MouseEventHandler(this.UserBottomControl_MouseClick);
+            this.lblUpgrade.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblUpdate_Click);
             // 
             // lblTitle
             // 

@@ -174,6 +174,7 @@ namespace ZalneRia.BLL
                 StreamReader streamReader = new StreamReader(stream, Encoding.UTF8);
 
                 string strHtml = streamReader.ReadToEnd();
+                stream.Close();
                 wClient.Dispose();
                 return strHtml;
             }

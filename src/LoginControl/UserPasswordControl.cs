@@ -270,7 +270,7 @@ namespace ZalneRia.LoginControl
                     if (new Regex(@"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?").IsMatch(text))
                     {
                         JObject phoneCode = NUserBLL.GetPhoneCode(text, "3");
-                        if (phoneCode != null)
+                        if (phoneCode != null && phoneCode["issuccess"].ToString() == "1")
                         {
                             // Restart at 60 before enabling the timer. With a 1000 ms interval the
                             // label shows 59, 58 … 1, and the next tick restores the prompt about
@@ -281,7 +281,7 @@ namespace ZalneRia.LoginControl
                             // the code when the password is updated.
                             this.codeid = phoneCode["message"].ToString();
                         }
-                        else
+                        else if (phoneCode != null)
                         {
                             FormUserLogin.lblShowMsg.Text = phoneCode["message"].ToString();
                             FormUserLogin.lblShowMsg.Visible = true;

@@ -180,16 +180,16 @@ namespace ZalneRia.LoginControl
                 if (r.IsMatch(userCode))
                 {
                     JObject iPhoneCode = NUserBLL.GetPhoneCode(userCode, "3");
-                    if (iPhoneCode != null)
+                    if (iPhoneCode != null && iPhoneCode["issuccess"].ToString() == "1")
                     {
                         this.PhoneNumber = 60;
                         this.timer1.Enabled = true;
                         this.codeid = iPhoneCode["message"].ToString();
                     }
-                    else
+                    else if (iPhoneCode != null)
                     {
-                        FormUserLogin.lblShowMsg.Text = iPhoneCode["message"].ToString();
-                        FormUserLogin.lblShowMsg.Visible = true;
+                        FormSetPassword.lblMsg.Text = iPhoneCode["message"].ToString();
+                        FormSetPassword.lblMsg.Visible = true;
                     }
                 }
                 else

@@ -6,6 +6,8 @@
 // arrives here with its full URL and is answered from this program's own state and files/.
 // Usage: dotnet run --project stubs/Server -- [PORT=8765] [--log FILE]   (or env ZALNERIA_SERVER_LOG)
 // Test-only call: GET (or POST with a body) http://platform.example/test/pay?orderno=NO marks an order paid.
+// Test-only call: POST http://platform.example/test/file with fields path=HOST/PATH and text=TEXT answers
+// that file with TEXT instead of files/HOST/PATH until the same call with an empty text.
 // Log (stdout and the log file): one line per request, and "SMS to PHONE: 您的验证码是 CODE，..." per phone code.
 using System;
 using System.Collections.Generic;
@@ -57,6 +59,7 @@ static class Program
     static readonly Dictionary<string, string> sessions = new Dictionary<string, string>();    // loginID -> userid
     static readonly Dictionary<string, string> current = new Dictionary<string, string>();     // userid -> newest loginID
     static readonly Dictionary<string, Order> orders = new Dictionary<string, Order>();
+    static readonly Dictionary<string, string> served = new Dictionary<string, string>();      // HOST/PATH -> text (test/file)
     static int codeCount, orderCount;
 
     static void Main(string[] args)
@@ -105,6 +108,8 @@ static class Program
                 lock (Gate) body = Encoding.UTF8.GetBytes(Api(path, form));
             else if (host == "platform.example" && path == "/test/pay")
                 lock (Gate) body = Encoding.UTF8.GetBytes(Pay(form.Get("orderno"), ref status));
+            else if (host == "platform.example" && path == "/test/file")
+                lock (Gate) { served[form.Get("path")] = form.Get("text"); body = Encoding.UTF8.GetBytes(Reply("1", form.Get("path"))); }
             else if (host == "platform.example" && path == "/home/GetUserImage")
             {
                 type = "image/png";
@@ -126,7 +131,9 @@ static class Program
             {
                 if (host == "courses.example" && path == "/home/hname") path = "/home/hname/" + form.Get("cid") + ".html";
                 string file = Path.GetFullPath(Path.Combine(baseDir, "files", host + path));
-                body = file.StartsWith(Path.Combine(baseDir, "files") + "/") && File.Exists(file) ? File.ReadAllBytes(file) : null;
+                string text;
+                lock (Gate) served.TryGetValue(host + path, out text);
+                body = !string.IsNullOrEmpty(text) ? Encoding.UTF8.GetBytes(text) : file.StartsWith(Path.Combine(baseDir, "files") + "/") && File.Exists(file) ? File.ReadAllBytes(file) : null;
                 type = file.EndsWith(".png") ? "image/png" : file.EndsWith(".xml") ? "text/xml; charset=utf-8" : "text/html; charset=utf-8";
             }
             if (body == null) { status = 404; type = "text/plain"; body = Encoding.UTF8.GetBytes("not found"); }

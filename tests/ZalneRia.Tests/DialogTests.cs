@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -15,59 +10,12 @@ using ZalneRia.LoginControl;
 namespace ZalneRia.Tests
 {
     /// <summary>
-    /// Starts the server stand-in (stubs/Server) on a free port for these tests and points
-    /// WebClient at it as the proxy, as http_proxy does for the running program.
+    /// The exit prompt, the session-ended notice, the feedback form's refusal and the 语文 paper
+    /// tiles, through the callers that open them. Feedback sent and the score history are in
+    /// ScorePaperTests.
     /// </summary>
-    public class StandInServer : IDisposable
+    public class DialogTests
     {
-        private readonly Process process;
-        private readonly IWebProxy oldProxy = WebRequest.DefaultWebProxy;
-        public readonly string LogFile = Path.GetTempFileName();
-
-        public StandInServer()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs", "Server")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            string project = Path.Combine(root, "stubs", "Server");
-            string dll = Path.Combine(project, "bin", "Debug", "net10.0", "Server.dll");
-            if (!File.Exists(dll))
-                Process.Start("dotnet", "build \"" + project + "\"").WaitForExit();
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " --log \"" + LogFile + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            process.BeginOutputReadLine();
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!File.ReadAllText(LogFile).Contains("listening") && DateTime.Now < end)
-                Thread.Sleep(100);
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-        }
-
-        public string Log { get { return File.ReadAllText(LogFile); } }
-
-        public void Dispose()
-        {
-            WebRequest.DefaultWebProxy = oldProxy;
-            process.Kill();
-            process.WaitForExit();
-        }
-    }
-
-    public class DialogTests : IClassFixture<StandInServer>
-    {
-        private readonly StandInServer server;
-
-        public DialogTests(StandInServer server)
-        {
-            this.server = server;
-        }
-
         /// <summary>Answers each dialog of type T that opens while the returned timer runs.</summary>
         private static System.Windows.Forms.Timer Answer<T>(Action<T> answer) where T : Form
         {
@@ -163,26 +111,21 @@ namespace ZalneRia.Tests
         }
 
         [Fact]
-        public void FeedbackIsRefusedWhenEmptyThenSent()
+        public void EmptyFeedbackIsRefused()
         {
             Ui.Run(() =>
             {
-                FormUserLogin.userid = "1001";
                 bool refused = false;
                 DialogResult result;
                 using (Answer<FormFeed>(f =>
                 {
                     Click(f, "pbOK");
                     refused = !f.IsDisposed && Find(f, "lblMsg").Visible && Find(f, "lblMsg").Text == "请输入反馈内容";
-                    Find(f, "txtContent").Text = "希望增加英语课程";
-                    Click(f, "pbOK");
+                    Click(f, "pbClose");
                 }))
                     result = new FormFeed().ShowDialog();
-                FormUserLogin.userid = "";
                 Assert.True(refused);
-                Assert.Equal(DialogResult.Yes, result);
-                Assert.Single(server.Log.Split('\n').Where(l => l.Contains("FEEDBACK")));
-                Assert.Contains("FEEDBACK from 1001: 希望增加英语课程", server.Log);
+                Assert.NotEqual(DialogResult.Yes, result);
             });
         }
 
@@ -199,31 +142,6 @@ namespace ZalneRia.Tests
                 page.Dispose();
                 Assert.Equal("s1206b", id);
                 Assert.Equal("语文六年级下册_", name);
-            });
-        }
-
-        [Fact]
-        public void ScoreHistoryFillsFromTheServerRows()
-        {
-            Ui.Run(() =>
-            {
-                FormUserLogin.userid = "1001";
-                FormUserLogin.usersrcore = "120";
-                UserTopControl.SelectTab = 1;
-                FormScore.ScoreLisShow = true;
-                Form host = new Form { ClientSize = new System.Drawing.Size(835, 517) };
-                UserCourseCatalogControl catalogue = new UserCourseCatalogControl(835, 517);
-                host.Controls.Add(catalogue);
-                host.Show();
-                FormScoreList list = Find(catalogue, "panelCourse").Controls.OfType<FormScoreList>().Single();
-                Control.ControlCollection rows = Find(list, "panelScoreList").Controls;
-                FormUserLogin.userid = "";
-                Assert.False(list.TopLevel);
-                Assert.True(list.Visible);
-                Assert.Equal(3, rows.Count);
-                Assert.Equal("139******11", rows[0].Controls[0].Text);
-                Assert.Equal("家长", rows[1].Controls[1].Text);
-                host.Dispose();
             });
         }
     }

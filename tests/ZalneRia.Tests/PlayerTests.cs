@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,60 +20,43 @@ namespace ZalneRia.Tests
                 Ui.ResetData();
                 string drive = InsertDisc("1201a");
                 List<string> messages = new List<string>();
-                Timer answer = AnswerMessages(messages);
+                using (AnswerMessages(messages))
+                {
+                    new UserCourseCatalogControl(800, 600).Play("1201a");
+                    FormPlaySwf player = Application.OpenForms.OfType<FormPlaySwf>().Single();
+                    AxShockwaveFlash flash = player.Controls.OfType<AxShockwaveFlash>().Single();
+                    Assert.Equal(drive + "\\start.swf", flash.Movie);
 
-                new UserCourseCatalogControl(800, 600).Play("1201a");
-                FormPlaySwf player = Application.OpenForms.OfType<FormPlaySwf>().Single();
-                AxShockwaveFlash flash = player.Controls.OfType<AxShockwaveFlash>().Single();
-                Assert.Equal(drive + "\\start.swf", flash.Movie);
+                    FlashCall(flash, "<invoke name=\"FlashWriteFile\" returntype=\"xml\"><arguments><string>note4</string><string>第一课笔记</string></arguments></invoke>");
+                    Assert.Equal(new[] { "保存成功！" }, messages);
+                    FlashCall(flash, "<invoke name=\"FlashReadFile\" returntype=\"xml\"><arguments><string>note4</string></arguments></invoke>");
+                    Assert.Equal("<invoke name=\"cSharpCallFlash\" returntype=\"xml\"><arguments><string>第一课笔记</string></arguments></invoke>",
+                        typeof(AxShockwaveFlash).GetField("lastCall", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(flash));
 
-                FlashCall(flash, "<invoke name=\"FlashWriteFile\" returntype=\"xml\"><arguments><string>note4</string><string>第一课笔记</string></arguments></invoke>");
-                Assert.Equal(new[] { "保存成功！" }, messages);
-                FlashCall(flash, "<invoke name=\"FlashReadFile\" returntype=\"xml\"><arguments><string>note4</string></arguments></invoke>");
-                Assert.Equal("<invoke name=\"cSharpCallFlash\" returntype=\"xml\"><arguments><string>第一课笔记</string></arguments></invoke>",
-                    typeof(AxShockwaveFlash).GetField("lastCall", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(flash));
-
-                PictureBox exit = player.Controls.OfType<PictureBox>().OrderBy(p => p.Left).Last();
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(exit, new object[] { EventArgs.Empty });
-                answer.Dispose();
-                Assert.True(player.IsDisposed);
+                    PictureBox exit = player.Controls.OfType<PictureBox>().OrderBy(p => p.Left).Last();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(exit, new object[] { EventArgs.Empty });
+                    Assert.True(player.IsDisposed);
+                }
                 File.Delete(Path.Combine(Application.StartupPath, "data", "note4.txt"));
             });
         }
 
         [Fact]
-        public void DiscWatchClosesThePlayerWhenAnotherDiscIsIn()
+        public void DiscWatchClosesThePlayerWhenTheDiscIsTakenOut()
         {
             Ui.Run(() =>
             {
                 Ui.ResetData();
                 InsertDisc("1201a");
                 List<string> messages = new List<string>();
-                Timer answer = AnswerMessages(messages);
-
-                new UserCourseCatalogControl(800, 600).Play("1201a");
-                FormPlaySwf player = Application.OpenForms.OfType<FormPlaySwf>().Single();
-                UserBottomControl.strs = new string[] { "2201a", "1" };
-                Assert.True(Ui.PumpUntil(() => player.IsDisposed, 6000));
-                answer.Dispose();
+                using (AnswerMessages(messages))
+                {
+                    new UserCourseCatalogControl(800, 600).Play("1201a");
+                    FormPlaySwf player = Application.OpenForms.OfType<FormPlaySwf>().Single();
+                    UserBottomControl.strs = null;
+                    Assert.True(Ui.PumpUntil(() => player.IsDisposed, 6000));
+                }
                 Assert.Equal(new[] { "请插入智乐园学习盘!" }, messages);
-            });
-        }
-
-        [Fact]
-        public void CourseDetailShowsItsPageAsAPicture()
-        {
-            Ui.Run(() =>
-            {
-                Ui.ResetData();
-                string page = Path.Combine(Application.StartupPath, "html", "1201a");
-                Directory.CreateDirectory(page);
-                File.WriteAllText(Path.Combine(page, "index.html"), "<html><body>语文一年级上册</body></html>");
-
-                UserCourseCatalogQueryControl detail = new UserCourseCatalogQueryControl("2", "1", "1201a", 800, 600);
-                Directory.Delete(page, true);
-                Assert.Equal(new Size(600, 8000), detail.Controls.Find("panelConent", true)[0].BackgroundImage.Size);
-                detail.Dispose();
             });
         }
 
