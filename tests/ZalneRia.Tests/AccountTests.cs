@@ -1,14 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using ZalneRia.BLL;
 using ZalneRia.LoginControl;
+using static ZalneRia.Tests.Ui;
 
 namespace ZalneRia.Tests
 {
@@ -18,41 +16,10 @@ namespace ZalneRia.Tests
     /// </summary>
     public class AccountTests
     {
-        private static Exception failure;
-
-        /// <summary>Answers each dialog of type T that opens while the returned timer runs.</summary>
-        private static Timer Answer<T>(Action<T> answer) where T : Form
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList())
-                    try { answer(form); }
-                    catch (Exception ex) { failure = ex; form.Close(); }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>A left click as Windows Forms raises it: Click, then MouseClick.</summary>
-        private static void Click(Control parent, string name)
-        {
-            Control control = Find(parent, name);
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            typeof(Control).GetMethod("OnClick", flags).Invoke(control, new object[] { EventArgs.Empty });
-            typeof(Control).GetMethod("OnMouseClick", flags).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
         /// <summary>The code the stand-in last "sent by SMS" to this phone.</summary>
         private static string Code(string phone)
         {
-            string line = File.ReadAllLines(Environment.GetEnvironmentVariable("ZALNERIA_SERVER_LOG")).Last(l => l.Contains("SMS to " + phone + ":"));
+            string line = ServerLog().Split('\n').Last(l => l.Contains("SMS to " + phone + ":"));
             return Regex.Match(line, @"验证码是 (\d{6})").Groups[1].Value;
         }
 
@@ -81,9 +48,7 @@ namespace ZalneRia.Tests
 
         private static void SignedOut()
         {
-            failure = null;
-            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = "";
-            FormUserLogin.usersrcore = "0";
+            SignIn("", "", "", "0");
             NUserBLL.loginID = "";
             UserLoginPassControl.SaveLoginIndex = "0";
             UserTopControl.SelectTab = 1;
@@ -102,13 +67,13 @@ namespace ZalneRia.Tests
                 {
                     Find(f, "txtUserName").Text = "小明";
                     Find(f, "txtPass").Text = "xm000000";
-                    Click(f, "pbSaveLogin");
-                    Click(f, "pbLogin");
+                    Click(Find(f, "pbSaveLogin"));
+                    Click(Find(f, "pbLogin"));
                     refused = UserLoginControl.lblShowMsg.Visible ? UserLoginControl.lblShowMsg.Text : "";
                     Find(f, "txtPass").Text = "xm123456";
-                    Click(f, "pbLogin");
+                    Click(Find(f, "pbLogin"));
                 }))
-                    Click(host, "lblUser");
+                    Click(Find(host, "lblUser"));
                 string signedIn = Find(host, "lblUser").Text + "," + FormUserLogin.userrole;
                 host.Dispose();
                 SignedOut();
@@ -116,7 +81,6 @@ namespace ZalneRia.Tests
                 string atStart = Find(host, "lblUser").Text + "," + FormUserLogin.userrole;
                 host.Dispose();
                 SignedOut();
-                Assert.Null(failure);
                 Assert.Equal("用户名或密码不正确！", refused);
                 Assert.Equal("小明,1", signedIn);
                 Assert.Equal("小明,1", atStart);
@@ -132,18 +96,17 @@ namespace ZalneRia.Tests
                 string refused = null;
                 DialogResult result = SignInDialog(f =>
                 {
-                    Click(f, "pbPhone");
+                    Click(Find(f, "pbPhone"));
                     Find(f, "txtUserPhone").Text = "13800000003";
-                    Click(f, "lblGetCode");
+                    Click(Find(f, "lblGetCode"));
                     Find(f, "txtUserCode").Text = "000000";
-                    Click(f, "pbLogin");
+                    Click(Find(f, "pbLogin"));
                     refused = UserLoginControl.lblShowMsg.Text;
                     Find(f, "txtUserCode").Text = Code("13800000003");
-                    Click(f, "pbLogin");
+                    Click(Find(f, "pbLogin"));
                 });
                 string signedIn = FormUserLogin.username + "," + FormUserLogin.userrole;
                 SignedOut();
-                Assert.Null(failure);
                 Assert.Equal("验证码错误，请重新输入", refused);
                 Assert.Equal("李妈妈,2", signedIn);
                 Assert.Equal(DialogResult.OK, result);
@@ -160,17 +123,16 @@ namespace ZalneRia.Tests
                 string userid = null;
                 SignInDialog(f =>
                 {
-                    Click(f, "pbPhone");
+                    Click(Find(f, "pbPhone"));
                     Find(f, "txtUserPhone").Text = "13900000101";
-                    Click(f, "lblGetCode");
+                    Click(Find(f, "lblGetCode"));
                     Find(f, "txtUserCode").Text = Code("13900000101");
-                    Click(f, "pbLogin");
+                    Click(Find(f, "pbLogin"));
                     step = Find(f, "panelConent").Controls[0];
                     userid = FormUserLogin.userid;
                     f.Close();
                 });
                 SignedOut();
-                Assert.Null(failure);
                 Assert.IsType<UserRegister2Control>(step);
                 Assert.NotEqual("", userid);
             });
@@ -185,25 +147,24 @@ namespace ZalneRia.Tests
                 string refused = null;
                 DialogResult result = SignInDialog(f =>
                 {
-                    Click(f, "lblRegister");
+                    Click(Find(f, "lblRegister"));
                     Find(f, "txtUserPhone").Text = "13900000102";
-                    Click(f, "lblGetCode");
+                    Click(Find(f, "lblGetCode"));
                     Find(f, "txtUserCode").Text = Code("13900000102");
-                    Click(f, "pbRegister");
+                    Click(Find(f, "pbRegister"));
                     Find(f, "txtUserName").Text = "小红";
                     Find(f, "txtUserPass").Text = "xh123456";
                     Find(f, "txtIsPass").Text = "xh654321";
-                    Click(f, "lblUserRole");
-                    Click(f, "pbStudent");
-                    Click(f, "pbOK");
+                    Click(Find(f, "lblUserRole"));
+                    Click(Find(f, "pbStudent"));
+                    Click(Find(f, "pbOK"));
                     refused = FormUserLogin.lblShowMsg.Text;
                     Find(f, "txtIsPass").Text = "xh123456";
-                    Click(f, "pbOK");
+                    Click(Find(f, "pbOK"));
                 });
                 string signedIn = FormUserLogin.username + "," + FormUserLogin.userrole;
                 bool newPasswordWorks = SignsIn("小红", "xh123456");
                 SignedOut();
-                Assert.Null(failure);
                 Assert.Equal("确认密码不一致！", refused);
                 Assert.Equal("小红,1", signedIn);
                 Assert.Equal(DialogResult.OK, result);
@@ -220,26 +181,25 @@ namespace ZalneRia.Tests
                 string unknown = null, refused = null;
                 DialogResult result = SignInDialog(f =>
                 {
-                    Click(f, "lblPassUp");
+                    Click(Find(f, "lblPassUp"));
                     Find(f, "txtUserPhone").Text = "13900000199";
-                    Click(f, "lblGetCode");
+                    Click(Find(f, "lblGetCode"));
                     unknown = FormUserLogin.lblShowMsg.Text;
                     Find(f, "txtUserPhone").Text = "13800000003";
-                    Click(f, "lblGetCode");
+                    Click(Find(f, "lblGetCode"));
                     Find(f, "txtUserCode").Text = "000000";
-                    Click(f, "pbNext");
+                    Click(Find(f, "pbNext"));
                     refused = FormUserLogin.lblShowMsg.Text;
                     Find(f, "txtUserCode").Text = Code("13800000003");
-                    Click(f, "pbNext");
+                    Click(Find(f, "pbNext"));
                     Find(f, "txtUserPass").Text = "lmm54321";
                     Find(f, "txtIsPass").Text = "lmm54321";
-                    Click(f, "pbOK");
+                    Click(Find(f, "pbOK"));
                 });
                 string signedIn = FormUserLogin.username;
                 bool newPasswordWorks = SignsIn("李妈妈", "lmm54321");
                 NUserBLL.UpdateUserPassTo("1003", NUserBLL.GetMD5("lmm12345"));
                 SignedOut();
-                Assert.Null(failure);
                 Assert.Equal("该手机号未注册", unknown);
                 Assert.Equal("验证码错误，请重新输入", refused);
                 Assert.Equal("李妈妈", signedIn);
@@ -254,34 +214,31 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 SignedOut();
-                FormUserLogin.userid = "1002";
-                FormUserLogin.username = "tom";
-                FormUserLogin.userrole = "3";
+                SignIn("1002", "tom", "3", "0");
                 FormSetT menu = new FormSetT();
                 menu.Show();
                 string unknown = null, refused = null;
                 using (Answer<FormSetPassword>(p =>
                 {
                     Find(p, "txtUserPhone").Text = "13900000199";
-                    Click(p, "lblGetCode");
+                    Click(Find(p, "lblGetCode"));
                     unknown = FormSetPassword.lblMsg.Text;
                     Find(p, "txtUserPhone").Text = "13800000002";
-                    Click(p, "lblGetCode");
+                    Click(Find(p, "lblGetCode"));
                     Find(p, "txtUserCode").Text = Code("13800000002");
-                    Click(p, "pbNext");
+                    Click(Find(p, "pbNext"));
                     Find(p, "txtUserPass").Text = "tom54321";
                     Find(p, "txtIsPass").Text = "tom12345";
-                    Click(p, "pbOK");
+                    Click(Find(p, "pbOK"));
                     refused = FormSetPassword.lblMsg.Text;
                     Find(p, "txtIsPass").Text = "tom54321";
-                    Click(p, "pbOK");
+                    Click(Find(p, "pbOK"));
                 }))
-                    Click(menu, "pbUpadePass");
+                    Click(Find(menu, "pbUpadePass"));
                 bool newPasswordWorks = SignsIn("tom", "tom54321");
                 NUserBLL.UpdateUserPassTo("1002", NUserBLL.GetMD5("tom12345"));
                 bool stillOpen = Application.OpenForms.OfType<FormSetPassword>().Any(p => p.Visible);
                 SignedOut();
-                Assert.Null(failure);
                 Assert.Equal("该手机号未注册", unknown);
                 Assert.Equal("确认密码不一致！", refused);
                 Assert.True(newPasswordWorks);
@@ -295,17 +252,14 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 SignedOut();
-                FormPage page = new FormPage();
-                page.Show();
-                FormUserLogin.userid = "1001";
-                FormUserLogin.username = "小明";
-                FormUserLogin.userrole = "1";
+                FormPage page = ShowPage();
+                SignIn("1001", "小明", "1", "0");
                 Find(page, "lblUser").Text = "小明";
-                typeof(FormPage).GetMethod("formTop_formSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Click(Application.OpenForms.OfType<FormSetT>().Last(), "pbColseUser");
+                Call(page, "formTop_formSet_Click", null, EventArgs.Empty);
+                Click(Find(Application.OpenForms.OfType<FormSetT>().Last(), "pbColseUser"));
                 string bar = Find(page, "lblUser").Text;
                 string userid = FormUserLogin.userid;
-                page.Dispose();
+                End(page);
                 SignedOut();
                 Assert.Equal("请登录", bar);
                 Assert.Equal("", userid);
@@ -319,18 +273,15 @@ namespace ZalneRia.Tests
             {
                 SignedOut();
                 Form host = TopBar();
-                string[] account = NUserBLL.UserLogin("tom", NUserBLL.GetMD5("tom12345"))["message"].ToString().Split(',');
-                FormUserLogin.userid = account[0];
-                FormUserLogin.username = account[1];
-                FormUserLogin.userrole = account[2];
-                Find(host, "lblUser").Text = account[1];
+                SignIn("tom", "tom12345");
+                Find(host, "lblUser").Text = FormUserLogin.username;
                 using (WebClient elsewhere = new WebClient())
                 {
                     elsewhere.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
                     elsewhere.UploadString("http://platform.example/api/User/UserLogin", "username=tom&userpass=" + NUserBLL.GetMD5("tom12345") + "&loginID=elsewhere");
                 }
                 string notice = null;
-                using (Answer<FormShow2>(n => { notice = Find(n, "lblMsg").Text; Click(n, "labelOK"); }))
+                using (Answer<FormShow2>(n => { notice = Find(n, "lblMsg").Text; Click(Find(n, "labelOK")); }))
                     Ui.PumpUntil(() => FormUserLogin.userid == "", 10000);
                 string bar = Find(host, "lblUser").Text;
                 string userid = FormUserLogin.userid;

@@ -4,60 +4,23 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using Xunit;
-using ZalneRia.BLL;
+using static ZalneRia.Tests.Ui;
 
 namespace ZalneRia.Tests
 {
-    /// <summary>
-    /// Main windows other tests showed and disposed keep their disc watch (UserBottomControl.GetCD)
-    /// running; finding no disc, it clears the disc's strs and locks every course each second. This
-    /// ends those watches as FormPage's FormClosing does, and waits out the pass each is in.
-    /// </summary>
-    public class EndedDiscWatches
-    {
-        public EndedDiscWatches()
-        {
-            Delegate windows = (Delegate)typeof(UserBottomControl).GetField("getUserHome_Click", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (windows == null)
-                return;
-            foreach (FormPage page in windows.GetInvocationList().Select(h => h.Target).OfType<FormPage>())
-                ((UserBottomControl)typeof(FormPage).GetField("formBottom", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).bCD = true;
-            System.Threading.Thread.Sleep(1500);
-        }
-    }
-
     /// <summary>
     /// Catalogue, course detail, buying, my lessons with binding and activation, and playing a
     /// course online or from a disc, each from the tab FormPage builds (a UserCourseCatalogControl
     /// the size of its tab area) or from FormPage's own handler, against the server stand-in.
     /// </summary>
-    public class CourseTests : IClassFixture<EndedDiscWatches>
+    public class CourseTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>
-        /// Signs 小明, who owns 1201a, in as UserLoginControl does: NUserBLL.UserLogin (which takes a
-        /// new loginID, so the session poll finds it current), then the reply's four fields.
-        /// </summary>
-        private static void SignIn()
-        {
-            string[] user = NUserBLL.UserLogin("小明", NUserBLL.GetMD5("xm123456"))["message"].ToString().Split(',');
-            FormUserLogin.userid = user[0];
-            FormUserLogin.username = user[1];
-            FormUserLogin.userrole = user[2];
-            FormUserLogin.usersrcore = user[3];
-        }
-
         private static void Reset()
         {
-            FormUserLogin.userid = "";
-            FormUserLogin.username = "";
-            FormUserLogin.userrole = "";
-            FormUserLogin.usersrcore = "0";
+            SignIn("", "", "", "0");
             UserBottomControl.IsHttp = false;
             UserBottomControl.strs = null;
             UserCourseCatalogControl.Subject = "0";
@@ -68,19 +31,6 @@ namespace ZalneRia.Tests
                 player.Close();
         }
 
-        /// <summary>What an accepted disc sets (UserBottomControl.GetCD): the code, the drive, the course, unlocked.</summary>
-        private static string InsertDisc(string code)
-        {
-            string drive = Path.Combine(Path.GetTempPath(), "zalneria-disc-h6") + "/";
-            Directory.CreateDirectory(drive);
-            UserBottomControl.strs = new string[] { code, "1" };
-            UserBottomControl.drives = drive;
-            UserBottomControl.courseModel = CourseBLL.GetCourseByID(code);
-            UserBottomControl.courseModel.CourseType = "true";
-            CourseBLL.UpdateCourseType(UserBottomControl.courseModel, 0);
-            return drive;
-        }
-
         /// <summary>The tab as FormPage.GetTabContral builds it for UserTopControl.SelectTab.</summary>
         private static Form Tab(int tab)
         {
@@ -89,21 +39,6 @@ namespace ZalneRia.Tests
             host.Controls.Add(new UserCourseCatalogControl(835, 517));
             host.Show();
             return host;
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control root) where T : Control
-        {
-            return All(root).OfType<T>().Single();
-        }
-
-        private static Control Named(Control root, string name)
-        {
-            return root.Controls.Find(name, true)[0];
         }
 
         /// <summary>The cover picture of a course tile; its Name is the course id.</summary>
@@ -117,37 +52,9 @@ namespace ZalneRia.Tests
             return list.Controls.Cast<Control>().Select(p => p.Controls.OfType<PictureBox>().Single(c => c.Name != "").Name).ToList();
         }
 
-        /// <summary>A left click as Windows Forms raises it: Click, then MouseClick.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
-            typeof(Control).GetMethod("OnMouseClick", Private).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
-        /// <summary>Answers each dialog of type T that opens while the returned timer runs.</summary>
-        private static Timer Answer<T>(Action<T> answer) where T : Form
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList())
-                    answer(form);
-            };
-            timer.Start();
-            return timer;
-        }
-
         private static string Movie(FormPlaySwf player)
         {
             return player.Controls.OfType<AxShockwaveFlash>().Single().Movie;
-        }
-
-        private static int ServerCalls(string api)
-        {
-            string log = Environment.GetEnvironmentVariable("ZALNERIA_SERVER_LOG");
-            using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                return reader.ReadToEnd().Split('\n').Count(l => l.Contains("/api/User/" + api + " "));
         }
 
         [Fact]
@@ -156,20 +63,20 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 Form host = Tab(3);
                 try
                 {
                     Assert.Equal(12, TileIDs(Find<UserCourseCatalogListControl>(host)).Count);
-                    Click(Named(host, "lblChinese"));
+                    Click(Find(host, "lblChinese"));
                     Assert.Equal(new[] { "1201a", "1201b", "1202a", "1301a", "1301b" }, TileIDs(Find<UserCourseCatalogListControl>(host)));
-                    Click(Named(host, "pbE_Teacher"));
+                    Click(Find(host, "pbE_Teacher"));
                     Assert.Equal(new[] { "1301a", "1301b" }, TileIDs(Find<UserCourseCatalogListControl>(host)));
 
                     Click(Tile(host, "1301b"));
                     UserCourseCatalogQueryControl detail = Find<UserCourseCatalogQueryControl>(host);
-                    Assert.Equal("一年级下册", Named(detail, "lblCourseITypeName").Text);
-                    Assert.Equal("教师版", Named(detail, "lblCourseTypeName").Text);
+                    Assert.Equal("一年级下册", Find(detail, "lblCourseITypeName").Text);
+                    Assert.Equal("教师版", Find(detail, "lblCourseTypeName").Text);
                 }
                 finally
                 {
@@ -185,7 +92,7 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 UserBottomControl.IsHttp = true;
                 string cache = Path.Combine(Application.StartupPath, "html", "1202a");
                 Form host = Tab(3);
@@ -193,11 +100,11 @@ namespace ZalneRia.Tests
                 {
                     Click(Tile(host, "1202a"));
                     UserCourseCatalogQueryControl detail = Find<UserCourseCatalogQueryControl>(host);
-                    Assert.Equal("语文", Named(detail, "lblCourseName").Text);
-                    Assert.Equal("二年级上册", Named(detail, "lblCourseITypeName").Text);
-                    Assert.Equal("精装版", Named(detail, "lblCourseTypeName").Text);
-                    Assert.Equal("￥168", Named(detail, "lblMoneyName").Text);
-                    Assert.Equal(new Size(600, 8000), Named(detail, "panelConent").BackgroundImage.Size);
+                    Assert.Equal("语文", Find(detail, "lblCourseName").Text);
+                    Assert.Equal("二年级上册", Find(detail, "lblCourseITypeName").Text);
+                    Assert.Equal("精装版", Find(detail, "lblCourseTypeName").Text);
+                    Assert.Equal("￥168", Find(detail, "lblMoneyName").Text);
+                    Assert.Equal(new Size(600, 8000), Find(detail, "panelConent").BackgroundImage.Size);
 
                     Assert.True(Ui.PumpUntil(() => File.Exists(Path.Combine(cache, "index2.html")), 5000));
                     Assert.True(File.Exists(Path.Combine(cache, "index.html")));
@@ -205,10 +112,10 @@ namespace ZalneRia.Tests
 
                     // Offline now: the 目录 page is drawn from the kept copy.
                     UserBottomControl.IsHttp = false;
-                    Click(Named(detail, "pbCatalog"));
-                    Assert.Equal(new Size(600, 2000), Named(detail, "panelConent").BackgroundImage.Size);
+                    Click(Find(detail, "pbCatalog"));
+                    Assert.Equal(new Size(600, 2000), Find(detail, "panelConent").BackgroundImage.Size);
 
-                    Click(Named(detail, "lblExit"));
+                    Click(Find(detail, "lblExit"));
                     Assert.Null(detail.Parent);
                     Assert.Equal(12, TileIDs(Find<UserCourseCatalogListControl>(host)).Count);
                 }
@@ -228,7 +135,7 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 UserBottomControl.IsHttp = true;
                 Form host = Tab(3);
                 string order = null, paidNotice = null, movie = null;
@@ -237,19 +144,19 @@ namespace ZalneRia.Tests
                 {
                     using (Answer<FormCoursePay>(f =>
                     {
-                        order = (string)typeof(FormCoursePay).GetField("oID", Private).GetValue(f);
-                        wechatFirst = Named(f, "pbPayImg").Visible && !Named(f, "pbPayImg2").Visible && Named(f, "pbPayImg").BackgroundImage.Width > 1;
-                        Click(Named(f, "pbAlipay"));
-                        alipayAfterSwitch = Named(f, "pbPayImg2").Visible && !Named(f, "pbPayImg").Visible && Named(f, "pbPayImg2").BackgroundImage.Width > 1;
-                        int polls = ServerCalls("TestingOrder");
-                        openWhileUnpaid = Ui.PumpUntil(() => ServerCalls("TestingOrder") > polls, 3000) && !f.IsDisposed;
+                        order = (string)Field(f, "oID");
+                        wechatFirst = Find(f, "pbPayImg").Visible && !Find(f, "pbPayImg2").Visible && Find(f, "pbPayImg").BackgroundImage.Width > 1;
+                        Click(Find(f, "pbAlipay"));
+                        alipayAfterSwitch = Find(f, "pbPayImg2").Visible && !Find(f, "pbPayImg").Visible && Find(f, "pbPayImg2").BackgroundImage.Width > 1;
+                        int polls = Requests("/api/User/TestingOrder ");
+                        openWhileUnpaid = Ui.PumpUntil(() => Requests("/api/User/TestingOrder ") > polls, 3000) && !f.IsDisposed;
                         new WebClient().DownloadString("http://platform.example/test/pay?orderno=" + order);
                     }))
-                    using (Answer<FormShow>(f => paidNotice = Named(f, "lblMsg").Text))
+                    using (Answer<FormShow>(f => paidNotice = Find(f, "lblMsg").Text))
                     using (Answer<FormPlaySwf>(f => { movie = Movie(f); f.Close(); }))
                     {
                         Click(Tile(host, "1201b"));
-                        Click(Named(Find<UserCourseCatalogQueryControl>(host), "pbCourseUrl"));
+                        Click(Find(Find<UserCourseCatalogQueryControl>(host), "pbCourseUrl"));
                         Assert.NotNull(order);
                         Assert.True(wechatFirst);
                         Assert.True(alipayAfterSwitch);
@@ -257,9 +164,9 @@ namespace ZalneRia.Tests
                         Assert.Equal("已成功支付", paidNotice);
                         Assert.Null(movie);
 
-                        Click(Named(Find<UserCourseCatalogQueryControl>(host), "lblExit"));
+                        Click(Find(Find<UserCourseCatalogQueryControl>(host), "lblExit"));
                         Click(Tile(host, "1201b"));
-                        Click(Named(Find<UserCourseCatalogQueryControl>(host), "pbCourseUrl"));
+                        Click(Find(Find<UserCourseCatalogQueryControl>(host), "pbCourseUrl"));
                         Assert.Equal("http://courses.example/flashs/1201b/start.swf", movie);
                     }
                 }
@@ -277,7 +184,7 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 InsertDisc("2201a");
                 Form host = Tab(1);
                 string listed = null, message = null;
@@ -286,19 +193,19 @@ namespace ZalneRia.Tests
                     UserCourseCatalogBListControl list = Find<UserCourseCatalogBListControl>(host);
                     Assert.DoesNotContain(Tile(list, "1201a").Parent.Controls.Cast<Control>(), c => c.Text == "绑定课程>>");
                     Control bind = Tile(list, "2201a").Parent.Controls.Cast<Control>().Single(c => c.Text == "绑定课程>>");
-                    int asked = ServerCalls("UpdateActivateno");
+                    int asked = Requests("/api/User/UpdateActivateno ");
                     using (Answer<FormCourseActivation>(f =>
                     {
-                        listed = Named(f, "panelCourse").Controls[0].Controls[0].Text;
-                        Named(f, "txtActivation").Text = "ZR2201A00001";
-                        Click(Named(f, "pbActivation"));
-                        message = Named(f, "lblMsg").Visible && !f.IsDisposed ? Named(f, "lblMsg").Text : null;
+                        listed = Find(f, "panelCourse").Controls[0].Controls[0].Text;
+                        Find(f, "txtActivation").Text = "ZR2201A00001";
+                        Click(Find(f, "pbActivation"));
+                        message = Find(f, "lblMsg").Visible && !f.IsDisposed ? Find(f, "lblMsg").Text : null;
                         f.Close();
                     }))
                         Click(bind);
                     Assert.Equal("数学一年级上册·精装版", listed);
                     Assert.Equal("激活码错误，请重新输入", message);
-                    Assert.Equal(asked + 1, ServerCalls("UpdateActivateno"));
+                    Assert.Equal(asked + 1, Requests("/api/User/UpdateActivateno "));
                 }
                 finally
                 {
@@ -313,24 +220,24 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                SignIn();
+                SignIn("小明", "xm123456");
                 FormPage page = new FormPage();
                 List<string> messages = new List<string>();
                 List<int> asked = new List<int>();
                 using (Answer<FormActivation>(f =>
                 {
-                    int before = ServerCalls("UpdateActivateno");
+                    int before = Requests("/api/User/UpdateActivateno ");
                     foreach (string key in new[] { "", "ZR2201A0000", "ZR2201A00001" })
                     {
-                        Named(f, "txtActivation").Text = key;
-                        Click(Named(f, "pbActivation"));
-                        messages.Add(Named(f, "lblMsg").Visible ? Named(f, "lblMsg").Text : null);
-                        asked.Add(ServerCalls("UpdateActivateno") - before);
+                        Find(f, "txtActivation").Text = key;
+                        Click(Find(f, "pbActivation"));
+                        messages.Add(Find(f, "lblMsg").Visible ? Find(f, "lblMsg").Text : null);
+                        asked.Add(Requests("/api/User/UpdateActivateno ") - before);
                     }
                     f.Close();
                 }))
-                    typeof(FormPage).GetMethod("UserTopControl_panelBindMouseEnter", Private).Invoke(page, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-                page.Dispose();
+                    Call(page, "UserTopControl_panelBindMouseEnter", null, Mouse(5, 5));
+                End(page);
                 Reset();
                 Assert.Equal(new[] { "请输入激活码", "激活码错误，请重新输入", "激活码错误，请重新输入" }, messages);
                 Assert.Equal(new[] { 0, 0, 1 }, asked);
@@ -343,7 +250,7 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 UserBottomControl.IsHttp = true;
                 UserBottomControl.strs = null;
                 Form host = Tab(1);
@@ -367,19 +274,19 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 UserBottomControl.IsHttp = true;
                 UserBottomControl.strs = null;
                 UserCourseCatalogControl catalogue = new UserCourseCatalogControl(835, 517);
                 List<string> asked = new List<string>();
-                using (Answer<FormMessageTo2>(f => { asked.Add("To2"); ((RadioButton)Named(f, "rbCd2")).Checked = true; Click(Named(f, "lblOK")); }))
-                using (Answer<FormMessageTo3>(f => { asked.Add("To3"); ((RadioButton)Named(f, "rbCd4")).Checked = true; Click(Named(f, "lblOK")); }))
+                using (Answer<FormMessageTo2>(f => { asked.Add("To2"); ((RadioButton)Find(f, "rbCd2")).Checked = true; Click(Find(f, "lblOK")); }))
+                using (Answer<FormMessageTo3>(f => { asked.Add("To3"); ((RadioButton)Find(f, "rbCd4")).Checked = true; Click(Find(f, "lblOK")); }))
                 {
                     catalogue.Play("1301a");
                     catalogue.Play("6201a");
                     catalogue.Play("3203a");
                 }
-                using (Answer<FormMessageTo2>(f => Click(Named(f, "lblExit"))))
+                using (Answer<FormMessageTo2>(f => Click(Find(f, "lblExit"))))
                     catalogue.Play("2301a");
                 List<string> movies = Application.OpenForms.OfType<FormPlaySwf>().Select(Movie).ToList();
                 catalogue.Dispose();
@@ -400,9 +307,8 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                SignIn();
+                SignIn("小明", "xm123456");
                 string drive = InsertDisc("1201b");
-                File.WriteAllText(drive + "start.swf", "");
                 Form host = Tab(1);
                 try
                 {

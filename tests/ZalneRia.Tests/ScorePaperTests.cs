@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Drawing;
@@ -7,9 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static ZalneRia.Tests.Ui;
 
 namespace ZalneRia.Tests
 {
@@ -49,14 +48,14 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Call(page, "UserTopControl_panelScoreMouseEnter", null, EventArgs.Empty);
                 FormScoreTo popup = Application.OpenForms.OfType<FormScoreTo>().Single();
                 int logins = 0;
                 using (Answer<FormUserLogin>(f => { logins++; f.Close(); }))
                     Click(Find(popup, "pbInvitation"));
                 Assert.True(popup.IsDisposed);
-                Assert.NotEqual(0, logins);
+                Assert.Equal(1, logins);
                 End(page);
             });
         }
@@ -67,7 +66,7 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 SignIn("1001", "小明", "1", "120");
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Call(page, "UserTopControl_panelScoreMouseEnter", null, EventArgs.Empty);
                 Click(Find(Application.OpenForms.OfType<FormScore>().Single(), "pbRecord"));
                 FormScoreList list = (FormScoreList)Find(page, "FormScoreList");
@@ -82,11 +81,11 @@ namespace ZalneRia.Tests
         [Fact]
         public void MathsPaperRowDownloadsWithProgressThenOffersToOpenIt()
         {
-            string saved = Path.Combine(Path.GetTempPath(), "h7-数学三年级上册_人教版_单元测试01 A卷.doc");
+            string saved = Path.Combine(Path.GetTempPath(), "zalneria-数学三年级上册_人教版_单元测试01 A卷.doc");
             File.Delete(saved);
             Ui.Run(() =>
             {
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Click(Find(page, "pbResource"));
                 UserPageControl papers = (UserPageControl)Find(page, "UserPageControl");
                 Click(Find(papers, "pbshuxue"));
@@ -114,7 +113,7 @@ namespace ZalneRia.Tests
         [Fact]
         public void PaperMissingOnTheServerEndsAsAFailedDownload()
         {
-            string saved = Path.Combine(Path.GetTempPath(), "h7-单元测试10 A卷.doc");
+            string saved = Path.Combine(Path.GetTempPath(), "zalneria-单元测试10 A卷.doc");
             Ui.Run(() =>
             {
                 FormSaveFile download = new FormSaveFile("http://downloads.example/upload/s2203a/01/单元测试10 A卷.doc", saved);
@@ -153,7 +152,7 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 string shown = null;
                 using (Answer<FormUpgrade>(f =>
                 {
@@ -174,7 +173,7 @@ namespace ZalneRia.Tests
             {
                 Ui.ResetData();
                 int asked = Requests("/upload/xc/ZenretroUpgrade.xml");
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Assert.True(Ui.PumpUntil(() => Requests("/upload/xc/ZenretroUpgrade.xml") > asked, 10000));
                 Ui.PumpUntil(() => Application.OpenForms.OfType<FormMessage>().Any(), 1000);
                 Assert.Empty(Application.OpenForms.OfType<FormMessage>());
@@ -216,9 +215,9 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 Ui.ResetData();
-                using (Answer<FormMessage>(f => f.Controls.Find("lblMessage", true)[0].Text == "智乐园学习客户端检测到新版本，是否立即更新！", f => Click(Find(f, "lblOK"))))
+                using (Answer<FormMessage>(f => Find(f, "lblMessage").Text == "智乐园学习客户端检测到新版本，是否立即更新！", f => Click(Find(f, "lblOK"))))
                 {
-                    Shown();
+                    ShowPage();
                     Ui.PumpUntil(() => false, 20000);
                 }
             });
@@ -236,7 +235,7 @@ namespace ZalneRia.Tests
             NotingProgram(news);
             Ui.Run(() =>
             {
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Ui.PumpUntil(() => File.Exists(news + ".started"), 10000);
                 End(page);
             });
@@ -254,7 +253,7 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                FormPage page = Shown();
+                FormPage page = ShowPage();
                 Control icon = Find(page, "pbHttp");
                 Image offline = icon.BackgroundImage;
                 UserBottomControl.IsHttp = false;
@@ -264,90 +263,10 @@ namespace ZalneRia.Tests
             });
         }
 
-        // What the program's sign-in sets (UserLoginControl), or sign-out with empty values.
-        private static void SignIn(string userid, string username, string role, string score)
-        {
-            FormUserLogin.userid = userid;
-            FormUserLogin.username = username;
-            FormUserLogin.userrole = role;
-            FormUserLogin.usersrcore = score;
-        }
-
-        /// <summary>
-        /// A FormPage and its bars subscribe to static events when they load and never leave them
-        /// (the program has one page for its life), so the handlers that controls of earlier tests
-        /// left there are dropped first: a join then reaches this page only.
-        /// </summary>
-        private static FormPage Shown()
-        {
-            foreach (FieldInfo field in typeof(FormPage).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)))
-                if (typeof(Delegate).IsAssignableFrom(field.FieldType) && field.GetValue(null) != null)
-                    foreach (Delegate handler in ((Delegate)field.GetValue(null)).GetInvocationList())
-                        if (handler.Target is Control)
-                            field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), handler));
-            FormPage page = new FormPage();
-            page.Show();
-            Ui.PumpUntil(() => false, 300);
-            return page;
-        }
-
-        /// <summary>
-        /// Ends a page as the program's closing does (FormPage_FormClosing stops its disc watch),
-        /// then disposes it: Close would end the tests' message loop (FormClosed calls Application.Exit).
-        /// The top bar's session poll runs until the program's process ends, so it is ended here too.
-        /// </summary>
-        private static void End(FormPage page)
-        {
-            Call(page, "FormPage_FormClosing", page, new FormClosingEventArgs(CloseReason.UserClosing, false));
-            System.Threading.Thread poll = (System.Threading.Thread)typeof(UserTopControl).GetField("thrIsLogin", Private).GetValue(Find(page, "formTop"));
-            if (poll != null)
-                poll.Abort();
-            page.Dispose();
-        }
-
-        private static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Private).Invoke(target, args);
-        }
-
-        /// <summary>A left click as Windows Forms raises it: Click, then MouseClick.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
-            typeof(Control).GetMethod("OnMouseClick", Private).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
-        private static Timer Answer<T>(Action<T> answer) where T : Form
-        {
-            return Answer<T>(f => true, answer);
-        }
-
-        /// <summary>
-        /// Answers each form of type T that shows while the returned timer runs, on the form's own
-        /// thread and outside the timer's tick, so the answer may open modal forms in turn.
-        /// </summary>
-        private static Timer Answer<T>(Func<T, bool> match, Action<T> answer) where T : Form
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && match(f) && seen.Add(f)).ToList())
-                    form.BeginInvoke(new MethodInvoker(() => answer(form)));
-            };
-            timer.Start();
-            return timer;
-        }
-
         /// <summary>Types the file name into the paper form's SaveFileDialog and presses its save button.</summary>
         private static void ChooseFile(FormCourse5 paper, string file)
         {
-            FileDialog dialog = (FileDialog)typeof(FormCourse5).GetField("sfdFile", Private).GetValue(paper);
+            FileDialog dialog = (FileDialog)Field(paper, "sfdFile");
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
             ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
         }
@@ -357,17 +276,6 @@ namespace ZalneRia.Tests
         {
             using (WebClient client = new WebClient())
                 client.UploadValues("http://platform.example/test/file", new NameValueCollection { { "path", path }, { "text", text } });
-        }
-
-        private static string ServerLog()
-        {
-            using (FileStream log = new FileStream(Environment.GetEnvironmentVariable("ZALNERIA_SERVER_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                return new StreamReader(log, Encoding.UTF8).ReadToEnd();
-        }
-
-        private static int Requests(string path)
-        {
-            return ServerLog().Split('\n').Count(line => line.Contains(path));
         }
 
         /// <summary>A program beside the exe that only notes it was started, in FILE.started.</summary>

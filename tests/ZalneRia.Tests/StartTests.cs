@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ZalneRia.Tests.Ui;
 
 namespace ZalneRia.Tests
 {
@@ -18,7 +19,7 @@ namespace ZalneRia.Tests
                 Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<FormPage>().Any(f => f.Visible), 6000));
                 Assert.False(Application.OpenForms.OfType<FormStrart>().Any());
                 foreach (FormPage page in Application.OpenForms.OfType<FormPage>().ToList())
-                    page.Dispose();
+                    End(page);
             });
         }
     }

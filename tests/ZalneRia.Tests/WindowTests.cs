@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
+using static ZalneRia.Tests.Ui;
 
 namespace ZalneRia.Tests
 {
@@ -18,75 +18,6 @@ namespace ZalneRia.Tests
     /// </summary>
     public class WindowTests
     {
-        private static readonly BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Private).Invoke(target, args);
-        }
-
-        private static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>A left click as Windows Forms raises it: Click, then MouseClick.</summary>
-        private static void Click(Control parent, string name)
-        {
-            Control control = Find(parent, name);
-            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
-            typeof(Control).GetMethod("OnMouseClick", Private).Invoke(control, new object[] { Mouse(5, 5) });
-        }
-
-        private static MouseEventArgs Mouse(int x, int y)
-        {
-            return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-        }
-
-        /// <summary>Answers each dialog of type T that opens while the returned timer runs.</summary>
-        private static Timer Answer<T>(Action<T> answer) where T : Form
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList())
-                    answer(form);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static XmlElement Settings(XmlDocument doc)
-        {
-            doc.LoadXml(BLL.SqlHelper.GetXml());
-            return (XmlElement)doc.SelectSingleNode("Platform").ChildNodes.Item(4);
-        }
-
-        private static FormPage ShowPage()
-        {
-            FormPage page = new FormPage();
-            page.Show();
-            Assert.True(Ui.PumpUntil(() => page.Visible, 3000));
-            Ui.PumpUntil(() => false, 500);
-            // The disc watcher rewrites the data file each second (truncating it first), and a read
-            // that meets the write gets null; these jobs need no disc, so it is stopped as closing does.
-            UserBottomControl bottom = (UserBottomControl)typeof(FormPage).GetField("formBottom", Private).GetValue(page);
-            bottom.bCD = true;
-            bottom.thrBottom.Join(3000);
-            return page;
-        }
-
-        /// <summary>Stops the page's polling threads as its closing does, then disposes it.</summary>
-        private static void Dispose(FormPage page)
-        {
-            Call(page, "FormPage_FormClosing", page, new FormClosingEventArgs(CloseReason.None, false));
-            // Mono's NotifyIcon stays in the tray after Dispose and fails in its finalizer.
-            ((NotifyIcon)typeof(FormPage).GetField("notifyIconZenretro", Private).GetValue(page)).Visible = false;
-            page.Dispose();
-            UserTopControl.SelectTab = 1;
-        }
-
         [Fact]
         public void TopBarDragsMinimisesAndMaximisesAndTheEdgeResizes()
         {
@@ -115,7 +46,7 @@ namespace ZalneRia.Tests
 
                 Call(page, "formTop_formMax_Click", null, EventArgs.Empty);
                 Assert.True(Ui.PumpUntil(() => page.Size == Screen.PrimaryScreen.WorkingArea.Size, 3000));
-                Dispose(page);
+                End(page);
             });
         }
 
@@ -130,7 +61,7 @@ namespace ZalneRia.Tests
                 BLL.SqlHelper.SetXml(doc.OuterXml);
                 FormPage page = ShowPage();
                 Assert.True(Ui.PumpUntil(() => page.Size == Screen.PrimaryScreen.WorkingArea.Size, 3000), page.Size + " " + Screen.PrimaryScreen.WorkingArea.Size);
-                Dispose(page);
+                End(page);
                 Ui.ResetData();
             });
         }
@@ -144,7 +75,7 @@ namespace ZalneRia.Tests
                 FormPage page = ShowPage();
                 int closings = 0, prompts = 0;
                 page.FormClosing += (s, e) => { closings++; e.Cancel = true; };
-                using (Answer<FormExit>(f => { prompts++; ((RadioButton)Find(f, "rbExit")).Checked = true; Click(f, "lblOK"); }))
+                using (Answer<FormExit>(f => { prompts++; ((RadioButton)Find(f, "rbExit")).Checked = true; Click(Find(f, "lblOK")); }))
                 {
                     Call(page, "formTop_formExit_Click", null, EventArgs.Empty);
                     Assert.Equal(1, prompts);
@@ -165,7 +96,7 @@ namespace ZalneRia.Tests
                     Assert.Equal(2, closings);
                     Assert.False(page.Visible, "shown after the tray: " + page.WindowState);
                 }
-                NotifyIcon tray = (NotifyIcon)typeof(FormPage).GetField("notifyIconZenretro", Private).GetValue(page);
+                NotifyIcon tray = (NotifyIcon)Field(page, "notifyIconZenretro");
                 Assert.True(tray.Visible);
                 Assert.Equal(new[] { "系统设置", "显示主窗体", "退出" }, tray.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 tray.ContextMenuStrip.Items[1].PerformClick();
@@ -177,7 +108,7 @@ namespace ZalneRia.Tests
                 tray.ContextMenuStrip.Items[2].PerformClick();
                 Assert.Equal(3, closings);
                 Assert.False(tray.Visible);
-                Dispose(page);
+                End(page);
                 Ui.ResetData();
             });
         }
@@ -189,7 +120,7 @@ namespace ZalneRia.Tests
             {
                 Ui.ResetData();
                 FormPage page = ShowPage();
-                NotifyIcon tray = (NotifyIcon)typeof(FormPage).GetField("notifyIconZenretro", Private).GetValue(page);
+                NotifyIcon tray = (NotifyIcon)Field(page, "notifyIconZenretro");
                 List<bool> shown = new List<bool>();
                 string version = null;
                 bool about = false;
@@ -198,12 +129,12 @@ namespace ZalneRia.Tests
                     shown.Add(((CheckBox)Find(f, "cbExit")).Checked);
                     if (shown.Count == 1)
                     {
-                        Click(f, "cbExit");
-                        Click(f, "pbZenretro");
+                        Click(Find(f, "cbExit"));
+                        Click(Find(f, "pbZenretro"));
                         about = Find(f, "panel1").Visible && !Find(f, "cbExit").Visible;
                         version = Find(f, "lblVerion").Text;
                     }
-                    Click(f, "pbExit");
+                    Click(Find(f, "pbExit"));
                 }))
                 {
                     tray.ContextMenuStrip.Items[0].PerformClick();
@@ -213,7 +144,7 @@ namespace ZalneRia.Tests
                 Assert.True(about);
                 Assert.Equal(typeof(FormPage).Assembly.GetName().Version.ToString(), version);
                 Assert.Equal("false", Settings(new XmlDocument()).ChildNodes.Item(3).InnerXml);
-                Dispose(page);
+                End(page);
                 Ui.ResetData();
             });
         }
@@ -228,11 +159,12 @@ namespace ZalneRia.Tests
                 Ui.ResetData();
                 FormPage page = ShowPage();
                 page.GetTabContral(0);
-                Click(page.Controls.Find("formTable", false)[0].Controls.OfType<UserDzgControl>().Single(), "pbDzg1");
+                Click(Find(page.Controls.Find("formTable", false)[0].Controls.OfType<UserDzgControl>().Single(), "pbDzg1"));
                 Assert.True(Ui.PumpUntil(() => File.Exists(log) && File.ReadAllText(log) == "http://www.eduportal.example/shop/product/detail/id/2465\n", 5000));
                 Environment.SetEnvironmentVariable("ZALNERIA_BROWSER_LOG", null);
                 File.Delete(log);
-                Dispose(page);
+                End(page);
+                UserTopControl.SelectTab = 1;
             });
         }
     }
