@@ -1,8 +1,8 @@
 # Sourced by run.sh and tests/run.sh: starts the stand-ins the program needs on this machine.
 # - stubs/Server: the platform's web servers, reached through http_proxy (Mono's WebClient honours it);
 # - stubs/browser: the desktop's browser (xdg-open), which records what it was asked to open, and
-#   shellopen.c, preloaded into what runs from here, which hands Process.Start(address) to it
-#   (Mono here finds xdg-open but never runs it);
+#   shellopen.c, preloaded into what runs from here, which hands Process.Start(address, document or
+#   folder) to it (Mono here finds xdg-open but never runs it);
 # - Xvfb when there is no display; MONO_IOMAP=all for the code's backslash paths;
 # - the desktop's window manager and tray (openbox, trayer) where the display has no window
 #   manager: minimising, maximising and the tray icon need them.

@@ -82,9 +82,11 @@ namespace ZalneRia.Tests
         public void MathsPaperRowDownloadsWithProgressThenOffersToOpenIt()
         {
             string saved = Path.Combine(Path.GetTempPath(), "zalneria-数学三年级上册_人教版_单元测试01 A卷.doc");
+            string log = Path.Combine(Path.GetTempPath(), "zalneria-browser-" + Guid.NewGuid().ToString("N") + ".log");
             File.Delete(saved);
             Ui.Run(() =>
             {
+                Environment.SetEnvironmentVariable("ZALNERIA_BROWSER_LOG", log);
                 FormPage page = ShowPage();
                 Click(Find(page, "pbResource"));
                 UserPageControl papers = (UserPageControl)Find(page, "UserPageControl");
@@ -97,6 +99,8 @@ namespace ZalneRia.Tests
                 {
                     offered = Ui.PumpUntil(() => Find(f, "lblOpenFile").Visible && Find(f, "lblOpen").Visible, 10000);
                     progress = Find(f, "lblContent").Text + " " + Find(f, "pbScroll").Width;
+                    Click(Find(f, "lblOpenFile"));
+                    Click(Find(f, "lblOpen"));
                     f.Close();
                 }))
                     Click(Find(papers, "pbChinese3a"));
@@ -104,10 +108,15 @@ namespace ZalneRia.Tests
                 UserPageControl.SelTab = 1;
                 Assert.True(offered);
                 Assert.Equal("已下载 100% 325", progress);
+                string[] opened = { Path.GetDirectoryName(saved), saved };   // the folder and the file, in either order
+                bool both = Ui.PumpUntil(() => File.Exists(log) && File.ReadAllLines(log).OrderBy(l => l.Length).SequenceEqual(opened), 5000);
+                Environment.SetEnvironmentVariable("ZALNERIA_BROWSER_LOG", null);
+                Assert.True(both);
                 End(page);
             });
             Assert.Equal("数学 s2203a 人教版 单元测试01 A卷\r\n", File.ReadAllText(saved));
             File.Delete(saved);
+            File.Delete(log);
         }
 
         [Fact]
