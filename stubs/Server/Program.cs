@@ -1,5 +1,6 @@
 // Stand-in for the platform's web servers that the program calls through WebClient:
 // platform.example (account, order, score and feedback API; invitation image; licence check),
+// www.platform.example (the ad page and its images, from files/),
 // pay.example (payment QR images, billing), courses.example (course intro pages),
 // downloads.example (exam papers), pt./www.learnhub.example (update manifest, news).
 // Run it and start the program with http_proxy=http://127.0.0.1:PORT: every host's request then
