@@ -199,11 +199,10 @@ namespace ZalneRia.Tests
         [Fact]
         public void NewerVersionManifestAsksAndOnOkStartsTheUpdater()
         {
-            string updater = Path.Combine(Application.StartupPath, "ZalneRiaUpgrade.exe");
             if (Environment.GetEnvironmentVariable("ZALNERIA_UPDATE_CHILD") == null)
             {
+                string log = Path.Combine(Path.GetTempPath(), "zalneria-upgrade-" + Guid.NewGuid().ToString("N") + ".log");
                 Serve("pt.learnhub.example/upload/xc/ZenretroUpgrade.xml", "<PTVersion VersionName=\"9.0.0.0\"></PTVersion>");
-                NotingProgram(updater);
                 ProcessStartInfo child = new ProcessStartInfo("mono", "xunit.console.exe ZalneRia.Tests.dll -noshadow -noappdomain -method " + typeof(ScorePaperTests).FullName + "." + nameof(NewerVersionManifestAsksAndOnOkStartsTheUpdater))
                 {
                     UseShellExecute = false,
@@ -211,14 +210,14 @@ namespace ZalneRia.Tests
                     WorkingDirectory = Application.StartupPath
                 };
                 child.EnvironmentVariables["ZALNERIA_UPDATE_CHILD"] = "1";
+                child.EnvironmentVariables["ZALNERIA_UPGRADE_LOG"] = log;   // the updater stand-in's log
                 Process runner = Process.Start(child);
                 string output = runner.StandardOutput.ReadToEnd();
                 runner.WaitForExit();
                 Serve("pt.learnhub.example/upload/xc/ZenretroUpgrade.xml", "");
-                Assert.True(File.Exists(updater + ".started"), output);
+                Assert.True(File.Exists(log) && File.ReadAllText(log).Contains("ZalneRiaUpgrade.exe started"), output);
                 Assert.DoesNotContain("Total:", output);   // the program ended the runner before the test could end
-                File.Delete(updater);
-                File.Delete(updater + ".started");
+                File.Delete(log);
                 return;
             }
             Ui.Run(() =>
@@ -235,25 +234,25 @@ namespace ZalneRia.Tests
         [Fact]
         public void NewerNewsItemIsWrittenAndTheNewsProgramStarted()
         {
-            string news = Path.Combine(Application.StartupPath, "ZenretroNews.exe");
+            string log = Path.Combine(Path.GetTempPath(), "zalneria-news-" + Guid.NewGuid().ToString("N") + ".log");
             string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "System", "NewMsgs.xml");
             string item = "<Msgs><MsgID>7</MsgID><MsgTitle>期末复习</MsgTitle><MsgContent>期末试卷已上线</MsgContent><MsgUrl>http://www.learnhub.example/</MsgUrl><MsgTime>"
                 + (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds + "</MsgTime></Msgs>";
             Serve("pt.learnhub.example/Static/pt/ts/info.xml", item);
             Serve("www.learnhub.example/Static/pt/ts/info.xml", item);
-            NotingProgram(news);
+            Environment.SetEnvironmentVariable("ZALNERIA_NEWS_LOG", log);   // the news stand-in's log
             Ui.Run(() =>
             {
                 FormPage page = ShowPage();
-                Ui.PumpUntil(() => File.Exists(news + ".started"), 10000);
+                Ui.PumpUntil(() => File.Exists(log), 10000);
                 End(page);
             });
+            Environment.SetEnvironmentVariable("ZALNERIA_NEWS_LOG", null);
             Serve("pt.learnhub.example/Static/pt/ts/info.xml", "");
             Serve("www.learnhub.example/Static/pt/ts/info.xml", "");
-            Assert.True(File.Exists(news + ".started"));
+            Assert.Contains("ZenretroNews.exe started", File.ReadAllText(log));
             Assert.Equal(item, File.ReadAllText(saved));
-            File.Delete(news);
-            File.Delete(news + ".started");
+            File.Delete(log);
             File.Delete(saved);
         }
 
@@ -285,13 +284,6 @@ namespace ZalneRia.Tests
         {
             using (WebClient client = new WebClient())
                 client.UploadValues("http://platform.example/test/file", new NameValueCollection { { "path", path }, { "text", text } });
-        }
-
-        /// <summary>A program beside the exe that only notes it was started, in FILE.started.</summary>
-        private static void NotingProgram(string file)
-        {
-            File.WriteAllText(file, "#!/bin/sh\ntouch \"$0.started\"\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x \"" + file + "\"") { UseShellExecute = false }).WaitForExit();
         }
     }
 }
