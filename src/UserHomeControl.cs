@@ -61,6 +61,8 @@ namespace ZalneRia
         private string newCourseID = "";
         //滚动偏移量
         private int MouseY = 0;
+        // This is where the thumb was pressed; MouseY is the drag measured from it.
+        private int MouseDownY = 0;
         //获取背景图片
         private void GetBackImageList()
         {
@@ -1001,7 +1003,8 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                MouseY = e.Location.Y;
+                MouseDownY = e.Location.Y;
+                MouseY = 0;
             }
         }
 
@@ -1009,7 +1012,7 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                MouseY = e.Location.Y - MouseY;
+                MouseY = e.Location.Y - MouseDownY;
             }
         }
 
