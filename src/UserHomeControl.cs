@@ -1037,9 +1037,8 @@ namespace ZalneRia
                 }
                 if (MouseY > 0)
                 {
-                    // The downward bound here checks pageCount rather than pageIndex. With
-                    // pageCount 6 and 8 courses, 6 < 9 allows the step.
-                    if (pageCount < courseList.Count + 1)
+                    // This keeps pageIndex within 0 to pageRow - topCount, as the wheel does.
+                    if (pageIndex < (pageRow - topCount))
                     {
                         panelTab.Top -= mWheel;
                         pageIndex += 1;
