@@ -187,6 +187,9 @@ namespace ZalneRia
                         // travel per step.
                         pageScroll = (panelScroll.Height - pbScroll.Height) / (pageRow - topCount);
                         pbScroll.Location = new Point(0, pageScroll * pageIndex);
+                        pbTop.Visible = true;
+                        panelScroll.Visible = true;
+                        pbBottom.Visible = true;
                     }
                     else
                     {
@@ -809,11 +812,11 @@ namespace ZalneRia
                 pbTop.Visible = true;
                 panelScroll.Visible = true;
                 pbBottom.Visible = true;
-
-                // Wheel scrolling is wired only here, once, and only if the grid is taller than
-                // the view at load time.
-                panelTab.MouseWheel += new MouseEventHandler(panelTab_MouseWheel);
             }
+            // Wheel scrolling is wired here, once, whatever the grid's height at load, so rows
+            // added by a later rebuild can be reached. While the grid fits, the handler's bounds
+            // make the wheel do nothing.
+            panelTab.MouseWheel += new MouseEventHandler(panelTab_MouseWheel);
         }
 
         public UserHomeControl(int width, int height, int type)
