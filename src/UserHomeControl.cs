@@ -198,9 +198,14 @@ namespace ZalneRia
                         pbBottom.Visible = false;
                     }
 
-                    // Clearing also removes the previous lblExit. A new one is created right
-                    // after, so the hover handlers always point at a label inside the current
-                    // grid.
+                    // The old cards are disposed with their children before clearing, so each
+                    // rebuild releases their handles. Clearing also removes the previous lblExit. A
+                    // new one is created right after, so the hover handlers always point at a label
+                    // inside the current grid.
+                    for (int c = panelTab.Controls.Count - 1; c >= 0; c--)
+                    {
+                        panelTab.Controls[c].Dispose();
+                    }
                     panelTab.Controls.Clear();
                     //删除说明标签
                     lblExit = new Label();
