@@ -515,7 +515,7 @@ namespace ZalneRia.BLL
             try
             {
 
-                string _args = "userid=" + userid + "&content=" + content;
+                string _args = "userid=" + userid + "&content=" + WebUtility.UrlEncode(content);
 
                 System.Net.WebClient wc = new System.Net.WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";

@@ -157,7 +157,7 @@ static class Program
         catch (Exception) { }
     }
 
-    // The program sends its form fields unescaped; decode what a web server would.
+    // The program sends most form fields unescaped; decode what a web server would.
     static Dictionary<string, string> Fields(string s)
     {
         var d = new Dictionary<string, string>();

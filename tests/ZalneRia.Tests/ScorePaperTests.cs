@@ -145,13 +145,13 @@ namespace ZalneRia.Tests
                 Call(page, "formTop_formSet_Click", null, EventArgs.Empty);
                 FormSetT menu = Application.OpenForms.OfType<FormSetT>().Single();
                 string thanks = null;
-                using (Answer<FormFeed>(f => { Find(f, "txtContent").Text = "试卷能否按单元打包下载"; Click(Find(f, "pbOK")); }))
+                using (Answer<FormFeed>(f => { Find(f, "txtContent").Text = "语文+数学试卷能否按单元打包下载 & 打印"; Click(Find(f, "pbOK")); }))
                 using (Answer<FormShow>(f => thanks = Find(f, "lblMsg").Text))
                     Click(Find(menu, "pbFeedback"));
                 SignIn("", "", "", "0");
                 Assert.True(menu.IsDisposed);
                 Assert.Equal("提交成功，感谢您的反馈", thanks);
-                Assert.Contains("FEEDBACK from 1002: 试卷能否按单元打包下载", ServerLog());
+                Assert.Contains("FEEDBACK from 1002: 语文+数学试卷能否按单元打包下载 & 打印", ServerLog());
                 End(page);
             });
         }
