@@ -104,7 +104,7 @@ namespace ZalneRia.BLL
             try
             {
 
-                string _args = "userid=" + userid + "&username=" + username + "&userpass=" + userpass
+                string _args = "userid=" + userid + "&username=" + WebUtility.UrlEncode(username) + "&userpass=" + userpass
                   + "&usertype=" + usertype;
 
                 System.Net.WebClient wc = new System.Net.WebClient();
@@ -190,7 +190,7 @@ namespace ZalneRia.BLL
                 guid = Guid.NewGuid();
                 NUserBLL.loginID = guid.ToString();
 
-                string _args = "username=" + username + "&userpass=" + userpass + "&loginID=" + NUserBLL.loginID;
+                string _args = "username=" + WebUtility.UrlEncode(username) + "&userpass=" + userpass + "&loginID=" + NUserBLL.loginID;
 
                 System.Net.WebClient wc = new System.Net.WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";

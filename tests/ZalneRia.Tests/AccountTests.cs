@@ -152,7 +152,7 @@ namespace ZalneRia.Tests
                     Click(Find(f, "lblGetCode"));
                     Find(f, "txtUserCode").Text = Code("13900000102");
                     Click(Find(f, "pbRegister"));
-                    Find(f, "txtUserName").Text = "小红";
+                    Find(f, "txtUserName").Text = "Tom&Jerry";
                     Find(f, "txtUserPass").Text = "xh123456";
                     Find(f, "txtIsPass").Text = "xh654321";
                     Click(Find(f, "lblUserRole"));
@@ -163,10 +163,10 @@ namespace ZalneRia.Tests
                     Click(Find(f, "pbOK"));
                 });
                 string signedIn = FormUserLogin.username + "," + FormUserLogin.userrole;
-                bool newPasswordWorks = SignsIn("小红", "xh123456");
+                bool newPasswordWorks = SignsIn("Tom&Jerry", "xh123456");
                 SignedOut();
                 Assert.Equal("确认密码不一致！", refused);
-                Assert.Equal("小红,1", signedIn);
+                Assert.Equal("Tom&Jerry,1", signedIn);
                 Assert.Equal(DialogResult.OK, result);
                 Assert.True(newPasswordWorks);
             });
