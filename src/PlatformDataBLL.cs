@@ -52,6 +52,7 @@ namespace ZalneRia
             wc.Dispose();
             MemoryStream ms = new MemoryStream();
             ms.Write(buffer, 0, buffer.Length);
+            ms.Position = 0;
 
             Image img = Image.FromStream(ms, true);
 
