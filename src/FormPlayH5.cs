@@ -19,7 +19,8 @@ namespace ZalneRia
         {
             CefSettings settings = new CefSettings();
             settings.CefCommandLineArgs["disable-web-security"] = "1";
-            CefSharp.Cef.Initialize(settings);
+            if (!CefSharp.Cef.IsInitialized)
+                CefSharp.Cef.Initialize(settings);
             this.Controls.Remove(asfPlay);
             asfPlay.Dispose();
             this.elementHost1 = new ElementHost();
