@@ -224,9 +224,9 @@ namespace ZalneRia
 
 		/// <summary>
 		/// Polls once a second, for the life of the process, whether the session is still valid. It
-		/// only asks when both a user name and a loginID are set. ShowDialog blocks this thread, so
-		/// while the warning is open no second warning can be raised. Any exception is swallowed so
-		/// polling carries on.
+		/// only asks when both a user name and a loginID are set. The warning is shown on this
+		/// control's thread, and Invoke blocks this thread while it is open, so no second warning
+		/// can be raised meanwhile. Any exception is swallowed so polling carries on.
 		/// </summary>
 		private void UserIsLogin()
 		{
@@ -239,8 +239,11 @@ namespace ZalneRia
 						JObject jObject = NUserBLL.UserIsLogin();
 						if (jObject != null && ((object)jObject["issuccess"]).ToString() == "0")
 						{
-							FormShow2 formShow = new FormShow2("用户已在其它地方登录");
-							formShow.ShowDialog();
+							Invoke(new MethodInvoker(delegate
+							{
+								FormShow2 formShow = new FormShow2("用户已在其它地方登录");
+								formShow.ShowDialog();
+							}));
 						}
 					}
 				}

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZalneRia.BLL;
@@ -281,13 +282,15 @@ namespace ZalneRia.Tests
                     elsewhere.UploadString("http://platform.example/api/User/UserLogin", "username=tom&userpass=" + NUserBLL.GetMD5("tom12345") + "&loginID=elsewhere");
                 }
                 string notice = null;
-                using (Answer<FormShow2>(n => { notice = Find(n, "lblMsg").Text; Click(Find(n, "labelOK")); }))
+                Thread shownOn = null;   // the notice and the bar it resets belong to the window's thread
+                using (Answer<FormShow2>(n => { notice = Find(n, "lblMsg").Text; shownOn = Thread.CurrentThread; Click(Find(n, "labelOK")); }))
                     Ui.PumpUntil(() => FormUserLogin.userid == "", 10000);
                 string bar = Find(host, "lblUser").Text;
                 string userid = FormUserLogin.userid;
                 host.Dispose();
                 SignedOut();
                 Assert.Equal("用户已在其它地方登录", notice);
+                Assert.Same(Thread.CurrentThread, shownOn);
                 Assert.Equal("请登录", bar);
                 Assert.Equal("", userid);
             });
