@@ -102,7 +102,7 @@ namespace ZalneRia
                     if (IsConnectInternet()) {
                         PingNumber = 0;
                         IsHttp = true;
-                        pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("network");
+                        SetImage(pbHttp, PlatformDataBLL.GetImageByName("network"));
                     }
                     else {
                         // Offline is shown only after more than 10 failed checks in a row, about
@@ -111,15 +111,32 @@ namespace ZalneRia
                         PingNumber++;
                         if (PingNumber > 10 ) {
                             IsHttp = false;
-                            pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                            SetImage(pbHttp, PlatformDataBLL.GetImageByName("no-network"));
                         }
                     }
                 }
                 catch{
                     IsHttp = false;
-                    pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                    SetImage(pbHttp, PlatformDataBLL.GetImageByName("no-network"));
                 }
                 Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary>
+        /// The watch threads (GetHtml, GetCD and the file checks it starts) change the bar's icons
+        /// and course label through these, on the bar's own thread. Once the bar's window is gone
+        /// there is nothing left to show.
+        /// </summary>
+        private void SetImage(PictureBox box, System.Drawing.Image image) {
+            if (IsHandleCreated) {
+                BeginInvoke(new MethodInvoker(delegate { box.BackgroundImage = image; }));
+            }
+        }
+
+        private void SetDisk(string text) {
+            if (IsHandleCreated) {
+                BeginInvoke(new MethodInvoker(delegate { lblDisk.Text = text; }));
             }
         }
 
@@ -292,10 +309,10 @@ namespace ZalneRia
                     }
 
                     if (IsPingU) {
-                        pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("upan");
+                        SetImage(pbCD, PlatformDataBLL.GetImageByName("upan"));
                     }
                     else {
-                        pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("no-upan");
+                        SetImage(pbCD, PlatformDataBLL.GetImageByName("no-upan"));
                     }
                     //没U盘插入
                     if(s == ""){
@@ -306,7 +323,7 @@ namespace ZalneRia
                         IsCD = true;
                         strs = null;
                         directoryType = false;
-                        lblDisk.Text = "无";
+                        SetDisk("无");
                         CourseBLL.UpdateCourseTypeFalse();
                         continue;
                     }
@@ -403,12 +420,12 @@ namespace ZalneRia
                                         // Substring throw. That exception reaches the outer catch
                                         // and resets to "无".
                                         if (ar.Contains(courseModel.CourseID.Substring(0, 2))) {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDisk(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 1);
                                             IsVersion = true;
                                         }
                                         else if (courseModel.CourseID.Substring(0, 2) == "72") {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDisk(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 2);
                                             IsVersion = true;
                                         }
@@ -418,17 +435,17 @@ namespace ZalneRia
                                         // type 3. Otherwise type 0 is used, and the version is
                                         // appended to the name unless the ID starts with "6".
                                         if (Pear.Contains(courseModel.CourseID.Substring(0, 3))) {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDisk(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 3);
                                             IsVersion = true;
                                         }
                                         else {
                                             if (courseModel.CourseID.Substring(0, 1) == "6") {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 0);
                                             }
                                             else {
-                                                lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                SetDisk(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                                 CourseBLL.UpdateCourseType(courseModel, 0);
                                             }
                                         }
@@ -465,29 +482,29 @@ namespace ZalneRia
                                         courseModel.CourseType = "true";
                                         if (DRIVER_TYPE == 1) {
                                             if (ar.Contains(courseModel.CourseID.Substring(0, 2))) {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 IsVersion = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "72") {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 2);
                                                 IsVersion = true;
                                             }
                                         }
                                         else {
                                             if (Pear.Contains(courseModel.CourseID.Substring(0, 3))) {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 3);
                                                 IsVersion = true;
                                             }
                                             else {
                                                 if (courseModel.CourseID.Substring(0, 1) == "6") {
-                                                    lblDisk.Text = courseModel.CourseName;
+                                                    SetDisk(courseModel.CourseName);
                                                     CourseBLL.UpdateCourseType(courseModel, 0);
                                                 }
                                                 else {
-                                                    lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                    SetDisk(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                                     CourseBLL.UpdateCourseType(courseModel, 0);
                                                 }
                                             }
@@ -520,12 +537,12 @@ namespace ZalneRia
                                         courseModel.CourseType = "true";
                                         if (DRIVER_TYPE == 1) {
                                             if (ar.Contains(courseModel.CourseID.Substring(0, 2))) {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 IsVersion = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "17") {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDisk(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 IsVersion = true;
                                             }
@@ -536,7 +553,7 @@ namespace ZalneRia
                                             // untouched.
                                             if (!ar.Contains(courseModel.CourseID.Substring(0, 2))) {
                                                 if (courseModel.CourseID.Substring(0, 2) != "17") {
-                                                    lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                    SetDisk(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                                     CourseBLL.UpdateCourseType(courseModel, 0);
                                                 }
                                             }
@@ -554,7 +571,7 @@ namespace ZalneRia
                             else {
                                 IsCD = true;
                                 strs = null;
-                                lblDisk.Text = "无";
+                                SetDisk("无");
                                 CourseBLL.UpdateCourseTypeFalse();
 
                             }
@@ -564,7 +581,7 @@ namespace ZalneRia
                 catch (Exception ee) {
                     IsCD = true;
                     strs = null;
-                    lblDisk.Text = "无";
+                    SetDisk("无");
                     CourseBLL.UpdateCourseTypeFalse();
                     byte[] info = System.Text.Encoding.UTF8.GetBytes(ee.ToString());
                     // FileMode.Create keeps only the most recent exception in ulog.txt.
@@ -623,7 +640,7 @@ namespace ZalneRia
                     IsCD = false;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDisk("无");
                     CourseBLL.UpdateCourseTypeFalse();
                 }
             }
@@ -633,7 +650,7 @@ namespace ZalneRia
                 IsCD = false;
                 strs = null;
                 directoryType = false;
-                lblDisk.Text = "无";
+                SetDisk("无");
                 CourseBLL.UpdateCourseTypeFalse();
                 string path = System.Windows.Forms.Application.StartupPath + "\\Isfile.txt";
                 byte[] info = System.Text.Encoding.UTF8.GetBytes(FileName + " 已损坏");
@@ -693,7 +710,7 @@ namespace ZalneRia
                     IsCD = false;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDisk("无");
                     CourseBLL.UpdateCourseTypeFalse();
                 }
             }
@@ -702,7 +719,7 @@ namespace ZalneRia
                 IsCD = false;
                 strs = null;
                 directoryType = false;
-                lblDisk.Text = "无";
+                SetDisk("无");
                 CourseBLL.UpdateCourseTypeFalse();
             }
         }
@@ -746,7 +763,7 @@ namespace ZalneRia
                     IsCD = false;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDisk("无");
                     CourseBLL.UpdateCourseTypeFalse();
                 }
             }
@@ -755,7 +772,7 @@ namespace ZalneRia
                 IsCD = false;
                 strs = null;
                 directoryType = false;
-                lblDisk.Text = "无";
+                SetDisk("无");
                 CourseBLL.UpdateCourseTypeFalse();
             }
         }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static ZalneRia.Tests.Ui;
@@ -264,9 +265,13 @@ namespace ZalneRia.Tests
                 FormPage page = ShowPage();
                 Control icon = Find(page, "pbHttp");
                 Image offline = icon.BackgroundImage;
+                Thread shownOn = null;
+                icon.BackgroundImageChanged += (s, e) => shownOn = Thread.CurrentThread;
                 UserBottomControl.IsHttp = false;
-                Assert.True(Ui.PumpUntil(() => icon.BackgroundImage != offline, 5000));
+                // The icon follows the flag on the window's thread, so a change already on its way may come first.
+                Assert.True(Ui.PumpUntil(() => icon.BackgroundImage != offline && shownOn != null && UserBottomControl.IsHttp, 5000));
                 Assert.True(UserBottomControl.IsHttp);
+                Assert.Same(Thread.CurrentThread, shownOn);
                 End(page);
             });
         }

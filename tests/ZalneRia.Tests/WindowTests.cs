@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -146,6 +147,27 @@ namespace ZalneRia.Tests
                 Assert.Equal("false", Settings(new XmlDocument()).ChildNodes.Item(3).InnerXml);
                 End(page);
                 Ui.ResetData();
+            });
+        }
+
+        [Fact]
+        public void DiscWatchShowsNoDiscOnTheWindowsThread()
+        {
+            Ui.Run(() =>
+            {
+                Ui.ResetData();
+                Form host = new Form();
+                UserBottomControl bottom = new UserBottomControl();
+                Thread shownOn = null;
+                Find(bottom, "pbCD").BackgroundImageChanged += (s, e) => shownOn = Thread.CurrentThread;
+                host.Controls.Add(bottom);
+                host.Show();
+                Assert.True(Ui.PumpUntil(() => shownOn != null, 5000));
+                bottom.bCD = true;
+                bottom.thrBottom.Join(3000);
+                host.Dispose();
+                Ui.ResetData();
+                Assert.Same(Thread.CurrentThread, shownOn);
             });
         }
 
