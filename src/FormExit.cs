@@ -114,8 +114,11 @@ namespace ZalneRia
 
         private void FormExit_MouseUp(object sender, MouseEventArgs e)
         {
-            this.Left += e.X - p.X;
-            this.Top += e.Y - p.Y;
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Left += e.X - p.X;
+                this.Top += e.Y - p.Y;
+            }
         }
     }
 }

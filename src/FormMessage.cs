@@ -215,8 +215,11 @@ namespace ZalneRia
 
         private void FormMessage_MouseUp(object sender, MouseEventArgs e)
         {
-            this.Left += e.X - p.X;
-            this.Top += e.Y - p.Y;
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Left += e.X - p.X;
+                this.Top += e.Y - p.Y;
+            }
         }
     }
 }

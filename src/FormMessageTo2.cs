@@ -207,9 +207,12 @@ namespace ZalneRia
 
         private void FormMessage_MouseUp(object sender, MouseEventArgs e)
         {
-            // Applies any offset left over after the last MouseMove, for any button.
-            this.Left += e.X - p.X;
-            this.Top += e.Y - p.Y;
+            // Applies any offset left over after the last MouseMove of a left-button drag.
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Left += e.X - p.X;
+                this.Top += e.Y - p.Y;
+            }
         }
 
         private void rbCd1_CheckedChanged(object sender, EventArgs e)

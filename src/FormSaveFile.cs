@@ -89,8 +89,11 @@ namespace ZalneRia
 
         private void FormSaveFile_MouseUp(object sender, MouseEventArgs e)
         {
-            base.Left = (base.Left + e.X) - this.p.X;
-            base.Top = (base.Top + e.Y) - this.p.Y;
+            if (e.Button == MouseButtons.Left)
+            {
+                base.Left = (base.Left + e.X) - this.p.X;
+                base.Top = (base.Top + e.Y) - this.p.Y;
+            }
         }
 
         private void InitializeComponent()

@@ -123,8 +123,11 @@ namespace ZalneRia
 
         private void FormSetUp_MouseUp(object sender, MouseEventArgs e)
         {
-            this.Left = this.Left + e.X - p.X;
-            this.Top = this.Top + e.Y - p.Y;
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Left = this.Left + e.X - p.X;
+                this.Top = this.Top + e.Y - p.Y;
+            }
         }
 
 

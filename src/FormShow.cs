@@ -33,8 +33,10 @@ namespace ZalneRia
         {
 
             System.Threading.Thread.Sleep(1000);
-            // Setting DialogResult ends a modal ShowDialog one second after load, returning OK.
-            this.BeginInvoke(new MethodInvoker(() => { this.DialogResult = DialogResult.OK; this.Visible = false; }));
+            // Setting DialogResult ends a modal ShowDialog one second after load, returning OK. A
+            // notice closed before then has no window left to call on.
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new MethodInvoker(() => { this.DialogResult = DialogResult.OK; this.Visible = false; }));
             thrClose.Abort();
         }
         #endregion

@@ -150,8 +150,11 @@ namespace ZalneRia
 
         private void FormUpgrade_MouseUp(object sender, MouseEventArgs e)
         {
-            base.Left += e.X - this.p.X;
-            base.Top += e.Y - this.p.Y;
+            if (e.Button == MouseButtons.Left)
+            {
+                base.Left += e.X - this.p.X;
+                base.Top += e.Y - this.p.Y;
+            }
         }
 
         private void btnNo_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -9,7 +10,8 @@ namespace ZalneRia.Tests
 {
     /// <summary>
     /// The exit prompt, the session-ended notice, the feedback form's refusal and the 语文 paper
-    /// tiles, through the callers that open them. Feedback sent and the score history are in
+    /// tiles, through the callers that open them; the resource dialog's drag and the one-second
+    /// notice. Feedback sent and the score history are in
     /// ScorePaperTests.
     /// </summary>
     public class DialogTests
@@ -84,6 +86,38 @@ namespace ZalneRia.Tests
                     result = new FormFeed().ShowDialog();
                 Assert.True(refused);
                 Assert.NotEqual(DialogResult.Yes, result);
+            });
+        }
+
+        [Fact]
+        public void ReleasingAnotherButtonLeavesTheResourceDialogInPlace()
+        {
+            Ui.Run(() =>
+            {
+                Point before = Point.Empty, after = Point.Empty;
+                using (FormMessageTo2 dialog = new FormMessageTo2())
+                using (Answer<FormMessageTo2>(f =>
+                {
+                    before = f.Location;
+                    Call(f, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 120, 80, 0));
+                    after = f.Location;
+                    Click(Find(f, "lblExit"));
+                }))
+                    dialog.ShowDialog();
+                Assert.Equal(before, after);
+            });
+        }
+
+        [Fact]
+        public void NoticeClosedBeforeItsSecondLeavesTheProgramRunning()
+        {
+            Ui.Run(() =>
+            {
+                DialogResult result;
+                using (Answer<FormShow>(f => f.Close()))
+                    result = new FormShow("登录成功").ShowDialog();
+                Ui.PumpUntil(() => false, 1500);   // past the notice's own close
+                Assert.Equal(DialogResult.Cancel, result);
             });
         }
 
