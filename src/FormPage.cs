@@ -1359,7 +1359,7 @@ namespace ZalneRia
                 if (!(html != ""))
                     return;
                 xmlDocument1.LoadXml(html.ToString());
-                if (Convert.ToInt32(Assembly.GetExecutingAssembly().GetName().Version.ToString().Replace(".", "")) < Convert.ToInt32(((XmlElement)xmlDocument1.SelectSingleNode("PTVersion")).GetAttribute("VersionName").Replace(".", "")) && new FormMessage("智乐园学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1).ShowDialog() == DialogResult.OK)
+                if (Assembly.GetExecutingAssembly().GetName().Version < new Version(((XmlElement)xmlDocument1.SelectSingleNode("PTVersion")).GetAttribute("VersionName")) && new FormMessage("智乐园学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1).ShowDialog() == DialogResult.OK)
                 {
                     Process.Start(Application.StartupPath + "\\ZalneRiaUpgrade.exe");
                     Environment.Exit(0);

@@ -17,10 +17,6 @@ namespace ZalneRia
         public FormUpgrade()
         {
             InitializeComponent();
-            // GetVersion sets label and button properties from a worker thread. This turns off the
-            // check that would otherwise throw InvalidOperationException on those calls while
-            // debugging.
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         private void FormUpgrade_Load(object sender, EventArgs e)
@@ -63,52 +59,61 @@ namespace ZalneRia
                 string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 string newVersion = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
 
-                if (Convert.ToInt32(version.Replace(".", "")) >= Convert.ToInt32(newVersion.Replace(".", "")))
+                // The labels and buttons belong to the UI thread, so they are set there. Invoke
+                // waits for it, and what throws there still falls to the catch below.
+                this.Invoke(new MethodInvoker(() =>
                 {
-                    lblV1.Text = "当前版本是最新版本：" + version.ToString();
-                    lblV1.Visible = true;
-                    lblV2.Visible = false;
-                    btnOK.Visible = false;
-                    btnNo.Visible = true;
-                    panelVersion.Visible = false;
-                    btnNo.Text = "确定";
-                    btnNo.Location = new Point(200, 232);
-                }
-                else
-                {
-                    lblV1.Text = "当前版本：" + version.ToString();
-                    lblV2.Text = "最新版本：" + newVersion.ToString();
-                    lblV1.Visible = true;
-                    lblV2.Visible = true;
-                    btnOK.Visible = true;
-                    btnNo.Visible = true;
-                    panelVersion.Visible = true;
-                    btnNo.Text = "否";
-                    btnNo.Location = new Point(231, 232);
-                    // The release notes are four '|'-separated lines in the FileContent attribute
-                    // of PTVersion's first grandchild. Fewer than four parts throws and falls to
-                    // the catch.
-                    string str = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion").ChildNodes.Item(0).ChildNodes.Item(0)).GetAttribute("FileContent");
-                    string[] values = str.Split('|');
-                    label1.Text = values[0].ToString();
-                    label2.Text = values[1].ToString();
-                    label3.Text = values[2].ToString();
-                    label4.Text = values[3].ToString();
+                    if (new Version(version) >= new Version(newVersion))
+                    {
+                        lblV1.Text = "当前版本是最新版本：" + version.ToString();
+                        lblV1.Visible = true;
+                        lblV2.Visible = false;
+                        btnOK.Visible = false;
+                        btnNo.Visible = true;
+                        panelVersion.Visible = false;
+                        btnNo.Text = "确定";
+                        btnNo.Location = new Point(200, 232);
+                    }
+                    else
+                    {
+                        lblV1.Text = "当前版本：" + version.ToString();
+                        lblV2.Text = "最新版本：" + newVersion.ToString();
+                        lblV1.Visible = true;
+                        lblV2.Visible = true;
+                        btnOK.Visible = true;
+                        btnNo.Visible = true;
+                        panelVersion.Visible = true;
+                        btnNo.Text = "否";
+                        btnNo.Location = new Point(231, 232);
+                        // The release notes are four '|'-separated lines in the FileContent
+                        // attribute of PTVersion's first grandchild. Fewer than four parts throws
+                        // and falls to the catch.
+                        string str = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion").ChildNodes.Item(0).ChildNodes.Item(0)).GetAttribute("FileContent");
+                        string[] values = str.Split('|');
+                        label1.Text = values[0].ToString();
+                        label2.Text = values[1].ToString();
+                        label3.Text = values[2].ToString();
+                        label4.Text = values[3].ToString();
 
-                }
+                    }
+                }));
             }
             catch
             {
                 // Any failure, from download to parsing, is shown as already up to date, with only
-                // the close button.
-                lblV1.Text = "当前版本是最新版本：" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                lblV1.Visible = true;
-                lblV2.Visible = false;
-                btnOK.Visible = false;
-                btnNo.Visible = true;
-                panelVersion.Visible = false;
-                btnNo.Text = "确定";
-                btnNo.Location = new Point(200, 250);
+                // the close button. A window closed before the reply has nothing left to show.
+                if (this.IsHandleCreated)
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        lblV1.Text = "当前版本是最新版本：" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                        lblV1.Visible = true;
+                        lblV2.Visible = false;
+                        btnOK.Visible = false;
+                        btnNo.Visible = true;
+                        panelVersion.Visible = false;
+                        btnNo.Text = "确定";
+                        btnNo.Location = new Point(200, 250);
+                    }));
             }
             Thread.Sleep(1000);
         }

@@ -192,6 +192,48 @@ namespace ZalneRia.Tests
         }
 
         /// <summary>
+        /// 1.10 is newer than this build's 1.0.0.1, though its digits alone ("110") are fewer. The
+        /// start's check offers it, and the version window shows it, set on the window's thread.
+        /// </summary>
+        [Fact]
+        public void TwoDigitVersionPartIsComparedAsANumber()
+        {
+            Serve("pt.learnhub.example/upload/xc/ZenretroUpgrade.xml", "<PTVersion VersionName=\"1.10\"></PTVersion>");
+            Serve("platform.example/upload/xc/ZenretroUpgrade.xml", "<PTVersion VersionName=\"1.10\"><Files><File FileContent=\"a|b|c|d\" /></Files></PTVersion>");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.ResetData();
+                    int asked = 0;
+                    using (Answer<FormMessage>(f => { asked++; Click(Find(f, "lblExit")); }))
+                    {
+                        FormPage page = ShowPage();
+                        Ui.PumpUntil(() => asked > 0, 10000);
+                        End(page);
+                    }
+                    Assert.Equal(1, asked);
+
+                    int uiThread = Thread.CurrentThread.ManagedThreadId, setOn = 0;
+                    using (FormUpgrade window = new FormUpgrade())
+                    {
+                        Control latest = Find(window, "lblV2");
+                        latest.TextChanged += delegate { setOn = Thread.CurrentThread.ManagedThreadId; };
+                        using (Answer<FormUpgrade>(f => { Ui.PumpUntil(() => latest.Visible, 10000); f.Close(); }))
+                            window.ShowDialog();
+                        Assert.Equal("最新版本：1.10", latest.Text);
+                        Assert.Equal(uiThread, setOn);
+                    }
+                });
+            }
+            finally
+            {
+                Serve("pt.learnhub.example/upload/xc/ZenretroUpgrade.xml", "");
+                Serve("platform.example/upload/xc/ZenretroUpgrade.xml", "");
+            }
+        }
+
+        /// <summary>
         /// On OK the program starts the updater and exits, so this test runs once more in a child
         /// runner that does that, and checks here that the child started the updater and ended.
         /// (Mono sometimes faults while a WinForms process exits from a worker thread, so the exit
