@@ -39,8 +39,10 @@ namespace ZalneRia
                     // must be an array.
                     JArray json = (JArray)JsonConvert.DeserializeObject(s);
                     int num = json.Count;
-                    // Each row is 43 px tall, so 5 rows give 215 px, the designer height.
+                    // Each row is 43 px tall, so 5 rows give 215 px, the designer height. The
+                    // scrolled panel grows with the list once it passes its 500 px.
                     panelScoreList.Height = 43 * num;
+                    panelList.Height = Math.Max(panelList.Height, panelScoreList.Bottom);
                     for (int i = 0; i < num; i++)
                     {
 

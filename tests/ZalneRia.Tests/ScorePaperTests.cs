@@ -80,6 +80,22 @@ namespace ZalneRia.Tests
         }
 
         [Fact]
+        public void NineScoreRowsAllLieInsideTheScrolledList()
+        {
+            Ui.Run(() =>
+            {
+                SignIn("1002", "tom", "3", "60");
+                FormScoreList list = new FormScoreList();
+                list.Show();
+                SignIn("", "", "", "0");
+                Control rows = Find(list, "panelScoreList");
+                Assert.Equal(9, rows.Controls.Count);
+                Assert.True(rows.Bottom <= Find(list, "panelList").Height);
+                list.Dispose();
+            });
+        }
+
+        [Fact]
         public void MathsPaperRowDownloadsWithProgressThenOffersToOpenIt()
         {
             string saved = Path.Combine(Path.GetTempPath(), "zalneria-数学三年级上册_人教版_单元测试01 A卷.doc");
