@@ -1325,7 +1325,11 @@ namespace ZalneRia
             this.notifyIconZenretro.Visible = false;
             this.Close();
         }
-        private void tmiService_Click(object sender, EventArgs e) => new FormSetUp().ShowDialog();
+        private void tmiService_Click(object sender, EventArgs e)
+        {
+            using (FormSetUp formSetUp = new FormSetUp())
+                formSetUp.ShowDialog();
+        }
         private void tmiShow_Click(object sender, EventArgs e)
         {
             this.WindowState = this.setWindow;
@@ -1383,7 +1387,7 @@ namespace ZalneRia
             "http://www.learnhub.example/Static/pt/ts/info.xml",
             "http://pt2.learnhub.example/Static/pt/ts/info.xml"
                     };
-                    int index = new Random().Next(2);
+                    int index = new Random().Next(3);
                     string html = SqlHelper.GetHtml(strArray[index]);
                     if (!(html != ""))
                     {

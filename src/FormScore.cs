@@ -66,7 +66,7 @@ namespace ZalneRia
                 {
                     FormUserLogin.usersrcore = str;
                     this.lblScroe.Text = "积分：" + FormUserLogin.usersrcore;
-                    string str2 = UserRightControl.htmlUrl2 + "?userid=" + FormUserLogin.userid + "&r=" + DateTime.Now.ToString("hhmmssrrr");
+                    string str2 = UserRightControl.htmlUrl2 + "?userid=" + FormUserLogin.userid + "&r=" + DateTime.Now.ToString("HHmmssfff");
                     UserRightControl.wbRight.Navigate(str2);
                 }
             }

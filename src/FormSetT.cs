@@ -62,6 +62,7 @@ namespace ZalneRia
 			base.Close();
 			FormSetUp formSetUp = new FormSetUp();
             formSetUp.ShowDialog();
+            formSetUp.Dispose();
 		}
 
         private void pbFeedback_Click(object sender, EventArgs e)
@@ -69,6 +70,7 @@ namespace ZalneRia
 			base.Close();
 			FormFeed formFeed = new FormFeed();
 			DialogResult dialogResult = formFeed.ShowDialog();
+			formFeed.Dispose();
             // Only a Yes result from FormFeed shows the thank-you message.
             if (dialogResult == DialogResult.Yes)
             {

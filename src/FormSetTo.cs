@@ -38,6 +38,7 @@ namespace ZalneRia
             this.Close();
             FormSetUp frm = new FormSetUp();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void pbFeedback_Click(object sender, EventArgs e)
@@ -45,6 +46,7 @@ namespace ZalneRia
             this.Close();
             FormFeed frm = new FormFeed();
             DialogResult ret = frm.ShowDialog();
+            frm.Dispose();
             // Only a Yes result from the feedback dialog shows the confirmation notice. Any other
             // result closes with no message.
             if (ret == DialogResult.Yes)

@@ -64,7 +64,10 @@ namespace ZalneRia
                     HandleRunningInstance(instance);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         //只允许打开一个实例：

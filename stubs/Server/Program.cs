@@ -2,7 +2,7 @@
 // platform.example (account, order, score and feedback API; invitation image; licence check),
 // www.platform.example (the ad page and its images, from files/),
 // pay.example (payment QR images, billing), courses.example (course intro pages),
-// downloads.example (exam papers), pt./www.learnhub.example (update manifest, news).
+// downloads.example (exam papers), pt./pt2./www.learnhub.example (update manifest, news).
 // Run it and start the program with http_proxy=http://127.0.0.1:PORT: every host's request then
 // arrives here with its full URL and is answered from this program's own state and files/.
 // Usage: dotnet run --project stubs/Server -- [PORT=8765] [--log FILE]   (or env ZALNERIA_SERVER_LOG)

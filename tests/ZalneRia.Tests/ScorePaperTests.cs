@@ -299,6 +299,7 @@ namespace ZalneRia.Tests
                 + (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds + "</MsgTime></Msgs>";
             Serve("pt.learnhub.example/Static/pt/ts/info.xml", item);
             Serve("www.learnhub.example/Static/pt/ts/info.xml", item);
+            Serve("pt2.learnhub.example/Static/pt/ts/info.xml", item);
             Environment.SetEnvironmentVariable("ZALNERIA_NEWS_LOG", log);   // the news stand-in's log
             Ui.Run(() =>
             {
@@ -309,6 +310,7 @@ namespace ZalneRia.Tests
             Environment.SetEnvironmentVariable("ZALNERIA_NEWS_LOG", null);
             Serve("pt.learnhub.example/Static/pt/ts/info.xml", "");
             Serve("www.learnhub.example/Static/pt/ts/info.xml", "");
+            Serve("pt2.learnhub.example/Static/pt/ts/info.xml", "");
             Assert.Contains("ZenretroNews.exe started", File.ReadAllText(log));
             Assert.Equal(item, File.ReadAllText(saved));
             File.Delete(log);
