@@ -135,7 +135,7 @@ namespace ZalneRia.LoginControl
                 {
                     UserPass = NUserBLL.GetMD5(UserPass);
                     JObject o = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, UserPass);
-                    if (o["issuccess"].ToString() == "1")
+                    if (o != null && o["issuccess"].ToString() == "1")
                     {
                         String[] strChangePass = o["message"].ToString().Split(',');
                         FormUserLogin.userid = strChangePass[0];

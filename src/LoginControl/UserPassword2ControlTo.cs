@@ -153,7 +153,7 @@ namespace ZalneRia.LoginControl
                     userPass = NUserBLL.GetMD5(userPass);
                    
                     JObject jsonData = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, userPass);
-                    if (jsonData["issuccess"].ToString() == "1")
+                    if (jsonData != null && jsonData["issuccess"].ToString() == "1")
                     {
                         string str = jsonData["message"].ToString();
                         string newStr = str;

@@ -343,7 +343,7 @@ namespace ZalneRia.LoginControl
                         p1 = NUserBLL.GetMD5(p1);//密码加密
                         string uid = FormUserLogin.userid;
                         JObject rmsg = NUserBLL.UpdateUser(uid, n, p1, r);
-                        if (rmsg["issuccess"].ToString() == "1")
+                        if (rmsg != null && rmsg["issuccess"].ToString() == "1")
                         {
                             string strmsg = rmsg["message"].ToString();
                             string[] isrmsg;
@@ -354,6 +354,7 @@ namespace ZalneRia.LoginControl
                             FormUserLogin.usersrcore = isrmsg[3];
                             FormShow form = new FormShow("注册成功");
                             DialogResult diagr = form.ShowDialog();
+                            form.Dispose();
                             switch (diagr)
                             {
                                 case DialogResult.OK:
@@ -366,7 +367,7 @@ namespace ZalneRia.LoginControl
                                 #endregion 讲注册成功的用户帐号赋到本地变量
                             }
                         }
-                        else
+                        else if (rmsg != null)
                         {
                             FormUserLogin.lblShowMsg.Text = rmsg["message"].ToString();
                             FormUserLogin.lblShowMsg.Visible = true;
