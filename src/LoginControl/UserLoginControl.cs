@@ -57,6 +57,8 @@ namespace ZalneRia.LoginControl
 		public UserLoginControl()
 		{
 			this.InitializeComponent();
+			UserLoginControl.lblShowMsg = new Label();
+			UserLoginControl.pbLogin = new PictureBox();
 			UserLoginControl.lblShowMsg.AutoSize = true;
 			UserLoginControl.lblShowMsg.Font = new System.Drawing.Font("微软雅黑", 9f);
 			UserLoginControl.lblShowMsg.ForeColor = System.Drawing.Color.FromArgb(230, 0, 18);
@@ -326,6 +328,10 @@ namespace ZalneRia.LoginControl
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
+			}
+			if (disposing)
+			{
+				UserLoginPassControl.labelPassUp -= new UserLoginPassControl.LabelPassUp(this.UserLoginPassControl_labelPassUp);
 			}
 			base.Dispose(disposing);
 		}
