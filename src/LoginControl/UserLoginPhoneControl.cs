@@ -126,7 +126,7 @@ namespace ZalneRia.LoginControl
         private void lblGetCode_Click(object sender, EventArgs e)
         {
             //获取输入的手机号码
-            if (lblGetCode.Text == "获取验证码")
+            if (lblGetCode.Text == "获取验证码" && !timer1.Enabled)
             {
                 string mobileToGetverificationCode = txtUserPhone.Text.ToString();
                 //判断 号码是否为空
@@ -145,7 +145,7 @@ namespace ZalneRia.LoginControl
                 }
 
                 //判断手机号是否正确 
-                string mobileStr = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                string mobileStr = @"^\d{11}$";
                 Regex reg = new Regex(mobileStr);
                 if (reg.IsMatch(mobileToGetverificationCode))//符合需匹配规则
                 {

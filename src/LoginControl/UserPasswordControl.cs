@@ -247,14 +247,14 @@ namespace ZalneRia.LoginControl
 
         private void lblGetCode_Click(object sender, EventArgs e)
         {
-            // The label text doubles as state: it reads the prompt only while no countdown runs.
-            // During the countdown it shows digits, so a click only reports that the code was
-            // already sent.
-            if (this.lblGetCode.Text == "获取验证码")
+            // The label text doubles as state: it shows digits during the countdown, but still
+            // reads the prompt until the first tick, so the running timer is checked as well. A
+            // click during the countdown only reports that the code was already sent.
+            if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
                 string text = this.txtUserPhone.Text.ToString();
-                // MaxLength is 11 and only digits are accepted, so after these checks the number
-                // has exactly 11 characters.
+                // MaxLength is 11, so after these checks the number has exactly 11 characters; the
+                // pattern then takes only digits (a paste gets past the key filter).
                 if (text == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "手机号码不能为空";
@@ -267,7 +267,7 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    if (new Regex(@"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?").IsMatch(text))
+                    if (new Regex(@"^\d{11}$").IsMatch(text))
                     {
                         JObject phoneCode = NUserBLL.GetPhoneCode(text, "3");
                         if (phoneCode != null && phoneCode["issuccess"].ToString() == "1")

@@ -160,7 +160,7 @@ namespace ZalneRia.LoginControl
 
         private void lblGetCode_Click(object sender, EventArgs e)
         {
-            if (this.lblGetCode.Text == "获取验证码")
+            if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
                 String userCode = this.txtUserPhone.Text.ToString();
                 if (userCode == "")
@@ -175,7 +175,7 @@ namespace ZalneRia.LoginControl
                     FormSetPassword.lblMsg.Visible = true;
                     return;
                 }
-                String RegexString = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                String RegexString = @"^\d{11}$";
                 Regex r = new Regex(RegexString);
                 if (r.IsMatch(userCode))
                 {

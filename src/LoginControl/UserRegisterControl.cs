@@ -286,10 +286,10 @@ namespace ZalneRia.LoginControl
 
 		private void lblGetCode_Click(object sender, EventArgs e)
 		{
-			// The caption doubles as the countdown state. It equals the initial text only while no
-			// countdown runs, because timer1_Tick swaps it for the remaining seconds and restores
-			// it when done.
-			if (this.lblGetCode.Text == "获取验证码")
+			// The caption doubles as the countdown state: timer1_Tick swaps it for the remaining
+			// seconds and restores it when done. Until the first tick it still shows the initial
+			// text, so the running timer is checked as well.
+			if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
 			{
 				string text = this.txtUserPhone.Text.ToString();
 				if (text == "")
@@ -307,7 +307,7 @@ namespace ZalneRia.LoginControl
 					}
 					else
 					{
-						string pattern = "(\\d{3}-|\\d{4}-)?(\\d{8}|\\d{7})?";
+						string pattern = "^\\d{11}$";
 						System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
 						if (regex.IsMatch(text))
 						{
