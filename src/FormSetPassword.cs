@@ -8,13 +8,14 @@ namespace ZalneRia
 	public partial class FormSetPassword : Form
 	{
         /// <summary>
-        /// The label is static and shared by every instance. Adding it to a new form's Controls
-        /// moves it off any earlier form.
+        /// The message label of the latest form. Each instance makes its own, so a label disposed
+        /// with an earlier form is never added to a new one.
         /// </summary>
         public static Label lblMsg = new Label();
 		public FormSetPassword()
 		{
 			this.InitializeComponent();
+            lblMsg = new Label();
             lblMsg.AutoSize = true;
             lblMsg.BackColor = Color.Transparent;
             lblMsg.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -80,9 +81,14 @@ namespace ZalneRia
 		private void FormSetPassword_Load(object sender, EventArgs e)
 		{
             // The step events are static on the control types, so they are attached here when the
-            // form loads.
+            // form loads, and detached when it closes.
             UserPasswordControlTo.labelNext += UserPasswordControlTo_labelNext;
             UserPassword2ControlTo.picBoxOk += UserPassword2ControlTo_picBoxOk;
+		}
+		private void FormSetPassword_FormClosed(object sender, FormClosedEventArgs e)
+		{
+            UserPasswordControlTo.labelNext -= UserPasswordControlTo_labelNext;
+            UserPassword2ControlTo.picBoxOk -= UserPassword2ControlTo_picBoxOk;
 		}
         private void UserPassword2ControlTo_picBoxOk(object sender, EventArgs e)
         {

@@ -73,6 +73,7 @@ namespace ZalneRia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "登录";
             this.Load += new System.EventHandler(this.FormUserLogin_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUserLogin_FormClosed);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);

@@ -18,14 +18,15 @@ namespace ZalneRia
         public static String userrole = "";//登录的角色
         public static String usersrcore = "0";//登录的用户积分
         /// <summary>
-        /// One label is shared by all instances. Adding it to a new instance's panel moves it
-        /// there, since a control has only one parent.
+        /// The message label of the latest dialog. Each instance makes its own, so a label
+        /// disposed with an earlier dialog is never added to a new one.
         /// </summary>
         public static Label lblShowMsg = new Label();
 
         public FormUserLogin()
         {
             InitializeComponent();
+            lblShowMsg = new Label();
             lblShowMsg.AutoSize = true;
             lblShowMsg.Font = new System.Drawing.Font("微软雅黑", 9F);
             lblShowMsg.ForeColor =System.Drawing.Color.FromArgb(230,0,18);
@@ -63,7 +64,8 @@ namespace ZalneRia
             UserLoginPhoneControl.phone = "";
             UserLoginPhoneControl.code = "";
             // The step events are static, so the handlers attach to the control types rather than
-            // to one instance. Whichever control of that type raises them reaches this form.
+            // to one instance. Whichever control of that type raises them reaches this form, until
+            // FormUserLogin_FormClosed detaches them.
             UserLoginControl.picBoxLogin += new UserLoginControl.PicBoxLogin(UserLoginControl_picBoxLogin);
             UserLoginControl.labelRegister += new UserLoginControl.LabelRegister(UserLoginControl_labelRegister);
             UserLoginControl.labelPassUp += new UserLoginControl.LabelPassUp(UserLoginControl_labelPassUp);
@@ -94,6 +96,22 @@ namespace ZalneRia
             panelConent.Controls.Clear();
             UserLoginControl UserLogin = new UserLoginControl();
             panelConent.Controls.Add(UserLogin);
+        }
+
+        private void FormUserLogin_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            UserLoginControl.picBoxLogin -= new UserLoginControl.PicBoxLogin(UserLoginControl_picBoxLogin);
+            UserLoginControl.labelRegister -= new UserLoginControl.LabelRegister(UserLoginControl_labelRegister);
+            UserLoginControl.labelPassUp -= new UserLoginControl.LabelPassUp(UserLoginControl_labelPassUp);
+
+            UserRegisterControl.labelLogin -= new UserRegisterControl.LabelLogin(UserRegisterControl_labelLogin);
+            UserRegisterControl.labelNext -= new UserRegisterControl.LabelNext(UserRegisterControl_labelNext);
+
+            UserRegister2Control.picBoxOk -= new UserRegister2Control.PicBoxOk(UserRegister2Control_picBoxOk);
+
+            UserPasswordControl.labelLogin -= new UserPasswordControl.LabelLogin(UserPasswordControl_labelLogin);
+            UserPasswordControl.labelNext -= new UserPasswordControl.LabelNext(UserPasswordControl_labelNext);
+            UserPassword2Control.picBoxOk -= new UserPassword2Control.PicBoxOk(UserPassword2Control_picBoxOk);
         }
 
         public delegate void UserLoginClick(object sender, EventArgs e);  //定义委托
@@ -202,7 +220,7 @@ namespace ZalneRia
         }
         private void UserRegisterControl_labelLogin(object sender, EventArgs e)
         {
-            pbClose.Visible = false;
+            pbClose.Visible = true;
             panelLogin.BackgroundImage = PlatformDataBLL.GetImageByName("loginbg");
             this.Width = 378;
             this.Height = 452;

@@ -140,6 +140,38 @@ namespace ZalneRia.Tests
         }
 
         [Fact]
+        public void SignInDialogOpenedAgainIsClosableAndAnswersAlone()
+        {
+            Ui.Run(() =>
+            {
+                SignedOut();
+                bool closable = false;
+                SignInDialog(f =>
+                {
+                    Click(Find(f, "lblRegister"));
+                    Click(Find(f, "lblLogin"));
+                    closable = Find(f, "pbClose").Visible;
+                    Click(Find(f, "pbClose"));
+                });
+                int raised = 0;
+                FormUserLogin.UserLoginClick count = delegate { raised++; };
+                FormUserLogin.userLoginClick += count;
+                DialogResult result = SignInDialog(f =>
+                {
+                    Find(f, "txtUserName").Text = "tom";
+                    Find(f, "txtPass").Text = "tom12345";
+                    Click(Find(f, "pbLogin"));
+                });
+                FormUserLogin.userLoginClick -= count;
+                SignedOut();
+                Ui.ResetData();
+                Assert.True(closable);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(1, raised);
+            });
+        }
+
+        [Fact]
         public void RegisterInTwoStepsRefusesPasswordsThatDiffer()
         {
             Ui.Run(() =>
@@ -244,6 +276,72 @@ namespace ZalneRia.Tests
                 Assert.Equal("确认密码不一致！", refused);
                 Assert.True(newPasswordWorks);
                 Assert.False(stillOpen);
+            });
+        }
+
+        [Fact]
+        public void PasswordFormOpenedAgainLeavesTheClosedOneAlone()
+        {
+            Ui.Run(() =>
+            {
+                SignedOut();
+                SignIn("1002", "tom", "3", "0");
+                FormSetT menu = new FormSetT();
+                menu.Show();
+                FormSetPassword first = null;
+                using (Answer<FormSetPassword>(p => { first = p; Click(Find(p, "pbClose")); }))
+                    Click(Find(menu, "pbUpadePass"));
+                menu = new FormSetT();
+                menu.Show();
+                Control step = null;
+                using (Answer<FormSetPassword>(p =>
+                {
+                    Find(p, "txtUserPhone").Text = "13800000002";
+                    Click(Find(p, "lblGetCode"));
+                    Find(p, "txtUserCode").Text = Code("13800000002");
+                    Click(Find(p, "pbNext"));
+                    step = Find(p, "panelSetPass").Controls[0];
+                    Click(Find(p, "pbClose"));
+                }))
+                    Click(Find(menu, "pbUpadePass"));
+                Control firstStep = Find(first, "panelSetPass").Controls[0];
+                SignedOut();
+                Assert.IsType<UserPassword2ControlTo>(step);
+                Assert.IsType<UserPasswordControlTo>(firstStep);
+            });
+        }
+
+        [Fact]
+        public void PasswordChangeOutOfTheServersReachIsReportedAsFailed()
+        {
+            Ui.Run(() =>
+            {
+                SignedOut();
+                SignIn("1002", "tom", "3", "0");
+                FormSetT menu = new FormSetT();
+                menu.Show();
+                string failed = null;
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                using (Answer<FormSetPassword>(p =>
+                {
+                    Find(p, "txtUserPhone").Text = "13800000002";
+                    Click(Find(p, "lblGetCode"));
+                    Find(p, "txtUserCode").Text = Code("13800000002");
+                    Click(Find(p, "pbNext"));
+                    Find(p, "txtUserPass").Text = "tom54321";
+                    Find(p, "txtIsPass").Text = "tom54321";
+                    // The network drops: nothing listens on the discard port.
+                    WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                    try { Click(Find(p, "pbOK")); }
+                    finally { WebRequest.DefaultWebProxy = proxy; }
+                    failed = FormSetPassword.lblMsg.Visible ? FormSetPassword.lblMsg.Text : "";
+                    Click(Find(p, "pbClose"));
+                }))
+                    Click(Find(menu, "pbUpadePass"));
+                bool oldPasswordWorks = SignsIn("tom", "tom12345");
+                SignedOut();
+                Assert.Equal("密码修改失败！", failed);
+                Assert.True(oldPasswordWorks);
             });
         }
 
