@@ -320,18 +320,22 @@ namespace ZalneRia.Tests
                 SignIn("1002", "tom", "3", "0");
                 FormSetT menu = new FormSetT();
                 menu.Show();
-                string failed = null;
-                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                string unsent = null, failed = null;
+                IWebProxy proxy = WebRequest.DefaultWebProxy, offline = new WebProxy("http://127.0.0.1:9");
                 using (Answer<FormSetPassword>(p =>
                 {
+                    // The network is down (nothing listens on the discard port), then back.
                     Find(p, "txtUserPhone").Text = "13800000002";
+                    WebRequest.DefaultWebProxy = offline;
+                    try { Click(Find(p, "lblGetCode")); }
+                    finally { WebRequest.DefaultWebProxy = proxy; }
+                    unsent = Find(p, "lblGetCode").Text;
                     Click(Find(p, "lblGetCode"));
                     Find(p, "txtUserCode").Text = Code("13800000002");
                     Click(Find(p, "pbNext"));
                     Find(p, "txtUserPass").Text = "tom54321";
                     Find(p, "txtIsPass").Text = "tom54321";
-                    // The network drops: nothing listens on the discard port.
-                    WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                    WebRequest.DefaultWebProxy = offline;
                     try { Click(Find(p, "pbOK")); }
                     finally { WebRequest.DefaultWebProxy = proxy; }
                     failed = FormSetPassword.lblMsg.Visible ? FormSetPassword.lblMsg.Text : "";
@@ -340,6 +344,7 @@ namespace ZalneRia.Tests
                     Click(Find(menu, "pbUpadePass"));
                 bool oldPasswordWorks = SignsIn("tom", "tom12345");
                 SignedOut();
+                Assert.Equal("获取验证码", unsent);
                 Assert.Equal("密码修改失败！", failed);
                 Assert.True(oldPasswordWorks);
             });
