@@ -145,14 +145,18 @@ namespace ZalneRia.Tests
             Ui.Run(() =>
             {
                 SignedOut();
+                Ui.ResetData();
                 bool closable = false;
                 SignInDialog(f =>
                 {
                     Click(Find(f, "lblRegister"));
                     Click(Find(f, "lblLogin"));
                     closable = Find(f, "pbClose").Visible;
-                    Click(Find(f, "pbClose"));
+                    Find(f, "txtUserName").Text = "tom";
+                    Find(f, "txtPass").Text = "tom12345";
+                    Click(Find(f, "pbLogin"));
                 });
+                SignedOut();
                 int raised = 0;
                 FormUserLogin.UserLoginClick count = delegate { raised++; };
                 FormUserLogin.userLoginClick += count;
@@ -163,11 +167,13 @@ namespace ZalneRia.Tests
                     Click(Find(f, "pbLogin"));
                 });
                 FormUserLogin.userLoginClick -= count;
+                int saved = Regex.Matches(SqlHelper.GetXml(), "UserID=\"tom\"").Count;
                 SignedOut();
                 Ui.ResetData();
                 Assert.True(closable);
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal(1, raised);
+                Assert.Equal(1, saved);
             });
         }
 
