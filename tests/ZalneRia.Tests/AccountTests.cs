@@ -47,6 +47,25 @@ namespace ZalneRia.Tests
             return host;
         }
 
+        /// <summary>The settings menu as tom, signed in, opens it.</summary>
+        private static FormSetT TomsSettingsMenu()
+        {
+            SignedOut();
+            SignIn("1002", "tom", "3", "0");
+            FormSetT menu = new FormSetT();
+            menu.Show();
+            return menu;
+        }
+
+        /// <summary>Takes a step while the network is down: nothing listens on the discard port.</summary>
+        private static void Offline(Action step)
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try { step(); }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+        }
+
         private static void SignedOut()
         {
             SignIn("", "", "", "0");
@@ -252,10 +271,7 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                SignedOut();
-                SignIn("1002", "tom", "3", "0");
-                FormSetT menu = new FormSetT();
-                menu.Show();
+                FormSetT menu = TomsSettingsMenu();
                 string unknown = null, refused = null;
                 using (Answer<FormSetPassword>(p =>
                 {
@@ -290,15 +306,11 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                SignedOut();
-                SignIn("1002", "tom", "3", "0");
-                FormSetT menu = new FormSetT();
-                menu.Show();
+                FormSetT menu = TomsSettingsMenu();
                 FormSetPassword first = null;
                 using (Answer<FormSetPassword>(p => { first = p; Click(Find(p, "pbClose")); }))
                     Click(Find(menu, "pbUpadePass"));
-                menu = new FormSetT();
-                menu.Show();
+                menu = TomsSettingsMenu();
                 Control step = null;
                 using (Answer<FormSetPassword>(p =>
                 {
@@ -322,28 +334,19 @@ namespace ZalneRia.Tests
         {
             Ui.Run(() =>
             {
-                SignedOut();
-                SignIn("1002", "tom", "3", "0");
-                FormSetT menu = new FormSetT();
-                menu.Show();
+                FormSetT menu = TomsSettingsMenu();
                 string unsent = null, failed = null;
-                IWebProxy proxy = WebRequest.DefaultWebProxy, offline = new WebProxy("http://127.0.0.1:9");
                 using (Answer<FormSetPassword>(p =>
                 {
-                    // The network is down (nothing listens on the discard port), then back.
                     Find(p, "txtUserPhone").Text = "13800000002";
-                    WebRequest.DefaultWebProxy = offline;
-                    try { Click(Find(p, "lblGetCode")); }
-                    finally { WebRequest.DefaultWebProxy = proxy; }
+                    Offline(() => Click(Find(p, "lblGetCode")));
                     unsent = Find(p, "lblGetCode").Text;
                     Click(Find(p, "lblGetCode"));
                     Find(p, "txtUserCode").Text = Code("13800000002");
                     Click(Find(p, "pbNext"));
                     Find(p, "txtUserPass").Text = "tom54321";
                     Find(p, "txtIsPass").Text = "tom54321";
-                    WebRequest.DefaultWebProxy = offline;
-                    try { Click(Find(p, "pbOK")); }
-                    finally { WebRequest.DefaultWebProxy = proxy; }
+                    Offline(() => Click(Find(p, "pbOK")));
                     failed = FormSetPassword.lblMsg.Visible ? FormSetPassword.lblMsg.Text : "";
                     Click(Find(p, "pbClose"));
                 }))
