@@ -475,7 +475,8 @@ namespace ZalneRia
 
                 s = pageHtml.IndexOf("<img src=\"", 0);
                 d = pageHtml.IndexOf("\" alt=\"\">", s + 1);
-                while (true)
+                //页面无图片或图片无标记时不再截取
+                while (s != -1 && d != -1)
                 {
                     //获取图片的名称
                     result = pageHtml.Substring(s + 10 + 9, d - s - 10 - 9);
@@ -505,6 +506,7 @@ namespace ZalneRia
                     d = pageHtml.IndexOf("\" alt=\"\">", s + 1);
                 }
                 //将index文件保存到本地
+                Directory.CreateDirectory(Application.StartupPath + "/html/" + courseid);
                 Byte[] filename = Encoding.UTF8.GetBytes(pageHtml);
                 using (FileStream outStream = new FileStream(Application.StartupPath + "/html/" + courseid + "/index.html", FileMode.Create))
                 {
@@ -527,8 +529,14 @@ namespace ZalneRia
             }
             catch 
             {
-                this.Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes");
+                //控件只在界面线程上设置；界面已关闭时无需显示
+                try
+                {
+                    this.BeginInvoke(new MethodInvoker(() => { this.Height = 487; panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes"); }));
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
     }

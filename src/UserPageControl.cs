@@ -620,8 +620,9 @@ namespace ZalneRia
         {
             // The test reads this control's Width, not the panel's. The panel is anchored on all
             // four sides, so it resizes with the control and this handler runs whenever the
-            // control's width changes.
-            if (Width > 1024)
+            // control's width changes. The wide layout's rightmost tile ends at 1422 px, so it is
+            // taken only where the control is that wide.
+            if (Width >= 1422)
             {
                 // Wide layout: 4a, 4b and 5a form a column to the right of 2a, which ends at 548 +
                 // 170 = 718, leaving a 6 px gap before 724. Their 70 px heights at 0, 76 and 152
@@ -638,8 +639,8 @@ namespace ZalneRia
             }
             else
             {
-                // Narrow layout repeats the designer positions, so a control that never crosses
-                // 1024 px looks the same as the designer. Rows start at 0, 114 and 228, each 108
+                // Narrow layout repeats the designer positions, so a control narrower than
+                // 1422 px looks the same as the designer. Rows start at 0, 114 and 228, each 108
                 // px tall with a 6 px gap.
                 pbChinese4a.Location = new Point(20, 228);
                 pbChinese4b.Location = new Point(20, 304);

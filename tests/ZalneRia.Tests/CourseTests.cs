@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using Xunit;
@@ -125,6 +126,70 @@ namespace ZalneRia.Tests
                     if (Directory.Exists(cache))
                         Directory.Delete(cache, true);
                     Reset();
+                }
+            });
+        }
+
+        /// <summary>Opens the course's detail online, the stand-in serving the text as its intro page.</summary>
+        private static UserCourseCatalogQueryControl Detail(Form host, string courseID, string page)
+        {
+            SignIn("小明", "xm123456");
+            UserBottomControl.IsHttp = true;
+            Serve("courses.example/webs/" + courseID + "/index.html", page);
+            Click(Tile(host, courseID));
+            return Find<UserCourseCatalogQueryControl>(host);
+        }
+
+        /// <summary>Ends the tab, serves the intro page from the stand-in's files again and drops the page's kept copy.</summary>
+        private static void EndDetail(Form host, string courseID)
+        {
+            host.Dispose();
+            Serve("courses.example/webs/" + courseID + "/index.html", "");
+            string cache = Path.Combine(Application.StartupPath, "html", courseID);
+            if (Directory.Exists(cache))
+                Directory.Delete(cache, true);
+            Reset();
+        }
+
+        [Fact]
+        public void CourseDetailKeepsAnIntroPageWithoutPictures()
+        {
+            Ui.Run(() =>
+            {
+                Ui.ResetData();
+                string cache = Path.Combine(Application.StartupPath, "html", "2201b");
+                Form host = Tab(3);
+                try
+                {
+                    Detail(host, "2201b", "<html><body><p>数学一年级下册</p></body></html>");
+                    Assert.True(Ui.PumpUntil(() => File.Exists(Path.Combine(cache, "index2.html")), 5000));
+                    Assert.Contains("数学一年级下册", File.ReadAllText(Path.Combine(cache, "index.html")));
+                }
+                finally
+                {
+                    EndDetail(host, "2201b");
+                }
+            });
+        }
+
+        [Fact]
+        public void CourseDetailShowsAFailedKeepFromTheUiThread()
+        {
+            Ui.Run(() =>
+            {
+                Ui.ResetData();
+                Form host = Tab(3);
+                try
+                {
+                    UserCourseCatalogQueryControl detail = Detail(host, "2301a", "<img src=\"./images/missing.png\" alt=\"\">");
+                    int? drawnOn = null;
+                    Find(detail, "panelConent").BackgroundImageChanged += delegate { drawnOn = Thread.CurrentThread.ManagedThreadId; };
+                    Assert.True(Ui.PumpUntil(() => drawnOn != null && detail.Height == 487, 5000));
+                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, drawnOn);
+                }
+                finally
+                {
+                    EndDetail(host, "2301a");
                 }
             });
         }

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -134,6 +132,22 @@ namespace ZalneRia.Tests
             Assert.Equal("数学 s2203a 人教版 单元测试01 A卷\r\n", File.ReadAllText(saved));
             File.Delete(saved);
             File.Delete(log);
+        }
+
+        [Fact]
+        public void PaperTilesAllShowInTheTabAreaOfAWindowMaximisedOn1280Pixels()
+        {
+            Ui.Run(() =>
+            {
+                // The tab area's width in a window maximised on a 1280 px screen: 835 + 1280 - 1026.
+                Form host = new Form { ClientSize = new Size(1089, 517) };
+                UserPageControl papers = new UserPageControl(1089, 517);
+                host.Controls.Add(papers);
+                host.Show();
+                Control content = Find(papers, "panelContent");
+                Assert.All(content.Controls.Cast<Control>(), tile => Assert.True(tile.Right <= content.Width, tile.Name + " ends at " + tile.Right));
+                host.Dispose();
+            });
         }
 
         [Fact]
@@ -342,13 +356,6 @@ namespace ZalneRia.Tests
             FileDialog dialog = (FileDialog)Field(paper, "sfdFile");
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
             ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
-        }
-
-        /// <summary>Makes the stand-in answer HOST/PATH with the text, or from its files again when "".</summary>
-        private static void Serve(string path, string text)
-        {
-            using (WebClient client = new WebClient())
-                client.UploadValues("http://platform.example/test/file", new NameValueCollection { { "path", path }, { "text", text } });
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -235,6 +237,13 @@ namespace ZalneRia.Tests
         {
             using (FileStream log = new FileStream(Environment.GetEnvironmentVariable("ZALNERIA_SERVER_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 return new StreamReader(log, Encoding.UTF8).ReadToEnd();
+        }
+
+        /// <summary>Makes the stand-in answer HOST/PATH with the text, or from its files again when "".</summary>
+        public static void Serve(string path, string text)
+        {
+            using (WebClient client = new WebClient())
+                client.UploadValues("http://platform.example/test/file", new NameValueCollection { { "path", path }, { "text", text } });
         }
 
         /// <summary>How many requests of the server's log name the path.</summary>
