@@ -45,8 +45,8 @@ namespace ZalneRia
             {
                 #region
 
-                // These fields point only at the card controls built last by a previous call.
-                // Controls.Clear below detaches all earlier cards from this control.
+                // These fields point only at the card controls built last by a previous call. The
+                // earlier cards are disposed with the children they hold before Controls.Clear.
                 if (panel != null)
                 {
                     panel.Dispose();
@@ -81,6 +81,8 @@ namespace ZalneRia
                     xmlCourseList = CourseBLL.GetCourseListBySubjectTrue(Edition, Subject);
                 }
 
+                for (int k = this.Controls.Count - 1; k >= 0; k--)
+                    this.Controls[k].Dispose();
                 this.Controls.Clear();
                 // Rows and columns come from the current size, with one card per 210 px of width
                 // and 241 px of height. With the designer size of 650x487 that gives 2 rows of 3,
@@ -229,9 +231,9 @@ namespace ZalneRia
                 }
                 #endregion
             }
-            catch 
+            catch (Exception e)
             {
-                
+                MessageBox.Show(e.Message);
             }
             
         }
@@ -259,7 +261,10 @@ namespace ZalneRia
                     {
                         // After a confirmed activation, the same static event used for login is
                         // raised. Subscribers receive both cases through one event.
-                        picBoxLogin(sender, e);
+                        if (picBoxLogin != null)
+                        {
+                            picBoxLogin(sender, e);
+                        }
                     }
                 }
             }
@@ -271,6 +276,10 @@ namespace ZalneRia
         #region  自定义事件
 
         #region MouseEnter、Leave
+
+        // One pair of fonts serves every name label's hover, so hovering makes no new font.
+        private static readonly Font nameFontUnderline = new Font("微软雅黑", 10.5F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+        private static readonly Font nameFont = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
 
         private void panel_MouseEnter(object sender, EventArgs e)
         {
@@ -304,7 +313,7 @@ namespace ZalneRia
         {
             Label lbl = (Label)sender;
             lbl.ForeColor = Color.FromArgb(233, 81, 119);
-            lbl.Font = new Font("微软雅黑", 10.5F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lbl.Font = nameFontUnderline;
             // The label's parent must be the card Panel, so hovering the name also lights the
             // whole card.
             Panel panel = (Panel)lbl.Parent;
@@ -315,7 +324,7 @@ namespace ZalneRia
         {
             Label lbl = (Label)sender;
             lbl.ForeColor = Color.FromArgb(85, 85, 85);
-            lbl.Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            lbl.Font = nameFont;
             Panel panel = (Panel)lbl.Parent;
             panel.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }

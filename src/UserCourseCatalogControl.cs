@@ -899,8 +899,9 @@ namespace ZalneRia
 			this.panelCourse.Controls.Clear();
 			this.userCourseCatalogQuery = new UserCourseCatalogQueryControl(UserCourseCatalogControl.Edition, UserCourseCatalogControl.Subject, UserCourseCatalogControl.CourseID, this.panelCourse.Width - 20, this.panelCourse.Height);
 			this.userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(this.userCourseCatalogQuery_labelExitClick);
-			this.userCourseCatalogQuery.Focus();
+			this.userCourseCatalogQuery.MouseWheel += new MouseEventHandler(this.userCourseCatalogQuery_MouseWheel);
 			this.panelCourse.Controls.Add(this.userCourseCatalogQuery);
+			this.userCourseCatalogQuery.Focus();
 			if (UserCourseCatalogControl.htmlClickHandler != null)
 			{
 				UserCourseCatalogControl.htmlClickHandler(sender, e);

@@ -63,8 +63,7 @@ namespace ZalneRia
             try
             {
                 // These fields hold only the most recently built tile, so only that tile is
-                // disposed here. The Controls.Clear below removes the other tiles from this
-                // control.
+                // disposed here. The other tiles are disposed before the Controls.Clear below.
                 if (panel != null)
                 {
                     panel.Dispose();
@@ -96,6 +95,8 @@ namespace ZalneRia
 
                 // Removes every tile before the grid is rebuilt for the current Edition and
                 // Subject.
+                for (int k = this.Controls.Count - 1; k >= 0; k--)
+                    this.Controls[k].Dispose();
                 this.Controls.Clear();
 
                 // The grid is sized from the current control size, with a 241 px row pitch (227
@@ -158,8 +159,8 @@ namespace ZalneRia
                         {
                             // A CourseImage starting with "62" is looked up by its first four
                             // characters only. A CourseImage shorter than the substring length
-                            // throws, and the catch at the end stops the build, so later courses
-                            // get no tile.
+                            // throws, and the catch at the end stops the build and shows the
+                            // error, so later courses get no tile.
                             if ("62" == xmlCourseList[num].CourseImage.Substring(0, 2))
                             {
                                 pictureBox.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList[num].CourseImage.Substring(0,4));
@@ -254,13 +255,20 @@ namespace ZalneRia
                     }
                 }
             }
-            catch
+            catch (Exception e)
             {
-
+                MessageBox.Show(e.Message);
             }
         }
 
         #region 课程悬停效果
+
+        // One pair of fonts serves every name label's hover, so hovering makes no new font. They
+        // match the control's designer font (微软雅黑 10.5). Charset 134 is the GDI GB2312
+        // character set.
+        private static readonly Font nameFontUnderline = new Font("微软雅黑", 10.5F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+        private static readonly Font nameFont = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+
         private void panel_MouseEnter(object sender, EventArgs e)
         {
             Panel pb = (Panel)sender;
@@ -298,9 +306,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            // The font matches the control's designer font (微软雅黑 10.5). Charset 134 is the GDI
-            // GB2312 character set.
-            lb.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = nameFontUnderline;
             Panel panel = (Panel)lb.Parent;
             panel.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
@@ -310,7 +316,7 @@ namespace ZalneRia
             Label lb = (Label)sender;
 
             lb.ForeColor = Color.FromArgb(85, 85, 85);
-            lb.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = nameFont;
             Panel panel = (Panel)lb.Parent;
             panel.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }

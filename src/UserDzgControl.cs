@@ -87,6 +87,10 @@ namespace ZalneRia
             System.Diagnostics.Process.Start("http://www.eduportal.example/shop/product/detail/id/2467");
         }
 
+        // One pair of fonts serves every hover of the link labels, so hovering makes no new font.
+        private static readonly Font titleFontUnderline = new Font("微软雅黑", 12, FontStyle.Underline);
+        private static readonly Font titleFont = new Font("微软雅黑", 12, FontStyle.Regular);
+
         /// <summary>
         /// All four link labels share this handler, so the cast works only while Labels alone
         /// subscribe. The family and size match the designer font, so hovering only toggles the
@@ -95,13 +99,13 @@ namespace ZalneRia
         private void lblTitle_MouseEnter(object sender, EventArgs e)
         {
             Label l = (Label)sender;
-            l.Font = new Font("微软雅黑", 12, FontStyle.Underline);
+            l.Font = titleFontUnderline;
         }
 
         private void lblTitle_MouseLeave(object sender, EventArgs e)
         {
             Label l = (Label)sender;
-            l.Font = new Font("微软雅黑", 12, FontStyle.Regular);
+            l.Font = titleFont;
         }
 
         private void lblTitle1_MouseClick(object sender, MouseEventArgs e)
