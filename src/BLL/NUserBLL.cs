@@ -24,7 +24,7 @@ namespace ZalneRia.BLL
 
         #region 签名
 
-        public static string GetMD5(string strEnc)
+        public static string GetSHA1(string strEnc)
         {
             var sha1 = SHA1.Create();
             var bytes_sha1_in = System.Text.Encoding.UTF8.GetBytes(strEnc);

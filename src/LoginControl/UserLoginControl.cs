@@ -248,7 +248,7 @@ namespace ZalneRia.LoginControl
 				else
 				{
 					string username = UserLoginPassControl.username;
-					string mD = NUserBLL.GetMD5(UserLoginPassControl.userpass);
+					string mD = NUserBLL.GetSHA1(UserLoginPassControl.userpass);
 					if (username == "")
 					{
 						UserLoginControl.lblShowMsg.Text = "请输入用户名！";

@@ -133,7 +133,7 @@ namespace ZalneRia.LoginControl
                 }
                 if (UserPass == IsPass)
                 {
-                    UserPass = NUserBLL.GetMD5(UserPass);
+                    UserPass = NUserBLL.GetSHA1(UserPass);
                     JObject o = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, UserPass);
                     if (o != null && o["issuccess"].ToString() == "1")
                     {

@@ -150,7 +150,7 @@ namespace ZalneRia.LoginControl
                 }
                 if (userPass == userIsPass)//两次密码输入一致
                 {
-                    userPass = NUserBLL.GetMD5(userPass);
+                    userPass = NUserBLL.GetSHA1(userPass);
                    
                     JObject jsonData = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, userPass);
                     if (jsonData != null && jsonData["issuccess"].ToString() == "1")

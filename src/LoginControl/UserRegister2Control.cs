@@ -340,7 +340,7 @@ namespace ZalneRia.LoginControl
                                 break;
                         }
                         #endregion
-                        p1 = NUserBLL.GetMD5(p1);//密码加密
+                        p1 = NUserBLL.GetSHA1(p1);//密码加密
                         string uid = FormUserLogin.userid;
                         JObject rmsg = NUserBLL.UpdateUser(uid, n, p1, r);
                         if (rmsg != null && rmsg["issuccess"].ToString() == "1")

@@ -28,7 +28,7 @@ class Account
     public string UserID { get; set; }
     public string Phone { get; set; }
     public string Name { get; set; } = "";
-    public string Password { get; set; } = "";   // NUserBLL.GetMD5: SHA-1 of UTF-8, upper hex
+    public string Password { get; set; } = "";   // NUserBLL.GetSHA1: SHA-1 of UTF-8, upper hex
     public string Role { get; set; } = "";
     public string Score { get; set; } = "0";
     public List<string> Courses { get; set; } = new List<string>();

@@ -33,7 +33,7 @@ namespace ZalneRia.Tests
 
         private static bool SignsIn(string name, string password)
         {
-            return NUserBLL.UserLogin(name, NUserBLL.GetMD5(password))["issuccess"].ToString() == "1";
+            return NUserBLL.UserLogin(name, NUserBLL.GetSHA1(password))["issuccess"].ToString() == "1";
         }
 
         /// <summary>The top bar on a plain window, on tab 0 (which UpdateTab leaves alone).</summary>
@@ -256,7 +256,7 @@ namespace ZalneRia.Tests
                 });
                 string signedIn = FormUserLogin.username;
                 bool newPasswordWorks = SignsIn("李妈妈", "lmm54321");
-                NUserBLL.UpdateUserPassTo("1003", NUserBLL.GetMD5("lmm12345"));
+                NUserBLL.UpdateUserPassTo("1003", NUserBLL.GetSHA1("lmm12345"));
                 SignedOut();
                 Assert.Equal("该手机号未注册", unknown);
                 Assert.Equal("验证码错误，请重新输入", refused);
@@ -291,7 +291,7 @@ namespace ZalneRia.Tests
                 }))
                     Click(Find(menu, "pbUpadePass"));
                 bool newPasswordWorks = SignsIn("tom", "tom54321");
-                NUserBLL.UpdateUserPassTo("1002", NUserBLL.GetMD5("tom12345"));
+                NUserBLL.UpdateUserPassTo("1002", NUserBLL.GetSHA1("tom12345"));
                 bool stillOpen = Application.OpenForms.OfType<FormSetPassword>().Any(p => p.Visible);
                 SignedOut();
                 Assert.Equal("该手机号未注册", unknown);
@@ -391,7 +391,7 @@ namespace ZalneRia.Tests
                 using (WebClient elsewhere = new WebClient())
                 {
                     elsewhere.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                    elsewhere.UploadString("http://platform.example/api/User/UserLogin", "username=tom&userpass=" + NUserBLL.GetMD5("tom12345") + "&loginID=elsewhere");
+                    elsewhere.UploadString("http://platform.example/api/User/UserLogin", "username=tom&userpass=" + NUserBLL.GetSHA1("tom12345") + "&loginID=elsewhere");
                 }
                 string notice = null;
                 Thread shownOn = null;   // the notice and the bar it resets belong to the window's thread

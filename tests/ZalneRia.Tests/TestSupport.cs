@@ -147,7 +147,7 @@ namespace ZalneRia.Tests
         /// </summary>
         public static void SignIn(string name, string password)
         {
-            string[] user = NUserBLL.UserLogin(name, NUserBLL.GetMD5(password))["message"].ToString().Split(',');
+            string[] user = NUserBLL.UserLogin(name, NUserBLL.GetSHA1(password))["message"].ToString().Split(',');
             SignIn(user[0], user[1], user[2], user[3]);
         }
 
