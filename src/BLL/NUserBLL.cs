@@ -57,9 +57,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/PhoneCode", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -83,9 +81,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserRegister", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -113,9 +109,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserInfo", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -139,9 +133,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserPassword", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -165,9 +157,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserSetPassword", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -186,9 +176,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                Guid guid = new Guid();
-                guid = Guid.NewGuid();
-                NUserBLL.loginID = guid.ToString();
+                NUserBLL.loginID = Guid.NewGuid().ToString();
 
                 string _args = "username=" + WebUtility.UrlEncode(username) + "&userpass=" + userpass + "&loginID=" + NUserBLL.loginID;
 
@@ -198,9 +186,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserLogin", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -215,9 +201,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                Guid guid = new Guid();
-                guid = Guid.NewGuid();
-                NUserBLL.loginID = guid.ToString();
+                NUserBLL.loginID = Guid.NewGuid().ToString();
 
                 string _args = "phone=" + phone + "&code=" + code + "&loginID=" + NUserBLL.loginID;
 
@@ -227,9 +211,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserPhone", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -370,9 +352,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/CourseByID", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -523,9 +503,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/Feedback/Create", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -553,9 +531,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserScoreList", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -579,9 +555,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/GetScoreByID", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
@@ -609,9 +583,7 @@ namespace ZalneRia.BLL
                 string strResult = wc.UploadString(htmlUrl + "api/User/UserIsLogin", _args);
                 wc.Dispose();
 
-                JObject item = (JObject)JsonConvert.DeserializeObject(strResult);
-
-                return item;
+                return (JObject)JsonConvert.DeserializeObject(strResult);
             }
             catch
             {
