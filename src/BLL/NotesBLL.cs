@@ -220,13 +220,13 @@ namespace ZalneRia.BLL
 
                     if (userId == userNode.GetAttribute("UserID"))
                     {
-                        XmlNode stdudlist = userNode.ChildNodes.Item(2);
-                        XmlElement studyEle = xmlDoc.CreateElement("Notes");
-                        studyEle.SetAttribute("NotesID", notes.NotesID);
-                        studyEle.SetAttribute("NotesTitle", notes.NotesTitle);
-                        studyEle.InnerText = notes.NotesContent;
-                        studyEle.SetAttribute("NotesTime", notes.NotesTime);
-                        stdudlist.AppendChild(studyEle);
+                        XmlNode notesTable = userNode.ChildNodes.Item(2);
+                        XmlElement noteElement = xmlDoc.CreateElement("Notes");
+                        noteElement.SetAttribute("NotesID", notes.NotesID);
+                        noteElement.SetAttribute("NotesTitle", notes.NotesTitle);
+                        noteElement.InnerText = notes.NotesContent;
+                        noteElement.SetAttribute("NotesTime", notes.NotesTime);
+                        notesTable.AppendChild(noteElement);
                         break;
                     }
                 }
@@ -260,7 +260,7 @@ namespace ZalneRia.BLL
                     if (userId == userNode.GetAttribute("UserID"))
                     {
                         XmlNodeList noteList = userNode.ChildNodes.Item(2).ChildNodes;
-                        XmlNode addelnotes = userNode.ChildNodes.Item(2);
+                        XmlNode notesTable = userNode.ChildNodes.Item(2);
 
 
                         foreach (XmlNode note in noteList)
@@ -276,7 +276,7 @@ namespace ZalneRia.BLL
                         for (int i = 0; i < delnotes.Count; i++)
                         {
                             XmlElement delnote = (XmlElement)delnotes[i];
-                            addelnotes.RemoveChild(delnote);
+                            notesTable.RemoveChild(delnote);
                         }
                         break;
                     }
@@ -310,8 +310,8 @@ namespace ZalneRia.BLL
 
                     if (userId == userNode.GetAttribute("UserID"))
                     {
-                        XmlNode addelnotes = userNode.ChildNodes.Item(2);
-                        addelnotes.RemoveAll();
+                        XmlNode notesTable = userNode.ChildNodes.Item(2);
+                        notesTable.RemoveAll();
                         break;
                     }
                 }

@@ -96,7 +96,7 @@ namespace ZalneRia.BLL
                     XmlElement eUser = (XmlElement)user;
                     if (userId == eUser.GetAttribute("UserID"))
                     {
-                       XmlNode nList = eUser.ChildNodes.Item(1);
+                       XmlNode recordsTable = eUser.ChildNodes.Item(1);
                        XmlElement eRecords = doc.CreateElement("Records");
                        eRecords.SetAttribute("RecordsID",records.RecordsID);
                        eRecords.SetAttribute("RecordsName",records.RecordsName);
@@ -105,7 +105,7 @@ namespace ZalneRia.BLL
                        eRecords.SetAttribute("EndTime",records.EndTime);
                        eRecords.SetAttribute("RecordsTime", records.RecordsTime);
                        
-                       nList.AppendChild(eRecords);
+                       recordsTable.AppendChild(eRecords);
                        break;
                     }
                 }
@@ -124,7 +124,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                ArrayList aryList = new ArrayList();
+                ArrayList delRecords = new ArrayList();
                 XmlDocument doc = new XmlDocument();               
                 doc.LoadXml(SqlHelper.GetXml());
                 XmlNodeList users = doc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
@@ -133,7 +133,7 @@ namespace ZalneRia.BLL
                     XmlElement eUser = (XmlElement)user;
                     if (userId == eUser.GetAttribute("UserID"))
                     {
-                        XmlNode nList = eUser.ChildNodes.Item(1);
+                        XmlNode recordsTable = eUser.ChildNodes.Item(1);
                         XmlNodeList tmpRecords = eUser.ChildNodes.Item(1).ChildNodes;
                         foreach (XmlNode record in tmpRecords)
                         {
@@ -141,13 +141,13 @@ namespace ZalneRia.BLL
                             string recordID = eRecords.GetAttribute("RecordsID");
                             if (list.Contains(recordID))
                             {
-                                aryList.Add(eRecords);
+                                delRecords.Add(eRecords);
                             }
                         }
-                        for (int i = 0; i < aryList.Count; i++)
+                        for (int i = 0; i < delRecords.Count; i++)
                         {
-                            XmlElement eScreen = (XmlElement)aryList[i];
-                            nList.RemoveChild(eScreen);
+                            XmlElement eRecord = (XmlElement)delRecords[i];
+                            recordsTable.RemoveChild(eRecord);
                         }
                     } 
                 }
@@ -170,8 +170,8 @@ namespace ZalneRia.BLL
                     XmlElement eUser = (XmlElement)user;
                     if (userId == eUser.GetAttribute("UserID"))
                     {
-                        XmlNode nList = eUser.ChildNodes.Item(1);
-                        nList.RemoveAll();
+                        XmlNode recordsTable = eUser.ChildNodes.Item(1);
+                        recordsTable.RemoveAll();
                         break;
                     }
                 }
