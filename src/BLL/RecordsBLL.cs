@@ -160,7 +160,6 @@ namespace ZalneRia.BLL
         {
             try
             {
-                System.Collections.ArrayList aryList = new System.Collections.ArrayList();
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(SqlHelper.GetXml());
                 XmlNodeList users = doc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;

@@ -72,7 +72,6 @@ namespace ZalneRia.BLL
                     XmlElement eUser = (XmlElement)user;
                     if (userID == eUser.GetAttribute("UserID"))
                     {
-                        Model.UserLoginModel model = new Model.UserLoginModel();
                         eUser.SetAttribute("LoginType", loginType);
                         break;
                     }
