@@ -99,17 +99,17 @@ namespace ZalneRia.BLL
                 foreach (XmlNode user in users)
                 {
                     XmlElement eUser = (XmlElement)user;
-                    if (model.UserLogin.ToString() == eUser.GetAttribute("UserID").ToString())
+                    if (model.UserLogin == eUser.GetAttribute("UserID"))
                     {
-                        eUser.SetAttribute("UserID", model.UserLogin.ToString());
-                        if (model.UserPass.ToString() != "")
+                        eUser.SetAttribute("UserID", model.UserLogin);
+                        if (model.UserPass != "")
                         {
-                            eUser.SetAttribute("UserPass", model.UserPass.ToString());
+                            eUser.SetAttribute("UserPass", model.UserPass);
                         }
                         eUser.SetAttribute("IsSavePass", "False");
                         eUser.SetAttribute("LoginDate", model.LoginDate.ToString("yyyy-MM-dd HH:mm:ss"));
-                        eUser.SetAttribute("IsLogin", model.VLogin.ToString());
-                        eUser.SetAttribute("LoginType", model.LoginType.ToString());
+                        eUser.SetAttribute("IsLogin", model.VLogin);
+                        eUser.SetAttribute("LoginType", model.LoginType);
                     }
                     else
                     {
