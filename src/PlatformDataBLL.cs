@@ -18,9 +18,7 @@ namespace ZalneRia
         {
             System.Resources.ResourceManager res = new ResourceManager(typeof(ZalneRia.Properties.Resources));
 
-            Image img = (Image)res.GetObject(imgName);
-
-            return img;
+            return (Image)res.GetObject(imgName);
         }
 
         public static List<Image> GetImageList(List<string> imgNameList)
@@ -54,9 +52,7 @@ namespace ZalneRia
             ms.Write(buffer, 0, buffer.Length);
             ms.Position = 0;
 
-            Image img = Image.FromStream(ms, true);
-
-            return img;
+            return Image.FromStream(ms, true);
         }
     }
 }
