@@ -36,8 +36,7 @@ namespace ZalneRia.Model
             // A failed load or an unknown export gives a zero pointer, which the next call rejects
             // with an exception.
             IntPtr api = GetProcAddress(hLib, APIName);
-            return (Delegate)
-            Marshal.GetDelegateForFunctionPointer(api, t);
+            return Marshal.GetDelegateForFunctionPointer(api, t);
         } 
     }
 
