@@ -65,7 +65,7 @@ namespace ZalneRia.LoginControl
 					UserLoginControl.pbLogin.BackgroundImage = PlatformDataBLL.GetImageByName("login-on");
 				}
 			}
-			UserLoginPassControl.username = this.txtUserName.Text.ToString();
+			UserLoginPassControl.username = this.txtUserName.Text;
 		}
 
 		private void txtPass_TextChanged(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace ZalneRia.LoginControl
 					UserLoginControl.pbLogin.BackgroundImage = PlatformDataBLL.GetImageByName("login-on");
 				}
 			}
-			UserLoginPassControl.userpass = this.txtPass.Text.ToString();
+			UserLoginPassControl.userpass = this.txtPass.Text;
 		}
 
 		private void pbPass_Click(object sender, EventArgs e)
@@ -185,7 +185,7 @@ namespace ZalneRia.LoginControl
 
 		private void txtUserName_Leave(object sender, EventArgs e)
 		{
-			if (this.txtUserName.Text.ToString() == "")
+			if (this.txtUserName.Text == "")
 			{
 				UserLoginControl.IsNext = false;
 				this.lblUserName.Visible = true;
@@ -194,7 +194,7 @@ namespace ZalneRia.LoginControl
 
 		private void txtPass_Leave(object sender, EventArgs e)
 		{
-			if (this.txtPass.Text.ToString() == "")
+			if (this.txtPass.Text == "")
 			{
 				UserLoginControl.IsNext = false;
 				this.lblPass.Visible = true;

@@ -54,7 +54,7 @@ namespace ZalneRia.LoginControl
                 UserLoginControl.pbLogin.BackgroundImage = PlatformDataBLL.GetImageByName("login-off");
                 lblUserPhone.Visible = false;
             }
-            phone = this.txtUserPhone.Text.ToString();
+            phone = this.txtUserPhone.Text;
         }
 
         
@@ -90,7 +90,7 @@ namespace ZalneRia.LoginControl
                 UserLoginControl.pbLogin.BackgroundImage = PlatformDataBLL.GetImageByName("login-off");
                 lblUserCode.Visible = false;
             }
-            code = this.txtUserCode.Text.ToString();
+            code = this.txtUserCode.Text;
         }
 
 
@@ -128,7 +128,7 @@ namespace ZalneRia.LoginControl
             //获取输入的手机号码
             if (lblGetCode.Text == "获取验证码" && !timer1.Enabled)
             {
-                string mobileToGetverificationCode = txtUserPhone.Text.ToString();
+                string mobileToGetverificationCode = txtUserPhone.Text;
                 //判断 号码是否为空
                 if (mobileToGetverificationCode == "")
                 {
@@ -226,7 +226,7 @@ namespace ZalneRia.LoginControl
         /// </summary>
         private void txtUserPhone_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserPhone.Text.ToString() == "")
+            if (this.txtUserPhone.Text == "")
             {
                 lblUserPhone.Visible = true;
             }
@@ -237,7 +237,7 @@ namespace ZalneRia.LoginControl
         /// </summary>
         private void txtUserCode_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserCode.Text.ToString() == "")
+            if (this.txtUserCode.Text == "")
             {
                 lblUserCode.Visible = true;
             }

@@ -117,8 +117,8 @@ namespace ZalneRia.LoginControl
             if (this.IsNext)
             {
                 this.IsNext = false;
-                String UserPass = this.txtUserPass.Text.ToString();
-                String IsPass = this.txtIsPass.Text.ToString();
+                String UserPass = this.txtUserPass.Text;
+                String IsPass = this.txtIsPass.Text;
                 if (UserPass == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "请输入密码！";

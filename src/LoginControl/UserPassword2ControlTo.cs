@@ -134,8 +134,8 @@ namespace ZalneRia.LoginControl
             if (IsNext)//是否能进行下一步操作
             {
                 IsNext = false;
-                string userPass = this.txtUserPass.Text.ToString();
-                string userIsPass = this.txtIsPass.Text.ToString();
+                string userPass = this.txtUserPass.Text;
+                string userIsPass = this.txtIsPass.Text;
                 if (userPass == "")
                 {
                     FormSetPassword.lblMsg.Text = "请输入密码！";

@@ -252,7 +252,7 @@ namespace ZalneRia.LoginControl
             // click during the countdown only reports that the code was already sent.
             if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
-                string text = this.txtUserPhone.Text.ToString();
+                string text = this.txtUserPhone.Text;
                 // MaxLength is 11, so after these checks the number has exactly 11 characters; the
                 // pattern then takes only digits (a paste gets past the key filter).
                 if (text == "")
@@ -333,8 +333,8 @@ namespace ZalneRia.LoginControl
             if (this.IsNext)
             {
                 this.IsNext = false;
-                string text = this.txtUserPhone.Text.ToString();
-                string text2 = this.txtUserCode.Text.ToString();
+                string text = this.txtUserPhone.Text;
+                string text2 = this.txtUserCode.Text;
                 if (text == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "请输入手机号";
@@ -392,7 +392,7 @@ namespace ZalneRia.LoginControl
 
         private void txtUserCode_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserCode.Text.ToString() == "")
+            if (this.txtUserCode.Text == "")
             {
                 this.lblUserCode.Visible = true;
             }
@@ -448,7 +448,7 @@ namespace ZalneRia.LoginControl
 
         private void txtUserPhone_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserPhone.Text.ToString() == "")
+            if (this.txtUserPhone.Text == "")
             {
                 this.lblUserPhone.Visible = true;
             }

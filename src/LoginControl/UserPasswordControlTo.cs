@@ -121,8 +121,8 @@ namespace ZalneRia.LoginControl
             if (this.IsNext)
             {
                 this.IsNext = false;
-                String strPhone = this.txtUserPhone.Text.ToString();
-                String strCode = this.txtUserCode.Text.ToString();
+                String strPhone = this.txtUserPhone.Text;
+                String strCode = this.txtUserCode.Text;
                 if (strPhone == "")
                 {
                     FormSetPassword.lblMsg.Text = "请输入手机号！";
@@ -162,7 +162,7 @@ namespace ZalneRia.LoginControl
         {
             if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
-                String userCode = this.txtUserPhone.Text.ToString();
+                String userCode = this.txtUserPhone.Text;
                 if (userCode == "")
                 {
                     FormSetPassword.lblMsg.Text = "手机号码不能为空";
@@ -240,14 +240,14 @@ namespace ZalneRia.LoginControl
 
         private void txtUserPhone_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserPhone.Text.ToString() == "")
+            if (this.txtUserPhone.Text == "")
             {
                 this.lblUserPhone.Visible = true;
             }
         }
         private void txtUserCode_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserCode.Text.ToString() == "")
+            if (this.txtUserCode.Text == "")
             {
                 this.lblUserCode.Visible = true;
             }

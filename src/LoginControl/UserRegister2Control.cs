@@ -131,7 +131,7 @@ namespace ZalneRia.LoginControl
             }
             #endregion 根据被点击对象进行相关属性改变
             #region 表单检验相关提示调整
-            if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2)
+            if (this.txtUserName.Text != "" && this.txtUserPass.Text != "" && this.txtIsPass.Text != "" && this.lblUserRole.Text.Length == 2)
             {
                 this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                 this.IsNext = true;
@@ -168,7 +168,7 @@ namespace ZalneRia.LoginControl
             {
                 #region
                 this.lblUserName.Visible = false;
-                    if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2)
+                    if (this.txtUserName.Text != "" && this.txtUserPass.Text != "" && this.txtIsPass.Text != "" && this.lblUserRole.Text.Length == 2)
                     { 
                         this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
@@ -198,7 +198,7 @@ namespace ZalneRia.LoginControl
             {
                 #region
                 this.lblUserPass.Visible = false;
-                 if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2 )
+                 if (this.txtUserName.Text != "" && this.txtUserPass.Text != "" && this.txtIsPass.Text != "" && this.lblUserRole.Text.Length == 2 )
                     {
                         this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
@@ -228,7 +228,7 @@ namespace ZalneRia.LoginControl
             {
                 #region
                 this.lblIsPass.Visible = false;
-                 if (this.txtUserName.Text.ToString() != "" && this.txtUserPass.Text.ToString() != "" && this.txtIsPass.Text.ToString() != "" && this.lblUserRole.Text.Length == 2 )
+                 if (this.txtUserName.Text != "" && this.txtUserPass.Text != "" && this.txtIsPass.Text != "" && this.lblUserRole.Text.Length == 2 )
                     { 
                         this.pbOK.BackgroundImage = PlatformDataBLL.GetImageByName("confirm-on");
                         this.IsNext = true;
@@ -291,10 +291,10 @@ namespace ZalneRia.LoginControl
                 if (this.IsNext)
                 {
                     this.IsNext = false;
-                    string n = this.txtUserName.Text.ToString();
-                    string p1 = this.txtUserPass.Text.ToString();
-                    string p2 = this.txtIsPass.Text.ToString();
-                    string r = this.lblUserRole.Text.ToString();
+                    string n = this.txtUserName.Text;
+                    string p1 = this.txtUserPass.Text;
+                    string p2 = this.txtIsPass.Text;
+                    string r = this.lblUserRole.Text;
                     #region 注册检测
                     if (n == "")
                     {
@@ -385,7 +385,7 @@ namespace ZalneRia.LoginControl
 
         private void txtUserName_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserName.Text.ToString() == "")
+            if (this.txtUserName.Text == "")
             {
                 this.lblUserName.Visible = true;
             }
@@ -393,7 +393,7 @@ namespace ZalneRia.LoginControl
 
         private void txtUserPass_Leave(object sender, EventArgs e)
         {
-            if (this.txtUserPass.Text.ToString() == "")
+            if (this.txtUserPass.Text == "")
             {
                 this.lblUserPass.Visible = true;
             }
@@ -401,7 +401,7 @@ namespace ZalneRia.LoginControl
 
         private void txtIsPass_Leave(object sender, EventArgs e)
         {
-            if (this.txtIsPass.Text.ToString() == "")
+            if (this.txtIsPass.Text == "")
             {
                 this.lblIsPass.Visible = true;
             }

@@ -212,8 +212,8 @@ namespace ZalneRia.LoginControl
 				this.IsNext = false;
 				if (this.CheckYes == "1")
 				{
-					string text = this.txtUserPhone.Text.ToString();
-					string text2 = this.txtUserCode.Text.ToString();
+					string text = this.txtUserPhone.Text;
+					string text2 = this.txtUserCode.Text;
 					if (text == "")
 					{
 						FormUserLogin.lblShowMsg.Text = "请输入手机号";
@@ -291,7 +291,7 @@ namespace ZalneRia.LoginControl
 			// text, so the running timer is checked as well.
 			if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
 			{
-				string text = this.txtUserPhone.Text.ToString();
+				string text = this.txtUserPhone.Text;
 				if (text == "")
 				{
 					FormUserLogin.lblShowMsg.Text = "手机号码不能为空";
@@ -379,7 +379,7 @@ namespace ZalneRia.LoginControl
 
 		private void txtUserPhone_Leave(object sender, EventArgs e)
 		{
-			if (this.txtUserPhone.Text.ToString() == "")
+			if (this.txtUserPhone.Text == "")
 			{
 				this.lblUserPhone.Visible = true;
 			}
@@ -387,7 +387,7 @@ namespace ZalneRia.LoginControl
 
 		private void txtUserCode_Leave(object sender, EventArgs e)
 		{
-			if (this.txtUserCode.Text.ToString() == "")
+			if (this.txtUserCode.Text == "")
 			{
 				this.lblUserCode.Visible = true;
 			}
