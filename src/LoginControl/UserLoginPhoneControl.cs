@@ -13,7 +13,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// 读秒：60秒
         /// </summary>
-        int PhoneNumber = 60;
+        int SecondsLeft = 60;
         public static string phone = "";
         public static string code = "";
 
@@ -155,7 +155,7 @@ namespace ZalneRia.LoginControl
                     {
                         if (jsonData["issuccess"].ToString() == "1")
                         {
-                            PhoneNumber = 60;//读秒为60秒
+                            SecondsLeft = 60;//读秒为60秒
                             timer1.Enabled = true;//读秒开始
                         }
                         else
@@ -187,17 +187,17 @@ namespace ZalneRia.LoginControl
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (PhoneNumber > 0)
+            if (SecondsLeft > 0)
             {
-                PhoneNumber -= 1;
+                SecondsLeft -= 1;
                 lblGetCode.Location = new Point(203, 13);
-                this.lblGetCode.Text = PhoneNumber.ToString();
+                this.lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 lblGetCode.Location = new Point(173, 13);
                 this.lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;//读秒为60秒
+                SecondsLeft = 60;//读秒为60秒
                 timer1.Enabled = false;//读秒结束
             }
         }

@@ -33,7 +33,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// Seconds left in the resend countdown, reset to 60 whenever the timer stops.
         /// </summary>
-        private int PhoneNumber = 60;
+        private int SecondsLeft = 60;
         private Timer timer1;
         private TextBox txtUserCode;
         private TextBox txtUserPhone;
@@ -275,7 +275,7 @@ namespace ZalneRia.LoginControl
                             // Restart at 60 before enabling the timer. With a 1000 ms interval the
                             // label shows 59, 58 … 1, and the next tick restores the prompt about
                             // 60 seconds after the click.
-                            this.PhoneNumber = 60;
+                            this.SecondsLeft = 60;
                             this.timer1.Enabled = true;
                             // The response's "message" is kept as the code id and sent back with
                             // the code when the password is updated.
@@ -373,19 +373,19 @@ namespace ZalneRia.LoginControl
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Stops when the count would reach 1 rather than 0, so "0" is never shown.
-            if (this.PhoneNumber > 1)
+            if (this.SecondsLeft > 1)
             {
-                this.PhoneNumber--;
+                this.SecondsLeft--;
                 // Digits sit at x=201 instead of 171. The reset branch must move the label back to
                 // the position set in InitializeComponent.
                 this.lblGetCode.Location = new Point(0xc9, 11);
-                this.lblGetCode.Text = this.PhoneNumber.ToString();
+                this.lblGetCode.Text = this.SecondsLeft.ToString();
             }
             else
             {
                 this.lblGetCode.Location = new Point(0xab, 11);
                 this.lblGetCode.Text = "获取验证码";
-                this.PhoneNumber = 60;
+                this.SecondsLeft = 60;
                 this.timer1.Enabled = false;
             }
         }

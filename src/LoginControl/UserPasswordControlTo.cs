@@ -14,7 +14,7 @@ namespace ZalneRia.LoginControl
 
         private String codeid;
 
-        private Int32 PhoneNumber = 60;
+        private Int32 SecondsLeft = 60;
         private Boolean IsNext = false;
         public UserPasswordControlTo()
         {
@@ -182,7 +182,7 @@ namespace ZalneRia.LoginControl
                     JObject iPhoneCode = NUserBLL.GetPhoneCode(userCode, "3");
                     if (iPhoneCode != null && iPhoneCode["issuccess"].ToString() == "1")
                     {
-                        this.PhoneNumber = 60;
+                        this.SecondsLeft = 60;
                         this.timer1.Enabled = true;
                         this.codeid = iPhoneCode["message"].ToString();
                     }
@@ -207,17 +207,17 @@ namespace ZalneRia.LoginControl
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (this.PhoneNumber > 1)
+            if (this.SecondsLeft > 1)
             {
                 this.lblGetCode.Location = new Point(201, 11); //更改位置
-                this.PhoneNumber -= 1;
-                this.lblGetCode.Text = PhoneNumber.ToString();
+                this.SecondsLeft -= 1;
+                this.lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 this.lblGetCode.Location = new Point(171, 11);
                 this.lblGetCode.Text = "获取验证码";
-                this.PhoneNumber = 60;
+                this.SecondsLeft = 60;
                 this.timer1.Enabled = false;
             }
         }

@@ -21,9 +21,9 @@ namespace ZalneRia.LoginControl
 		private string CheckYes = "1";
 
 		/// <summary>
-		/// Holds the countdown seconds, not a phone number.
+		/// Holds the countdown seconds.
 		/// </summary>
-		private int PhoneNumber = 60;
+		private int SecondsLeft = 60;
 
 		private IContainer components;
 
@@ -317,7 +317,7 @@ namespace ZalneRia.LoginControl
 								if (phoneCode["issuccess"].ToString() == "1")
 								{
 									// Reset before enabling so every countdown starts from 60.
-									this.PhoneNumber = 60;
+									this.SecondsLeft = 60;
 									this.timer1.Enabled = true;
 									// The server's message for this send is kept and passed to
 									// InsertUser with the typed code. It stays "0" until a send
@@ -353,17 +353,17 @@ namespace ZalneRia.LoginControl
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			if (this.PhoneNumber > 1)
+			if (this.SecondsLeft > 1)
 			{
-				this.PhoneNumber--;
+				this.SecondsLeft--;
 				this.lblGetCode.Location = new Point(201, 11);
-				this.lblGetCode.Text = this.PhoneNumber.ToString();
+				this.lblGetCode.Text = this.SecondsLeft.ToString();
 			}
 			else
 			{
 				this.lblGetCode.Location = new Point(171, 11);
 				this.lblGetCode.Text = "获取验证码";
-				this.PhoneNumber = 60;
+				this.SecondsLeft = 60;
 				this.timer1.Enabled = false;
 			}
 		}
