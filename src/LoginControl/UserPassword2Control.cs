@@ -104,12 +104,12 @@ namespace ZalneRia.LoginControl
 
         public delegate void PicBoxOk(object sender, EventArgs e);
 
-        private static PicBoxOk s;
+        private static PicBoxOk picBoxOkHandler;
 
         public static event PicBoxOk picBoxOk
         {
-            add { PicBoxOk p, ps; do { p = s; ps = (PicBoxOk)Delegate.Combine(p, value); } while ((object)p != (object)System.Threading.Interlocked.CompareExchange<PicBoxOk>(ref s, ps, p)); }
-            remove { PicBoxOk p, ps; do { p = s; ps = (PicBoxOk)Delegate.Remove(p, value); } while ((object)p != (object)System.Threading.Interlocked.CompareExchange<PicBoxOk>(ref s, ps, p)); }
+            add { PicBoxOk current, updated; do { current = picBoxOkHandler; updated = (PicBoxOk)Delegate.Combine(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<PicBoxOk>(ref picBoxOkHandler, updated, current)); }
+            remove { PicBoxOk current, updated; do { current = picBoxOkHandler; updated = (PicBoxOk)Delegate.Remove(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<PicBoxOk>(ref picBoxOkHandler, updated, current)); }
         }
 
         private void pbOK_Click(object sender, EventArgs e)
@@ -142,9 +142,9 @@ namespace ZalneRia.LoginControl
                         FormUserLogin.username = strChangePass[1];
                         FormUserLogin.userrole = strChangePass[2];
                         FormUserLogin.usersrcore = strChangePass[3];
-                        if (s != null)
+                        if (picBoxOkHandler != null)
                         {
-                            s(sender, e);
+                            picBoxOkHandler(sender, e);
                         }
                     }
                     else

@@ -90,30 +90,30 @@ namespace ZalneRia.LoginControl
 
         public delegate void LabelLogin(object sender, EventArgs e);
 
-        private static LabelLogin u;
+        private static LabelLogin labelLoginHandler;
 
         public static event LabelLogin labelLogin
         {
-            add { LabelLogin l, lu; do { l = u; lu = (LabelLogin)Delegate.Combine(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref u, lu, l)); }
-            remove { LabelLogin l, lu; do { l = u; lu = (LabelLogin)Delegate.Remove(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref u, lu, l)); }
+            add { LabelLogin current, updated; do { current = labelLoginHandler; updated = (LabelLogin)Delegate.Combine(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref labelLoginHandler, updated, current)); }
+            remove { LabelLogin current, updated; do { current = labelLoginHandler; updated = (LabelLogin)Delegate.Remove(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<LabelLogin>(ref labelLoginHandler, updated, current)); }
         }
 
         private void lblLogin_Click(object sender, EventArgs e)
         {
-            if (u != null)
+            if (labelLoginHandler != null)
             {
-                u(sender, e);
+                labelLoginHandler(sender, e);
             }
         }
 
         public delegate void LabelNext(object sender, EventArgs e);
 
-        private static LabelNext v;
+        private static LabelNext labelNextHandler;
 
         public static event LabelNext labelNext
         {
-            add { LabelNext l, lv; do { l = v; lv = (LabelNext)Delegate.Combine(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref v, lv, l)); }
-            remove { LabelNext l, lv; do { l = v; lv = (LabelNext)Delegate.Remove(l, value); } while ((object)l != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref v, lv, l)); }
+            add { LabelNext current, updated; do { current = labelNextHandler; updated = (LabelNext)Delegate.Combine(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref labelNextHandler, updated, current)); }
+            remove { LabelNext current, updated; do { current = labelNextHandler; updated = (LabelNext)Delegate.Remove(current, value); } while ((object)current != (object)System.Threading.Interlocked.CompareExchange<LabelNext>(ref labelNextHandler, updated, current)); }
         }
 
         private void pbNext_Click(object sender, EventArgs e)
@@ -143,9 +143,9 @@ namespace ZalneRia.LoginControl
                         if (o["issuccess"].ToString() == "1")
                         {
                             FormUserLogin.userid = o["message"].ToString();
-                            if (v != null)
+                            if (labelNextHandler != null)
                             {
-                                v(sender, e);
+                                labelNextHandler(sender, e);
                             }
                         } 
                         else
