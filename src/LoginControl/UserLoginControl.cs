@@ -147,15 +147,15 @@ namespace ZalneRia.LoginControl
 					}
 					this.pbPhone.BackgroundImage = PlatformDataBLL.GetImageByName("phone number log in-on");
 					this.panelUser.Controls.Clear();
-					UserLoginPhoneControl item = new UserLoginPhoneControl();
-					this.panelUser.Controls.Add(item);
+					UserLoginPhoneControl phoneControl = new UserLoginPhoneControl();
+					this.panelUser.Controls.Add(phoneControl);
 				}
 				else
 				{
 					this.pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user namelogin-on ");
 					this.panelUser.Controls.Clear();
-					UserLoginPassControl item2 = new UserLoginPassControl();
-					this.panelUser.Controls.Add(item2);
+					UserLoginPassControl passControl = new UserLoginPassControl();
+					this.panelUser.Controls.Add(passControl);
 				}
 			}
 		}
@@ -217,12 +217,11 @@ namespace ZalneRia.LoginControl
 					{
 						if (jObject["issuccess"].ToString() == "1")
 						{
-							string text = jObject["message"].ToString();
-							string[] array = text.Split(',');
-							FormUserLogin.userid = array[0];
-							FormUserLogin.username = array[1];
-							FormUserLogin.userrole = array[2];
-							FormUserLogin.usersrcore = array[3];
+							string[] info = jObject["message"].ToString().Split(',');
+							FormUserLogin.userid = info[0];
+							FormUserLogin.username = info[1];
+							FormUserLogin.userrole = info[2];
+							FormUserLogin.usersrcore = info[3];
 							if (UserLoginControl.picBoxLogin != null)
 							{
 								UserLoginControl.picBoxLogin(sender, e);
@@ -248,34 +247,33 @@ namespace ZalneRia.LoginControl
 				else
 				{
 					string username = UserLoginPassControl.username;
-					string mD = NUserBLL.GetSHA1(UserLoginPassControl.userpass);
+					string passHash = NUserBLL.GetSHA1(UserLoginPassControl.userpass);
 					if (username == "")
 					{
 						UserLoginControl.lblShowMsg.Text = "请输入用户名！";
 						UserLoginControl.lblShowMsg.Visible = true;
 						return;
 					}
-					if (mD == "")
+					if (passHash == "")
 					{
 						UserLoginControl.lblShowMsg.Text = "请输入密码！";
 						UserLoginControl.lblShowMsg.Visible = true;
 						return;
 					}
-					var jObject = NUserBLL.UserLogin(username, mD);
+					var jObject = NUserBLL.UserLogin(username, passHash);
 					if (jObject != null)
 					{
 						if (jObject["issuccess"].ToString() == "1")
 						{
-							string text = jObject["message"].ToString();
-							string[] array = text.Split(',');
-							FormUserLogin.userid = array[0];
-							FormUserLogin.username = array[1];
-							FormUserLogin.userrole = array[2];
-							FormUserLogin.usersrcore = array[3];
+							string[] info = jObject["message"].ToString().Split(',');
+							FormUserLogin.userid = info[0];
+							FormUserLogin.username = info[1];
+							FormUserLogin.userrole = info[2];
+							FormUserLogin.usersrcore = info[3];
 							UserLoginModel userLoginModel = new UserLoginModel();
 							userLoginModel.UserID = username;
 							userLoginModel.UserLogin = username;
-							userLoginModel.UserPass = mD;
+							userLoginModel.UserPass = passHash;
 							userLoginModel.LoginDate = DateTime.Now;
 							if (UserLoginPassControl.SaveLoginIndex == "1")
 							{
@@ -287,19 +285,19 @@ namespace ZalneRia.LoginControl
 								userLoginModel.VLogin = "False";
 								userLoginModel.LoginType = "False";
 							}
-							bool flag = true;
+							bool isNewUser = true;
 							if (this.list != null)
 							{
 								foreach (UserLoginModel current in this.list)
 								{
 									if (current.UserLogin == userLoginModel.UserLogin)
 									{
-										flag = false;
+										isNewUser = false;
 										break;
 									}
 								}
 							}
-							if (flag)
+							if (isNewUser)
 							{
 								UserBLL.AddLoginNameXml(userLoginModel);
 							}
