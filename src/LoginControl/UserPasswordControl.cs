@@ -252,24 +252,24 @@ namespace ZalneRia.LoginControl
             // click during the countdown only reports that the code was already sent.
             if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
-                string text = this.txtUserPhone.Text;
+                string phone = this.txtUserPhone.Text;
                 // MaxLength is 11, so after these checks the number has exactly 11 characters; the
                 // pattern then takes only digits (a paste gets past the key filter).
-                if (text == "")
+                if (phone == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "手机号码不能为空";
                     FormUserLogin.lblShowMsg.Visible = true;
                 }
-                else if (text.Length < 11)
+                else if (phone.Length < 11)
                 {
                     FormUserLogin.lblShowMsg.Text = "手机号码错误";
                     FormUserLogin.lblShowMsg.Visible = true;
                 }
                 else
                 {
-                    if (new Regex(@"^\d{11}$").IsMatch(text))
+                    if (new Regex(@"^\d{11}$").IsMatch(phone))
                     {
-                        JObject phoneCode = NUserBLL.GetPhoneCode(text, "3");
+                        JObject phoneCode = NUserBLL.GetPhoneCode(phone, "3");
                         if (phoneCode != null && phoneCode["issuccess"].ToString() == "1")
                         {
                             // Restart at 60 before enabling the timer. With a 1000 ms interval the
@@ -333,28 +333,28 @@ namespace ZalneRia.LoginControl
             if (this.IsNext)
             {
                 this.IsNext = false;
-                string text = this.txtUserPhone.Text;
-                string text2 = this.txtUserCode.Text;
-                if (text == "")
+                string phone = this.txtUserPhone.Text;
+                string code = this.txtUserCode.Text;
+                if (phone == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "请输入手机号";
                     FormUserLogin.lblShowMsg.Visible = true;
                 }
-                else if (text2 == "")
+                else if (code == "")
                 {
                     FormUserLogin.lblShowMsg.Text = "请输入验证码";
                     FormUserLogin.lblShowMsg.Visible = true;
                 }
-                else if ((text != "") && (text2 != ""))
+                else if ((phone != "") && (code != ""))
                 {
-                    JObject obj2 = NUserBLL.UpdateUserPass(text, text2, this.codeid);
-                    if (obj2 != null)
+                    JObject result = NUserBLL.UpdateUserPass(phone, code, this.codeid);
+                    if (result != null)
                     {
-                        if (obj2["issuccess"].ToString() == "1")
+                        if (result["issuccess"].ToString() == "1")
                         {
                             // On "issuccess" == "1", "message" holds the user id that the next
                             // step reads from FormUserLogin.
-                            FormUserLogin.userid = obj2["message"].ToString();
+                            FormUserLogin.userid = result["message"].ToString();
                             if (labelMethodNext != null)
                             {
                                 labelMethodNext(sender, e);
