@@ -137,12 +137,12 @@ namespace ZalneRia.LoginControl
                 }
                 if (strPhone != "" && strCode != "")
                 {
-                    JObject o = NUserBLL.UpdateUserPass(strPhone, strCode, this.codeid);
-                    if (o != null)
+                    JObject result = NUserBLL.UpdateUserPass(strPhone, strCode, this.codeid);
+                    if (result != null)
                     {
-                        if (o["issuccess"].ToString() == "1")
+                        if (result["issuccess"].ToString() == "1")
                         {
-                            FormUserLogin.userid = o["message"].ToString();
+                            FormUserLogin.userid = result["message"].ToString();
                             if (labelNextHandler != null)
                             {
                                 labelNextHandler(sender, e);
@@ -162,14 +162,14 @@ namespace ZalneRia.LoginControl
         {
             if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
             {
-                String userCode = this.txtUserPhone.Text;
-                if (userCode == "")
+                String userPhone = this.txtUserPhone.Text;
+                if (userPhone == "")
                 {
                     FormSetPassword.lblMsg.Text = "手机号码不能为空";
                     FormSetPassword.lblMsg.Visible = true;
                     return;
                 }
-                if (userCode.Length < 11)
+                if (userPhone.Length < 11)
                 {
                     FormSetPassword.lblMsg.Text = "手机号码错误！";
                     FormSetPassword.lblMsg.Visible = true;
@@ -177,9 +177,9 @@ namespace ZalneRia.LoginControl
                 }
                 String RegexString = @"^\d{11}$";
                 Regex r = new Regex(RegexString);
-                if (r.IsMatch(userCode))
+                if (r.IsMatch(userPhone))
                 {
-                    JObject iPhoneCode = NUserBLL.GetPhoneCode(userCode, "3");
+                    JObject iPhoneCode = NUserBLL.GetPhoneCode(userPhone, "3");
                     if (iPhoneCode != null && iPhoneCode["issuccess"].ToString() == "1")
                     {
                         this.SecondsLeft = 60;
