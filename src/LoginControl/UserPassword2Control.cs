@@ -134,10 +134,10 @@ namespace ZalneRia.LoginControl
                 if (UserPass == IsPass)
                 {
                     UserPass = NUserBLL.GetSHA1(UserPass);
-                    JObject o = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, UserPass);
-                    if (o != null && o["issuccess"].ToString() == "1")
+                    JObject result = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, UserPass);
+                    if (result != null && result["issuccess"].ToString() == "1")
                     {
-                        String[] strChangePass = o["message"].ToString().Split(',');
+                        String[] strChangePass = result["message"].ToString().Split(',');
                         FormUserLogin.userid = strChangePass[0];
                         FormUserLogin.username = strChangePass[1];
                         FormUserLogin.userrole = strChangePass[2];

@@ -155,9 +155,7 @@ namespace ZalneRia.LoginControl
                     JObject jsonData = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, userPass);
                     if (jsonData != null && jsonData["issuccess"].ToString() == "1")
                     {
-                        string str = jsonData["message"].ToString();
-                        string newStr = str;
-                        string[] info = newStr.Split(',');
+                        string[] info = jsonData["message"].ToString().Split(',');
                         FormUserLogin.userid = info[0];
                         FormUserLogin.username = info[1];
                         FormUserLogin.userrole = info[2];
