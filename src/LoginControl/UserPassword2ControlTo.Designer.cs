@@ -149,7 +149,7 @@ namespace ZalneRia.LoginControl
             this.Controls.Add(this.panelUserPass);
             this.Name = "UserPassword2Control";
             this.Size = new System.Drawing.Size(265, 220);
-            this.Load += new System.EventHandler(this.UserPassword2Control_Load);
+            this.Load += new System.EventHandler(this.UserPassword2ControlTo_Load);
             this.panelUserPass.ResumeLayout(false);
             this.panelUserPass.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbUserPass)).EndInit();

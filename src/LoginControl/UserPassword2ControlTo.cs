@@ -90,7 +90,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// Load窗体时执行
         /// </summary>
-        private void UserPassword2Control_Load(object sender, EventArgs e)
+        private void UserPassword2ControlTo_Load(object sender, EventArgs e)
         {
             this.txtUserPass.Focus();
         }

@@ -146,7 +146,7 @@ namespace ZalneRia.LoginControl
             this.Controls.Add(this.panelUserPhone);
             this.Name = "UserPasswordControl";
             this.Size = new System.Drawing.Size(265, 220);
-            this.Load += new System.EventHandler(this.UserPasswordControl_Load);
+            this.Load += new System.EventHandler(this.UserPasswordControlTo_Load);
             this.panelUserCode.ResumeLayout(false);
             this.panelUserCode.PerformLayout();
             this.panelUserPhone.ResumeLayout(false);

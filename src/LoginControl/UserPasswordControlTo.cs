@@ -252,7 +252,7 @@ namespace ZalneRia.LoginControl
                 this.lblUserCode.Visible = true;
             }
         }
-        private void UserPasswordControl_Load(object sender, EventArgs e)
+        private void UserPasswordControlTo_Load(object sender, EventArgs e)
         {
             this.txtUserPhone.Focus();
         }
