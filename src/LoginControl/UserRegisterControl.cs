@@ -151,13 +151,12 @@ namespace ZalneRia.LoginControl
 		/// </summary>
 		private void lblSaveLogin_Click(object sender, EventArgs e)
 		{
-			string cheackYes = this.CheckYes;
-			string a;
-			if ((a = cheackYes) != null)
+			string checkYes;
+			if ((checkYes = this.CheckYes) != null)
 			{
-				if (!(a == "0"))
+				if (!(checkYes == "0"))
 				{
-					if (!(a == "1"))
+					if (!(checkYes == "1"))
 					{
 						return;
 					}
@@ -174,13 +173,12 @@ namespace ZalneRia.LoginControl
 
 		private void pbSaveLogin_Click(object sender, EventArgs e)
 		{
-			string cheackYes = this.CheckYes;
-			string a;
-			if ((a = cheackYes) != null)
+			string checkYes;
+			if ((checkYes = this.CheckYes) != null)
 			{
-				if (!(a == "0"))
+				if (!(checkYes == "0"))
 				{
-					if (!(a == "1"))
+					if (!(checkYes == "1"))
 					{
 						return;
 					}
@@ -212,25 +210,25 @@ namespace ZalneRia.LoginControl
 				this.IsNext = false;
 				if (this.CheckYes == "1")
 				{
-					string text = this.txtUserPhone.Text;
-					string text2 = this.txtUserCode.Text;
-					if (text == "")
+					string phone = this.txtUserPhone.Text;
+					string code = this.txtUserCode.Text;
+					if (phone == "")
 					{
 						FormUserLogin.lblShowMsg.Text = "请输入手机号";
 						FormUserLogin.lblShowMsg.Visible = true;
 					}
 					else
 					{
-						if (text2 == "")
+						if (code == "")
 						{
 							FormUserLogin.lblShowMsg.Text = "请输入验证码";
 							FormUserLogin.lblShowMsg.Visible = true;
 						}
 						else
 						{
-							if (text != "" && text2 != "")
+							if (phone != "" && code != "")
 							{
-								JObject jObject = NUserBLL.InsertUser(text, text2, this.codeid);
+								JObject jObject = NUserBLL.InsertUser(phone, code, this.codeid);
 								if (jObject != null)
 								{
 									// On "1" the message must hold at least four comma-separated
@@ -238,14 +236,11 @@ namespace ZalneRia.LoginControl
 									if (jObject["issuccess"].ToString() == "1")
 									{
 										UserLoginControl.LoginIndex = "0";
-										string[] array = jObject["message"].ToString().Split(new char[]
-										{
-											','
-										});
-										FormUserLogin.userid = array[0];
-										FormUserLogin.username = array[1];
-										FormUserLogin.userrole = array[2];
-										FormUserLogin.usersrcore = array[3];
+										string[] info = jObject["message"].ToString().Split(',');
+										FormUserLogin.userid = info[0];
+										FormUserLogin.username = info[1];
+										FormUserLogin.userrole = info[2];
+										FormUserLogin.usersrcore = info[3];
 										if (UserRegisterControl.labelNext != null)
 										{
 											UserRegisterControl.labelNext(sender, e);
@@ -291,8 +286,8 @@ namespace ZalneRia.LoginControl
 			// text, so the running timer is checked as well.
 			if (this.lblGetCode.Text == "获取验证码" && !this.timer1.Enabled)
 			{
-				string text = this.txtUserPhone.Text;
-				if (text == "")
+				string phone = this.txtUserPhone.Text;
+				if (phone == "")
 				{
 					FormUserLogin.lblShowMsg.Text = "手机号码不能为空";
 					FormUserLogin.lblShowMsg.Visible = true;
@@ -300,7 +295,7 @@ namespace ZalneRia.LoginControl
 				else
 				{
 					// With MaxLength 11, only a full 11-character number gets past this check.
-					if (text.Length < 11)
+					if (phone.Length < 11)
 					{
 						FormUserLogin.lblShowMsg.Text = "手机号码错误";
 						FormUserLogin.lblShowMsg.Visible = true;
@@ -309,9 +304,9 @@ namespace ZalneRia.LoginControl
 					{
 						string pattern = "^\\d{11}$";
 						System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
-						if (regex.IsMatch(text))
+						if (regex.IsMatch(phone))
 						{
-							JObject phoneCode = NUserBLL.GetPhoneCode(text, "1");
+							JObject phoneCode = NUserBLL.GetPhoneCode(phone, "1");
 							if (phoneCode != null)
 							{
 								if (phoneCode["issuccess"].ToString() == "1")
