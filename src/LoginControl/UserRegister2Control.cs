@@ -291,67 +291,65 @@ namespace ZalneRia.LoginControl
                 if (this.IsNext)
                 {
                     this.IsNext = false;
-                    string n = this.txtUserName.Text;
-                    string p1 = this.txtUserPass.Text;
-                    string p2 = this.txtIsPass.Text;
-                    string r = this.lblUserRole.Text;
+                    string userName = this.txtUserName.Text;
+                    string userPass = this.txtUserPass.Text;
+                    string isPass = this.txtIsPass.Text;
+                    string role = this.lblUserRole.Text;
                     #region 注册检测
-                    if (n == "")
+                    if (userName == "")
                     {
                         FormUserLogin.lblShowMsg.Text = "请输入用户名！";
                         FormUserLogin.lblShowMsg.Visible = true;
                         return;
                     }
-                    if (p1 == "")
+                    if (userPass == "")
                     {
                         FormUserLogin.lblShowMsg.Text = "请输入密码！";
                         FormUserLogin.lblShowMsg.Visible = true;
                         return;
                     }
-                    if (p2 == "")
+                    if (isPass == "")
                     {
                         FormUserLogin.lblShowMsg.Text = "请确认密码！";
                         FormUserLogin.lblShowMsg.Visible = true;
                         return;
                     }
-                    if (r == "请选择身份")
+                    if (role == "请选择身份")
                     {
                         FormUserLogin.lblShowMsg.Text = "请选择身份！";
                         FormUserLogin.lblShowMsg.Visible = true;
                         return;
                     }
                     #endregion 注册检测
-                    if (p1 == p2)
+                    if (userPass == isPass)
                     {
                         #region 用一个角色代号代替文字
-                        switch (r)
+                        switch (role)
                         {
                             case "学生":
-                                r = "1";
+                                role = "1";
                                 break;
                             case "家长":
-                                r = "2";
+                                role = "2";
                                 break;
                             case "教师":
-                                r = "3";
+                                role = "3";
                                 break;
                             case "学校":
-                                r = "4";
+                                role = "4";
                                 break;
                         }
                         #endregion
-                        p1 = NUserBLL.GetSHA1(p1);//密码加密
+                        userPass = NUserBLL.GetSHA1(userPass);//密码加密
                         string uid = FormUserLogin.userid;
-                        JObject rmsg = NUserBLL.UpdateUser(uid, n, p1, r);
+                        JObject rmsg = NUserBLL.UpdateUser(uid, userName, userPass, role);
                         if (rmsg != null && rmsg["issuccess"].ToString() == "1")
                         {
-                            string strmsg = rmsg["message"].ToString();
-                            string[] isrmsg;
-                            isrmsg = strmsg.Split(',');
+                            string[] info = rmsg["message"].ToString().Split(',');
                             FormUserLogin.userid = uid;
-                            FormUserLogin.username = isrmsg[1];
-                            FormUserLogin.userrole = isrmsg[2];
-                            FormUserLogin.usersrcore = isrmsg[3];
+                            FormUserLogin.username = info[1];
+                            FormUserLogin.userrole = info[2];
+                            FormUserLogin.usersrcore = info[3];
                             FormShow form = new FormShow("注册成功");
                             DialogResult diagr = form.ShowDialog();
                             form.Dispose();
