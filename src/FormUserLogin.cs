@@ -174,8 +174,8 @@ namespace ZalneRia
             panelConent.Location = new System.Drawing.Point(56, 137);
             panelConent.Size = new System.Drawing.Size(265, 340);
             panelConent.Controls.Clear();
-            UserRegister2Control UserLogin = new UserRegister2Control();
-            panelConent.Controls.Add(UserLogin);
+            UserRegister2Control UserRegister = new UserRegister2Control();
+            panelConent.Controls.Add(UserRegister);
         }
 
         /// <summary>
