@@ -67,18 +67,18 @@ namespace ZalneRia
         public FormPage() => this.InitializeComponent();
         private FormPage.EnumMousePointPosition MousePointPosition(Size size, MouseEventArgs e)
         {
-            if (e.X >= -10 | e.X <= size.Width | e.Y >= -10 | e.Y <= size.Height)
+            if (e.X >= -Band | e.X <= size.Width | e.Y >= -Band | e.Y <= size.Height)
             {
-                if (e.X < 10)
+                if (e.X < Band)
                 {
-                    return e.Y >= 10 ? (e.Y <= -10 + size.Height ? FormPage.EnumMousePointPosition.MouseSizeLeft : FormPage.EnumMousePointPosition.MouseSizeBottomLeft) : FormPage.EnumMousePointPosition.MouseSizeTopLeft;
+                    return e.Y >= Band ? (e.Y <= -Band + size.Height ? FormPage.EnumMousePointPosition.MouseSizeLeft : FormPage.EnumMousePointPosition.MouseSizeBottomLeft) : FormPage.EnumMousePointPosition.MouseSizeTopLeft;
                 }
-                else if (e.X > -10 + size.Width)
+                else if (e.X > -Band + size.Width)
                 {
-                    return e.Y >= 10 ? (e.Y <= -10 + size.Height ? FormPage.EnumMousePointPosition.MouseSizeRight : FormPage.EnumMousePointPosition.MouseSizeBottomRight) : FormPage.EnumMousePointPosition.MouseSizeTopRight;
+                    return e.Y >= Band ? (e.Y <= -Band + size.Height ? FormPage.EnumMousePointPosition.MouseSizeRight : FormPage.EnumMousePointPosition.MouseSizeBottomRight) : FormPage.EnumMousePointPosition.MouseSizeTopRight;
                 }
                 else
-                    return e.Y >= 10 ? (e.Y <= -10 + size.Height ? FormPage.EnumMousePointPosition.MouseDrag : FormPage.EnumMousePointPosition.MouseSizeBottom) : FormPage.EnumMousePointPosition.MouseSizeTop;
+                    return e.Y >= Band ? (e.Y <= -Band + size.Height ? FormPage.EnumMousePointPosition.MouseDrag : FormPage.EnumMousePointPosition.MouseSizeBottom) : FormPage.EnumMousePointPosition.MouseSizeTop;
             }
             return FormPage.EnumMousePointPosition.MouseSizeNone;
         }
@@ -1004,7 +1004,7 @@ namespace ZalneRia
                             this.MouseX = this.Left;
                             this.SizeX = this.Width + (e.X - this.p.X);
                         }
-                        if (this.Height + (e.Y - this.p.Y) <= 722)
+                        if (this.Height + (e.Y - this.p.Y) <= FormPage.NormalHeight)
                             break;
                         this.MouseY = this.Top;
                         this.SizeY = this.Height + (e.Y - this.p.Y);
