@@ -408,13 +408,13 @@ namespace ZalneRia
         private void UserTopControl_getUserRight(object sender, EventArgs e)
         {
             this.formRight.Controls.Clear();
-            this.formRight.Controls.Add((Control)new UserRightControl());
+            this.formRight.Controls.Add(new UserRightControl());
         }
         private void UserRightControl_openDzgShow_Click(object sender, EventArgs e)
         {
             UserTopControl.SelectTab = 0;
             this.formTable.Controls.Clear();
-            this.formTable.Controls.Add((Control)new UserDzgControl(this.formTable.Width, this.formTable.Height));
+            this.formTable.Controls.Add(new UserDzgControl(this.formTable.Width, this.formTable.Height));
         }
         private void UserPageControl_pbChinese_Click(object sender, MouseEventArgs e)
         {
@@ -1043,7 +1043,7 @@ namespace ZalneRia
                 if (this.userHome != null)
                     this.userHome.Dispose();
                 this.userHome = new UserCourseCatalogControl(this.formTable.Width, this.formTable.Height);
-                this.formTable.Controls.Add((Control)this.userHome);
+                this.formTable.Controls.Add(this.userHome);
             }
             else if (TabIndex == 2)
             {
@@ -1053,27 +1053,27 @@ namespace ZalneRia
                 if (this.userCourseCatalog != null)
                     this.userCourseCatalog.Dispose();
                 this.userCourseCatalog = new UserCourseCatalogControl(this.formTable.Width, this.formTable.Height);
-                this.formTable.Controls.Add((Control)this.userCourseCatalog);
+                this.formTable.Controls.Add(this.userCourseCatalog);
             }
             else if (TabIndex == 4)
             {
                 if (this.userPage != null)
                     this.userPage.Dispose();
                 this.userPage = new UserPageControl(this.formTable.Width, this.formTable.Height);
-                this.formTable.Controls.Add((Control)this.userPage);
+                this.formTable.Controls.Add(this.userPage);
             }
             else if (TabIndex == 5)
             {
                 if (this.userHelp != null)
                     this.userHelp.Dispose();
                 this.userHelp = new UserHelpControl(this.formTable.Width, this.formTable.Height, UserHelpControl.SelectTab);
-                this.formTable.Controls.Add((Control)this.userHelp);
+                this.formTable.Controls.Add(this.userHelp);
             }
             else
             {
                 UserTopControl.SelectTab = 0;
                 this.formTable.Controls.Clear();
-                this.formTable.Controls.Add((Control)new UserDzgControl(this.formTable.Width, this.formTable.Height));
+                this.formTable.Controls.Add(new UserDzgControl(this.formTable.Width, this.formTable.Height));
             }
         }
         private void formTop_addPageControl_Click(object sender, MouseEventArgs e) => this.GetTabContral(UserTopControl.SelectTab);
@@ -1362,7 +1362,7 @@ namespace ZalneRia
                 string html = SqlHelper.GetHtml(requestUriString);
                 if (!(html != ""))
                     return;
-                xmlDocument1.LoadXml(html.ToString());
+                xmlDocument1.LoadXml(html);
                 if (Assembly.GetExecutingAssembly().GetName().Version < new Version(((XmlElement)xmlDocument1.SelectSingleNode("PTVersion")).GetAttribute("VersionName")) && new FormMessage("智乐园学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1).ShowDialog() == DialogResult.OK)
                 {
                     Process.Start(Application.StartupPath + "\\ZalneRiaUpgrade.exe");
@@ -1508,9 +1508,9 @@ namespace ZalneRia
             this.notifyIconZenretro.MouseClick += new MouseEventHandler(this.notifyIconZenretro_MouseClick);
             this.cmsZenretro.Items.AddRange(new ToolStripItem[3]
             {
-        (ToolStripItem) this.tmiService,
-        (ToolStripItem) this.tmiShow,
-        (ToolStripItem) this.tmiExit
+        this.tmiService,
+        this.tmiShow,
+        this.tmiExit
             });
             this.cmsZenretro.Name = "cmsZenretro";
             this.cmsZenretro.Size = new Size(137, 70);
@@ -1559,10 +1559,10 @@ namespace ZalneRia
             this.BackColor = Color.FromArgb(191, 191, 191);
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(1026, 674);
-            this.Controls.Add((Control)this.formRight);
-            this.Controls.Add((Control)this.formTop);
-            this.Controls.Add((Control)this.formTable);
-            this.Controls.Add((Control)this.formBottom);
+            this.Controls.Add(this.formRight);
+            this.Controls.Add(this.formTop);
+            this.Controls.Add(this.formTable);
+            this.Controls.Add(this.formBottom);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.None;
             this.Icon = (Icon)resources.GetObject("$this.Icon");
