@@ -35,7 +35,7 @@ namespace ZalneRia
         private DateTime newMsgsDate;
         private Process pNews = new Process();
         private FormPage.EnumMousePointPosition m_MousePointPosition;
-        private Point p = new Point();
+        private Point mouseDownPoint = new Point();
         private int SizeX = 900;
         private int SizeY = 722;
         private Point p1 = new Point();
@@ -879,7 +879,7 @@ namespace ZalneRia
         {
             if (e.Button != MouseButtons.Left)
                 return;
-            this.p = e.Location;
+            this.mouseDownPoint = e.Location;
             this.p1 = e.Location;
         }
         private void FormPage_MouseMove(object sender, MouseEventArgs e)
@@ -926,88 +926,88 @@ namespace ZalneRia
                 switch (this.m_MousePointPosition)
                 {
                     case FormPage.EnumMousePointPosition.MouseSizeNone:
-                        this.MouseX = this.Left + e.X - this.p.X;
-                        this.MouseY = this.Top + e.Y - this.p.Y;
+                        this.MouseX = this.Left + e.X - this.mouseDownPoint.X;
+                        this.MouseY = this.Top + e.Y - this.mouseDownPoint.Y;
                         break;
                     case FormPage.EnumMousePointPosition.MouseDrag:
-                        this.MouseX = this.Left + e.X - this.p.X;
-                        this.MouseY = this.Top + e.Y - this.p.Y;
+                        this.MouseX = this.Left + e.X - this.mouseDownPoint.X;
+                        this.MouseY = this.Top + e.Y - this.mouseDownPoint.Y;
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeTop:
-                        if (this.Height + (this.p.Y - e.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (this.mouseDownPoint.Y - e.Y) <= FormPage.NormalHeight)
                             break;
                         this.MouseX = this.Left;
-                        this.MouseY = this.Top + e.Y - this.p.Y;
+                        this.MouseY = this.Top + e.Y - this.mouseDownPoint.Y;
                         this.SizeX = this.Width;
-                        this.SizeY = this.Height + (this.p.Y - e.Y);
+                        this.SizeY = this.Height + (this.mouseDownPoint.Y - e.Y);
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeBottom:
-                        if (this.Height + (e.Y - this.p.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (e.Y - this.mouseDownPoint.Y) <= FormPage.NormalHeight)
                             break;
                         this.MouseX = this.Left;
                         this.MouseY = this.Top;
                         this.SizeX = this.Width;
-                        this.SizeY = this.Height + (e.Y - this.p.Y);
+                        this.SizeY = this.Height + (e.Y - this.mouseDownPoint.Y);
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeLeft:
-                        if (this.Width + (this.p.X - e.X) <= FormPage.NormalWidth)
+                        if (this.Width + (this.mouseDownPoint.X - e.X) <= FormPage.NormalWidth)
                             break;
-                        this.MouseX = this.Left + (e.X - this.p.X);
+                        this.MouseX = this.Left + (e.X - this.mouseDownPoint.X);
                         this.MouseY = this.Top;
-                        this.SizeX = this.Width + (this.p.X - e.X);
+                        this.SizeX = this.Width + (this.mouseDownPoint.X - e.X);
                         this.SizeY = this.Height;
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeRight:
-                        if (this.Width + (e.X - this.p.X) <= FormPage.NormalWidth)
+                        if (this.Width + (e.X - this.mouseDownPoint.X) <= FormPage.NormalWidth)
                             break;
                         this.MouseX = this.Left;
                         this.MouseY = this.Top;
-                        this.SizeX = this.Width + (e.X - this.p.X);
+                        this.SizeX = this.Width + (e.X - this.mouseDownPoint.X);
                         this.SizeY = this.Height;
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeTopLeft:
-                        if (this.Width + (this.p.X - e.X) > FormPage.NormalWidth)
+                        if (this.Width + (this.mouseDownPoint.X - e.X) > FormPage.NormalWidth)
                         {
-                            this.MouseX = this.Left + (e.X - this.p.X);
-                            this.SizeX = this.Width + (this.p.X - e.X);
+                            this.MouseX = this.Left + (e.X - this.mouseDownPoint.X);
+                            this.SizeX = this.Width + (this.mouseDownPoint.X - e.X);
                         }
-                        if (this.Height + (this.p.Y - e.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (this.mouseDownPoint.Y - e.Y) <= FormPage.NormalHeight)
                             break;
-                        this.MouseY = this.Top + (e.Y - this.p.Y);
-                        this.SizeY = this.Height + (this.p.Y - e.Y);
+                        this.MouseY = this.Top + (e.Y - this.mouseDownPoint.Y);
+                        this.SizeY = this.Height + (this.mouseDownPoint.Y - e.Y);
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeTopRight:
-                        if (this.Width + (e.X - this.p.X) > FormPage.NormalWidth)
+                        if (this.Width + (e.X - this.mouseDownPoint.X) > FormPage.NormalWidth)
                         {
                             this.MouseX = this.Left;
-                            this.SizeX = this.Width + (e.X - this.p.X);
+                            this.SizeX = this.Width + (e.X - this.mouseDownPoint.X);
                         }
-                        if (this.Height + (this.p.Y - e.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (this.mouseDownPoint.Y - e.Y) <= FormPage.NormalHeight)
                             break;
-                        this.MouseY = this.Top + (e.Y - this.p.Y);
-                        this.SizeY = this.Height + (this.p.Y - e.Y);
+                        this.MouseY = this.Top + (e.Y - this.mouseDownPoint.Y);
+                        this.SizeY = this.Height + (this.mouseDownPoint.Y - e.Y);
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeBottomLeft:
-                        if (this.Width + (this.p.X - e.X) > FormPage.NormalWidth)
+                        if (this.Width + (this.mouseDownPoint.X - e.X) > FormPage.NormalWidth)
                         {
-                            this.MouseX = this.Left + (e.X - this.p.X);
-                            this.SizeX = this.Width + (this.p.X - e.X);
+                            this.MouseX = this.Left + (e.X - this.mouseDownPoint.X);
+                            this.SizeX = this.Width + (this.mouseDownPoint.X - e.X);
                         }
-                        if (this.Height + (e.Y - this.p.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (e.Y - this.mouseDownPoint.Y) <= FormPage.NormalHeight)
                             break;
                         this.MouseY = this.Top;
-                        this.SizeY = this.Height + (e.Y - this.p.Y);
+                        this.SizeY = this.Height + (e.Y - this.mouseDownPoint.Y);
                         break;
                     case FormPage.EnumMousePointPosition.MouseSizeBottomRight:
-                        if (this.Width + (e.X - this.p.X) > FormPage.NormalWidth)
+                        if (this.Width + (e.X - this.mouseDownPoint.X) > FormPage.NormalWidth)
                         {
                             this.MouseX = this.Left;
-                            this.SizeX = this.Width + (e.X - this.p.X);
+                            this.SizeX = this.Width + (e.X - this.mouseDownPoint.X);
                         }
-                        if (this.Height + (e.Y - this.p.Y) <= FormPage.NormalHeight)
+                        if (this.Height + (e.Y - this.mouseDownPoint.Y) <= FormPage.NormalHeight)
                             break;
                         this.MouseY = this.Top;
-                        this.SizeY = this.Height + (e.Y - this.p.Y);
+                        this.SizeY = this.Height + (e.Y - this.mouseDownPoint.Y);
                         break;
                 }
             }
@@ -1216,18 +1216,18 @@ namespace ZalneRia
                 this.formScoreTo.Close();
             if (this.formScore != null)
                 this.formScore.Close();
-            this.p = e.Location;
+            this.mouseDownPoint = e.Location;
         }
         private void formTop_formMouseMove_Click(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
                 return;
-            this.Left = this.Left + e.X - this.p.X;
-            this.Top = this.Top + e.Y - this.p.Y;
+            this.Left = this.Left + e.X - this.mouseDownPoint.X;
+            this.Top = this.Top + e.Y - this.mouseDownPoint.Y;
         }
         private void formTop_FormMouseUp_Click(object sender, MouseEventArgs e)
         {
-            if (this.Top + e.Y - this.p.Y < 0)
+            if (this.Top + e.Y - this.mouseDownPoint.Y < 0)
             {
                 this.FormBorderStyle = FormBorderStyle.None;
                 this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width, Screen.PrimaryScreen.WorkingArea.Height);
@@ -1235,8 +1235,8 @@ namespace ZalneRia
             }
             else
             {
-                this.Left = this.Left + e.X - this.p.X;
-                this.Top = this.Top + e.Y - this.p.Y;
+                this.Left = this.Left + e.X - this.mouseDownPoint.X;
+                this.Top = this.Top + e.Y - this.mouseDownPoint.Y;
             }
         }
         private void panelUrl_MouseEnter(object sender, EventArgs e) => this.Cursor = Cursors.Arrow;
