@@ -1349,10 +1349,10 @@ namespace ZalneRia
         {
             try
             {
-                string xml1 = SqlHelper.GetXml();
-                XmlDocument xmlDocument1 = new XmlDocument();
-                xmlDocument1.LoadXml(xml1);
-                if (!Convert.ToBoolean(xmlDocument1.SelectSingleNode("Platform").ChildNodes.Item(3).InnerXml))
+                string xml = SqlHelper.GetXml();
+                XmlDocument xmlDocument = new XmlDocument();
+                xmlDocument.LoadXml(xml);
+                if (!Convert.ToBoolean(xmlDocument.SelectSingleNode("Platform").ChildNodes.Item(3).InnerXml))
                     return;
                 string requestUriString = Application.StartupPath + "\\ZenretroUpgrade.xml";
                 if (File.Exists(requestUriString))
@@ -1362,8 +1362,8 @@ namespace ZalneRia
                 string html = SqlHelper.GetHtml(requestUriString);
                 if (!(html != ""))
                     return;
-                xmlDocument1.LoadXml(html);
-                if (Assembly.GetExecutingAssembly().GetName().Version < new Version(((XmlElement)xmlDocument1.SelectSingleNode("PTVersion")).GetAttribute("VersionName")) && new FormMessage("智乐园学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1).ShowDialog() == DialogResult.OK)
+                xmlDocument.LoadXml(html);
+                if (Assembly.GetExecutingAssembly().GetName().Version < new Version(((XmlElement)xmlDocument.SelectSingleNode("PTVersion")).GetAttribute("VersionName")) && new FormMessage("智乐园学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1).ShowDialog() == DialogResult.OK)
                 {
                     Process.Start(Application.StartupPath + "\\ZalneRiaUpgrade.exe");
                     Environment.Exit(0);
@@ -1376,27 +1376,27 @@ namespace ZalneRia
         private void ZenretroNews()
         {
             this.isNews = true;
-            int num = 0;
+            int failedReads = 0;
             while (this.isNews)
             {
                 try
                 {
-                    string[] strArray = new string[3]
+                    string[] infoUrls = new string[3]
                     {
             "http://pt.learnhub.example/Static/pt/ts/info.xml",
             "http://www.learnhub.example/Static/pt/ts/info.xml",
             "http://pt2.learnhub.example/Static/pt/ts/info.xml"
                     };
                     int index = new Random().Next(3);
-                    string html = SqlHelper.GetHtml(strArray[index]);
+                    string html = SqlHelper.GetHtml(infoUrls[index]);
                     if (!(html != ""))
                     {
-                        if (num == 3)
+                        if (failedReads == 3)
                         {
                             this.isNews = false;
                             break;
                         }
-                        ++num;
+                        ++failedReads;
                     }
                     else
                     {
@@ -1408,7 +1408,7 @@ namespace ZalneRia
                             DateTime dateTime = Convert.ToDateTime(TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).Add(new TimeSpan(long.Parse(childNodes.Item(4).InnerText + "0000000"))).ToString("yyyy-MM-dd HH:mm:ss"));
                             if (dateTime > this.newMsgsDate)
                             {
-                                num = 0;
+                                failedReads = 0;
                                 byte[] bytes = Encoding.UTF8.GetBytes(html);
                                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\System");
                                 using (FileStream fileStream = new FileStream(this.newMsgsPath, FileMode.Create, FileAccess.Write))
