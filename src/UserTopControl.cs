@@ -237,7 +237,7 @@ namespace ZalneRia
 					if (FormUserLogin.username != "" && NUserBLL.loginID != "")
 					{
 						JObject jObject = NUserBLL.UserIsLogin();
-						if (jObject != null && ((object)jObject["issuccess"]).ToString() == "0")
+						if (jObject != null && jObject["issuccess"].ToString() == "0")
 						{
 							Invoke(new MethodInvoker(delegate
 							{
@@ -260,7 +260,7 @@ namespace ZalneRia
 			// characters plus an ellipsis, so "abcdefgh" becomes "abcde...".
 			if (FormUserLogin.username.Length < 6)
 			{
-				lblUser.Text = FormUserLogin.username.ToString();
+				lblUser.Text = FormUserLogin.username;
 			}
 			else
 			{
@@ -317,7 +317,7 @@ namespace ZalneRia
 		{
 			if (FormUserLogin.username.Length < 6)
 			{
-				lblUser.Text = FormUserLogin.username.ToString();
+				lblUser.Text = FormUserLogin.username;
 			}
 			else
 			{
@@ -356,7 +356,7 @@ namespace ZalneRia
 		{
 			if (FormUserLogin.username.Length < 6)
 			{
-				lblUser.Text = FormUserLogin.username.ToString();
+				lblUser.Text = FormUserLogin.username;
 			}
 			else
 			{
@@ -427,7 +427,7 @@ namespace ZalneRia
 					{
 						if (FormUserLogin.username.Length < 6)
 						{
-							lblUser.Text = FormUserLogin.username.ToString();
+							lblUser.Text = FormUserLogin.username;
 						}
 						else
 						{
@@ -478,7 +478,7 @@ namespace ZalneRia
 					{
 						if (FormUserLogin.username.Length < 6)
 						{
-							lblUser.Text = FormUserLogin.username.ToString();
+							lblUser.Text = FormUserLogin.username;
 						}
 						else
 						{
@@ -552,12 +552,12 @@ namespace ZalneRia
 					JObject jObject = NUserBLL.UserLogin(userLogin, userPass);
 					if (jObject != null)
 					{
-						if (((object)jObject["issuccess"]).ToString() == "1")
+						if (jObject["issuccess"].ToString() == "1")
 						{
 							// The message is read as comma-separated id, name, role and score, in
 							// that order. With fewer than four fields an index throws, and the
 							// catch below ends the method.
-							string text = ((object)jObject["message"]).ToString();
+							string text = jObject["message"].ToString();
 							string[] array = text.Split(',');
 							FormUserLogin.userid = array[0];
 							FormUserLogin.username = array[1];
@@ -565,7 +565,7 @@ namespace ZalneRia
 							FormUserLogin.usersrcore = array[3];
 							if (FormUserLogin.username.Length < 6)
 							{
-								lblUser.Text = FormUserLogin.username.ToString();
+								lblUser.Text = FormUserLogin.username;
 							}
 							else
 							{
@@ -1092,16 +1092,16 @@ namespace ZalneRia
 				JObject jObject = NUserBLL.UserLogin(userLogin, userPass);
 				if (jObject != null)
 				{
-					if (((object)jObject["issuccess"]).ToString() == "1")
+					if (jObject["issuccess"].ToString() == "1")
 					{
-						string text = ((object)jObject["message"]).ToString();
+						string text = jObject["message"].ToString();
 						string[] array = text.Split(',');
 						FormUserLogin.userid = array[0];
 						FormUserLogin.username = array[1];
 						FormUserLogin.userrole = array[2];
 						if (userLogin.Length < 6)
 						{
-							lblUser.Text = FormUserLogin.username.ToString();
+							lblUser.Text = FormUserLogin.username;
 						}
 						else
 						{
@@ -1168,7 +1168,7 @@ namespace ZalneRia
 					{
 						if (FormUserLogin.username.Length < 6)
 						{
-							lblUser.Text = FormUserLogin.username.ToString();
+							lblUser.Text = FormUserLogin.username;
 						}
 						else
 						{
@@ -1219,7 +1219,7 @@ namespace ZalneRia
 					{
 						if (FormUserLogin.username.Length < 6)
 						{
-							lblUser.Text = FormUserLogin.username.ToString();
+							lblUser.Text = FormUserLogin.username;
 						}
 						else
 						{
