@@ -196,8 +196,7 @@ namespace ZalneRia
 				// before any hover or tab handler runs, because they all index into it.
 				IsLogin();
 				GetBackImageList();
-				ThreadStart start = UserIsLogin;
-				thrIsLogin = new Thread(start);
+				thrIsLogin = new Thread(UserIsLogin);
 				// A background thread, so the endless polling loop does not keep the process alive
 				// after the main form closes.
 				thrIsLogin.IsBackground = true;
@@ -346,9 +345,7 @@ namespace ZalneRia
 			UserRightControl.wbRight.Navigate(htmlUrl);
 			// UpdateTab needs MouseEventArgs, and HtmlElementEventArgs cannot be passed. A
 			// left-button argument with no clicks or position is built in its place.
-			MouseButtons button = MouseButtons.None;
-			button = MouseButtons.Left;
-			MouseEventArgs e2 = new MouseEventArgs(button, 0, 0, 0, 0);
+			MouseEventArgs e2 = new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0);
 			UpdateTab(sender, e2);
 		}
 
