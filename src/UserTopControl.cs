@@ -72,8 +72,7 @@ namespace ZalneRia
 		public static int SelectTab = 1;
 
 		/// <summary>
-		/// The tab ids 1 to 5 are compared with SelectTab everywhere. The MouseLeave handlers
-		/// repeat 1, 3, 4 and 5 as literals, so renumbering must change both places.
+		/// The tab ids 1 to 5 are compared with SelectTab everywhere.
 		/// </summary>
 		private int IsPage = 1;
 
@@ -302,13 +301,13 @@ namespace ZalneRia
 		private void FormPage_picRecordClick(object sender, MouseEventArgs e)
 		{
 			FormScore.ScoreLisShow = true;
-			GetTabContral(1);
+			GetTabContral(IsPage);
 			UpdateTab(sender, e);
 		}
 
 		private void FormPage_LoginClick(object sender, MouseEventArgs e)
 		{
-			GetTabContral(1);
+			GetTabContral(IsPage);
 			UpdateTab(sender, e);
 		}
 
@@ -788,7 +787,7 @@ namespace ZalneRia
 		{
 			// On leave, the selected tab keeps its "on" image and every other tab goes back to
 			// "off".
-			if (SelectTab != 1)
+			if (SelectTab != IsPage)
 			{
 				pbPage.BackgroundImage = imgList[1];
 			}
@@ -813,7 +812,7 @@ namespace ZalneRia
 
 		private void pbCourse_MouseLeave(object sender, EventArgs e)
 		{
-			if (SelectTab != 3)
+			if (SelectTab != IsCourseCatalo)
 			{
 				pbCourse.BackgroundImage = imgList[5];
 			}
@@ -830,7 +829,7 @@ namespace ZalneRia
 
 		private void pbResource_MouseLeave(object sender, EventArgs e)
 		{
-			if (SelectTab != 4)
+			if (SelectTab != IsResource)
 			{
 				pbResource.BackgroundImage = imgList[7];
 			}
@@ -853,7 +852,7 @@ namespace ZalneRia
 
 		private void pbHelp_MouseLeave(object sender, EventArgs e)
 		{
-			if (SelectTab != 5)
+			if (SelectTab != IsHelp)
 			{
 				pbHelp.BackgroundImage = imgList[9];
 			}
