@@ -264,12 +264,12 @@ namespace ZalneRia
 			{
 				lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 			}
-			string text = FormUserLogin.userrole;
-			if (text != null)
+			string role = FormUserLogin.userrole;
+			if (role != null)
 			{
 				// Role codes "1" to "4" pick the icon. Any other value, including "", leaves
 				// pbUser's current image in place.
-				switch (text)
+				switch (role)
 				{
 				case "1":
 					pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -321,10 +321,10 @@ namespace ZalneRia
 			{
 				lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 			}
-			string text = FormUserLogin.userrole;
-			if (text != null)
+			string role = FormUserLogin.userrole;
+			if (role != null)
 			{
-				switch (text)
+				switch (role)
 				{
 				case "1":
 					pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -358,10 +358,10 @@ namespace ZalneRia
 			{
 				lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 			}
-			string text = FormUserLogin.userrole;
-			if (text != null)
+			string role = FormUserLogin.userrole;
+			if (role != null)
 			{
-				switch (text)
+				switch (role)
 				{
 				case "1":
 					pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -429,10 +429,10 @@ namespace ZalneRia
 						{
 							lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 						}
-						string text = FormUserLogin.userrole;
-						if (text != null)
+						string role = FormUserLogin.userrole;
+						if (role != null)
 						{
-							switch (text)
+							switch (role)
 							{
 							case "1":
 								pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -480,10 +480,10 @@ namespace ZalneRia
 						{
 							lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 						}
-						string text = FormUserLogin.userrole;
-						if (text != null)
+						string role = FormUserLogin.userrole;
+						if (role != null)
 						{
-							switch (text)
+							switch (role)
 							{
 							case "1":
 								pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -553,12 +553,12 @@ namespace ZalneRia
 							// The message is read as comma-separated id, name, role and score, in
 							// that order. With fewer than four fields an index throws, and the
 							// catch below ends the method.
-							string text = jObject["message"].ToString();
-							string[] array = text.Split(',');
-							FormUserLogin.userid = array[0];
-							FormUserLogin.username = array[1];
-							FormUserLogin.userrole = array[2];
-							FormUserLogin.usersrcore = array[3];
+							string message = jObject["message"].ToString();
+							string[] fields = message.Split(',');
+							FormUserLogin.userid = fields[0];
+							FormUserLogin.username = fields[1];
+							FormUserLogin.userrole = fields[2];
+							FormUserLogin.usersrcore = fields[3];
 							if (FormUserLogin.username.Length < 6)
 							{
 								lblUser.Text = FormUserLogin.username;
@@ -567,10 +567,10 @@ namespace ZalneRia
 							{
 								lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 							}
-							string text2 = FormUserLogin.userrole;
-							if (text2 != null)
+							string role = FormUserLogin.userrole;
+							if (role != null)
 							{
-								switch (text2)
+								switch (role)
 								{
 								case "1":
 									pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -1090,11 +1090,11 @@ namespace ZalneRia
 				{
 					if (jObject["issuccess"].ToString() == "1")
 					{
-						string text = jObject["message"].ToString();
-						string[] array = text.Split(',');
-						FormUserLogin.userid = array[0];
-						FormUserLogin.username = array[1];
-						FormUserLogin.userrole = array[2];
+						string message = jObject["message"].ToString();
+						string[] fields = message.Split(',');
+						FormUserLogin.userid = fields[0];
+						FormUserLogin.username = fields[1];
+						FormUserLogin.userrole = fields[2];
 						if (userLogin.Length < 6)
 						{
 							lblUser.Text = FormUserLogin.username;
@@ -1170,10 +1170,10 @@ namespace ZalneRia
 						{
 							lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 						}
-						string text = FormUserLogin.userrole;
-						if (text != null)
+						string role = FormUserLogin.userrole;
+						if (role != null)
 						{
-							switch (text)
+							switch (role)
 							{
 							case "1":
 								pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
@@ -1221,10 +1221,10 @@ namespace ZalneRia
 						{
 							lblUser.Text = FormUserLogin.username.Substring(0, 5) + "...";
 						}
-						string text = FormUserLogin.userrole;
-						if (text != null)
+						string role = FormUserLogin.userrole;
+						if (role != null)
 						{
-							switch (text)
+							switch (role)
 							{
 							case "1":
 								pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("student");
