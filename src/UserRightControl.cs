@@ -106,14 +106,14 @@ namespace ZalneRia
             try
             {
                 // Leaves 160 pixels for the rest of the page, e.g. a rightH of 517 gives 357px.
-                int hh = FormPage.rightH - 160;
-                HtmlElement element = wbRight.Document.Window.Document.GetElementById("btnContent");
-                element.Style = "height:" + hh.ToString() + "px;";//第一次载入设定高度
-                HtmlElement htmlElement = wbRight.Document.Window.Document.GetElementById("btnDiv");
-                htmlElement.MouseEnter += new HtmlElementEventHandler(htmlElement2_MouseEnter);
-                htmlElement.Click += new HtmlElementEventHandler(htmlElement2_Click);
-                HtmlElement htmlElement3 = wbRight.Document.Window.Document.GetElementById("btnLogin");//是否需要本网站登录
-                htmlElement3.Click += new HtmlElementEventHandler(htmlElement_Click);
+                int contentHeight = FormPage.rightH - 160;
+                HtmlElement btnContent = wbRight.Document.Window.Document.GetElementById("btnContent");
+                btnContent.Style = "height:" + contentHeight.ToString() + "px;";//第一次载入设定高度
+                HtmlElement btnDiv = wbRight.Document.Window.Document.GetElementById("btnDiv");
+                btnDiv.MouseEnter += new HtmlElementEventHandler(btnDiv_MouseEnter);
+                btnDiv.Click += new HtmlElementEventHandler(btnDiv_Click);
+                HtmlElement btnLogin = wbRight.Document.Window.Document.GetElementById("btnLogin");//是否需要本网站登录
+                btnLogin.Click += new HtmlElementEventHandler(btnLogin_Click);
             }
             catch
             { }
@@ -122,7 +122,7 @@ namespace ZalneRia
         public delegate void HtmlMouseEnter(object sender, HtmlElementEventArgs e);
         public static event HtmlMouseEnter htmlMouseEnter;
         
-        private void htmlElement2_MouseEnter(object sender, HtmlElementEventArgs e)
+        private void btnDiv_MouseEnter(object sender, HtmlElementEventArgs e)
         {
             if (htmlMouseEnter != null)
             {
@@ -131,7 +131,7 @@ namespace ZalneRia
         }
         public delegate void Html_Click(object sender, HtmlElementEventArgs e);
         public static event Html_Click html_Click;
-        private void htmlElement2_Click(object sender, HtmlElementEventArgs e)
+        private void btnDiv_Click(object sender, HtmlElementEventArgs e)
         {
             if (html_Click != null)
             {
@@ -142,7 +142,7 @@ namespace ZalneRia
         }
         public delegate void HtmlLogin_Click(object sender, HtmlElementEventArgs e);
         public static event HtmlLogin_Click htmlLogin_Click;
-        private void htmlElement_Click(object sender, HtmlElementEventArgs e)
+        private void btnLogin_Click(object sender, HtmlElementEventArgs e)
         {
             if (htmlLogin_Click != null)
             {
@@ -157,9 +157,9 @@ namespace ZalneRia
             try
             {
                 // Before the first document has loaded this throws and is ignored.
-                int hh = this.Height - 160;
-                HtmlElement element = wbRight.Document.Window.Document.GetElementById("btnContent");
-                element.Style = "height:" + hh.ToString() + "px;";
+                int contentHeight = this.Height - 160;
+                HtmlElement btnContent = wbRight.Document.Window.Document.GetElementById("btnContent");
+                btnContent.Style = "height:" + contentHeight.ToString() + "px;";
             }
             catch
             { }
