@@ -49,79 +49,79 @@ namespace ZalneRia
 
                 //获取下载的HTML代码
                 string pageHtml = System.Text.Encoding.UTF8.GetString(pageData);
-                int aa = 0;
-                int bb = 0;
+                int openQuote = 0;
+                int closeQuote = 0;
                 string tagret = "";
-                string configfile = "";
-                // aa is the opening quote and bb the closing quote, so the URL lies between them.
-                // For a quote at 10 and its partner at 60, the URL spans 11 to 59. A link ending
-                // "a/b.jpg" is saved as images/a/b.jpg.
-                aa = pageHtml.IndexOf("\"http://www.platform.example/upload/platform/", 0);
-                bb = pageHtml.IndexOf("\"", aa + 1);
-                while (aa != -1)
+                string imagePath = "";
+                // openQuote is the opening quote and closeQuote the closing quote, so the URL lies
+                // between them. For a quote at 10 and its partner at 60, the URL spans 11 to 59. A
+                // link ending "a/b.jpg" is saved as images/a/b.jpg.
+                openQuote = pageHtml.IndexOf("\"http://www.platform.example/upload/platform/", 0);
+                closeQuote = pageHtml.IndexOf("\"", openQuote + 1);
+                while (openQuote != -1)
                 {
-                    tagret = pageHtml.Substring(aa + 1, bb - aa - 1);
-                    configfile = Application.StartupPath + "/html/Ad/images" + "/" + tagret.Replace("http://www.platform.example/upload/platform/", "");
+                    tagret = pageHtml.Substring(openQuote + 1, closeQuote - openQuote - 1);
+                    imagePath = Application.StartupPath + "/html/Ad/images" + "/" + tagret.Replace("http://www.platform.example/upload/platform/", "");
                     // Targets that resolve outside the images folder, for example through "..",
                     // are skipped.
-                    if (IsInsideFolder(Application.StartupPath + "/html/Ad/images", configfile))
+                    if (IsInsideFolder(Application.StartupPath + "/html/Ad/images", imagePath))
                     {
-                        FileInfo fa = new FileInfo(configfile);
-                        if (!Directory.Exists(fa.Directory.FullName))
+                        FileInfo imageInfo = new FileInfo(imagePath);
+                        if (!Directory.Exists(imageInfo.Directory.FullName))
                         {
-                            Directory.CreateDirectory(fa.Directory.FullName);
+                            Directory.CreateDirectory(imageInfo.Directory.FullName);
                         }
                         // An image already on disk is kept and never refreshed.
-                        if (!File.Exists(configfile))
+                        if (!File.Exists(imagePath))
                         {
-                            MyWebClient.DownloadFile(tagret, configfile);
+                            MyWebClient.DownloadFile(tagret, imagePath);
                         }
                     }
                     // Searching resumes after the closing quote so the same link is not found
                     // again.
-                    aa = pageHtml.IndexOf("\"http://www.platform.example/upload/platform/", bb + 1);
-                    if (aa == -1)
+                    openQuote = pageHtml.IndexOf("\"http://www.platform.example/upload/platform/", closeQuote + 1);
+                    if (openQuote == -1)
                     {
                         break;
                     }
-                    bb = pageHtml.IndexOf("\"", aa + 1);
+                    closeQuote = pageHtml.IndexOf("\"", openQuote + 1);
 
                 }
                 // The same scan runs again for single-quoted links.
-                aa = pageHtml.IndexOf("'http://www.platform.example/upload/platform/", 0);
-                bb = pageHtml.IndexOf("'", aa + 1);
-                while (aa != -1)
+                openQuote = pageHtml.IndexOf("'http://www.platform.example/upload/platform/", 0);
+                closeQuote = pageHtml.IndexOf("'", openQuote + 1);
+                while (openQuote != -1)
                 {
-                    tagret = pageHtml.Substring(aa + 1, bb - aa - 1);
-                    configfile = Application.StartupPath + "/html/Ad/images" + "/" + tagret.Replace("http://www.platform.example/upload/platform/", "");
-                    if (IsInsideFolder(Application.StartupPath + "/html/Ad/images", configfile))
+                    tagret = pageHtml.Substring(openQuote + 1, closeQuote - openQuote - 1);
+                    imagePath = Application.StartupPath + "/html/Ad/images" + "/" + tagret.Replace("http://www.platform.example/upload/platform/", "");
+                    if (IsInsideFolder(Application.StartupPath + "/html/Ad/images", imagePath))
                     {
-                        FileInfo fa = new FileInfo(configfile);
-                        if (!Directory.Exists(fa.Directory.FullName))
+                        FileInfo imageInfo = new FileInfo(imagePath);
+                        if (!Directory.Exists(imageInfo.Directory.FullName))
                         {
-                            Directory.CreateDirectory(fa.Directory.FullName);
+                            Directory.CreateDirectory(imageInfo.Directory.FullName);
                         }
-                        if (!File.Exists(configfile))
+                        if (!File.Exists(imagePath))
                         {
-                            MyWebClient.DownloadFile(tagret, configfile);
+                            MyWebClient.DownloadFile(tagret, imagePath);
                         }
                     }
-                    aa = pageHtml.IndexOf("'http://www.platform.example/upload/platform/", bb + 1);
-                    if (aa == -1)
+                    openQuote = pageHtml.IndexOf("'http://www.platform.example/upload/platform/", closeQuote + 1);
+                    if (openQuote == -1)
                     {
                         break;
                     }
-                    bb = pageHtml.IndexOf("'", aa + 1);
+                    closeQuote = pageHtml.IndexOf("'", openQuote + 1);
 
                 }
                 // Every prefix becomes a relative images/ path, so the saved page loads from the
                 // local cache beside it.
                 pageHtml = pageHtml.Replace("http://www.platform.example/upload/platform/", "images/");
-                Byte[] xmlData = System.Text.Encoding.UTF8.GetBytes(pageHtml);
-                using (FileStream xmlFrm = new FileStream(Application.StartupPath + "/html/Ad/formRight.html", FileMode.Create))
+                Byte[] pageBytes = System.Text.Encoding.UTF8.GetBytes(pageHtml);
+                using (FileStream pageFile = new FileStream(Application.StartupPath + "/html/Ad/formRight.html", FileMode.Create))
                 {
-                    xmlFrm.Write(xmlData, 0, xmlData.Length);
-                    xmlFrm.Close();
+                    pageFile.Write(pageBytes, 0, pageBytes.Length);
+                    pageFile.Close();
                 }
                 MyWebClient.Dispose();
             }
