@@ -27,7 +27,7 @@ namespace ZalneRia
     }
     static class Program
     {
-        const int WS_SHOWNORMAL = 1;
+        const int SW_SHOWNORMAL = 1;
         [DllImport("User32.dll")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
         [DllImport("User32.dll")]
@@ -108,13 +108,13 @@ namespace ZalneRia
                 IntPtr windowHandle = FindWindow(null, instance.MainWindowTitle);
                 // The value 1 restores a minimized window before it is raised. The async call does
                 // not wait on the other process.
-                ShowWindowAsync(windowHandle, WS_SHOWNORMAL);
+                ShowWindowAsync(windowHandle, SW_SHOWNORMAL);
                 SetForegroundWindow(windowHandle);
             }
             else
             {
                 IntPtr windowHandle = FindWindow(null, "智乐园学习客户端");
-                ShowWindowAsync(windowHandle, WS_SHOWNORMAL);
+                ShowWindowAsync(windowHandle, SW_SHOWNORMAL);
                 SetForegroundWindow(windowHandle);
             }
         }
