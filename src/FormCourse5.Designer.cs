@@ -230,7 +230,7 @@ namespace ZalneRia
             this.pbqmc.TabIndex = 68;
             this.pbqmc.TabStop = false;
             this.pbqmc.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqmc.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pbqmc.Click += new System.EventHandler(this.pbqmc_Click);
             this.pbqmc.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbqmb
@@ -243,7 +243,7 @@ namespace ZalneRia
             this.pbqmb.TabIndex = 67;
             this.pbqmb.TabStop = false;
             this.pbqmb.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqmb.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.pbqmb.Click += new System.EventHandler(this.pbqmb_Click);
             this.pbqmb.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbqma
@@ -256,7 +256,7 @@ namespace ZalneRia
             this.pbqma.TabIndex = 66;
             this.pbqma.TabStop = false;
             this.pbqma.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqma.Click += new System.EventHandler(this.pictureBox15_Click);
+            this.pbqma.Click += new System.EventHandler(this.pbqma_Click);
             this.pbqma.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbqzc
@@ -269,7 +269,7 @@ namespace ZalneRia
             this.pbqzc.TabIndex = 65;
             this.pbqzc.TabStop = false;
             this.pbqzc.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqzc.Click += new System.EventHandler(this.pictureBox16_Click);
+            this.pbqzc.Click += new System.EventHandler(this.pbqzc_Click);
             this.pbqzc.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbqzb
@@ -282,7 +282,7 @@ namespace ZalneRia
             this.pbqzb.TabIndex = 64;
             this.pbqzb.TabStop = false;
             this.pbqzb.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqzb.Click += new System.EventHandler(this.pictureBox17_Click);
+            this.pbqzb.Click += new System.EventHandler(this.pbqzb_Click);
             this.pbqzb.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbqza
@@ -295,7 +295,7 @@ namespace ZalneRia
             this.pbqza.TabIndex = 63;
             this.pbqza.TabStop = false;
             this.pbqza.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbqza.Click += new System.EventHandler(this.pictureBox18_Click);
+            this.pbqza.Click += new System.EventHandler(this.pbqza_Click);
             this.pbqza.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd9b
@@ -308,7 +308,7 @@ namespace ZalneRia
             this.pbd9b.TabIndex = 62;
             this.pbd9b.TabStop = false;
             this.pbd9b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd9b.Click += new System.EventHandler(this.pictureBox19_Click);
+            this.pbd9b.Click += new System.EventHandler(this.pbd9b_Click);
             this.pbd9b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd9a
@@ -321,7 +321,7 @@ namespace ZalneRia
             this.pbd9a.TabIndex = 61;
             this.pbd9a.TabStop = false;
             this.pbd9a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd9a.Click += new System.EventHandler(this.pictureBox20_Click);
+            this.pbd9a.Click += new System.EventHandler(this.pbd9a_Click);
             this.pbd9a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd8b
@@ -334,7 +334,7 @@ namespace ZalneRia
             this.pbd8b.TabIndex = 60;
             this.pbd8b.TabStop = false;
             this.pbd8b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd8b.Click += new System.EventHandler(this.pictureBox21_Click);
+            this.pbd8b.Click += new System.EventHandler(this.pbd8b_Click);
             this.pbd8b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd8a
@@ -347,7 +347,7 @@ namespace ZalneRia
             this.pbd8a.TabIndex = 59;
             this.pbd8a.TabStop = false;
             this.pbd8a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd8a.Click += new System.EventHandler(this.pictureBox22_Click);
+            this.pbd8a.Click += new System.EventHandler(this.pbd8a_Click);
             this.pbd8a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd7b
@@ -360,7 +360,7 @@ namespace ZalneRia
             this.pbd7b.TabIndex = 58;
             this.pbd7b.TabStop = false;
             this.pbd7b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd7b.Click += new System.EventHandler(this.pictureBox23_Click);
+            this.pbd7b.Click += new System.EventHandler(this.pbd7b_Click);
             this.pbd7b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd7a
@@ -373,7 +373,7 @@ namespace ZalneRia
             this.pbd7a.TabIndex = 57;
             this.pbd7a.TabStop = false;
             this.pbd7a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd7a.Click += new System.EventHandler(this.pictureBox24_Click);
+            this.pbd7a.Click += new System.EventHandler(this.pbd7a_Click);
             this.pbd7a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd6b
@@ -386,7 +386,7 @@ namespace ZalneRia
             this.pbd6b.TabIndex = 56;
             this.pbd6b.TabStop = false;
             this.pbd6b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd6b.Click += new System.EventHandler(this.pictureBox14_Click);
+            this.pbd6b.Click += new System.EventHandler(this.pbd6b_Click);
             this.pbd6b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd6a
@@ -399,7 +399,7 @@ namespace ZalneRia
             this.pbd6a.TabIndex = 55;
             this.pbd6a.TabStop = false;
             this.pbd6a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd6a.Click += new System.EventHandler(this.pictureBox13_Click);
+            this.pbd6a.Click += new System.EventHandler(this.pbd6a_Click);
             this.pbd6a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd5b
@@ -412,7 +412,7 @@ namespace ZalneRia
             this.pbd5b.TabIndex = 54;
             this.pbd5b.TabStop = false;
             this.pbd5b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd5b.Click += new System.EventHandler(this.pictureBox11_Click);
+            this.pbd5b.Click += new System.EventHandler(this.pbd5b_Click);
             this.pbd5b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd5a
@@ -425,7 +425,7 @@ namespace ZalneRia
             this.pbd5a.TabIndex = 53;
             this.pbd5a.TabStop = false;
             this.pbd5a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd5a.Click += new System.EventHandler(this.pictureBox12_Click);
+            this.pbd5a.Click += new System.EventHandler(this.pbd5a_Click);
             this.pbd5a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd4b
@@ -438,7 +438,7 @@ namespace ZalneRia
             this.pbd4b.TabIndex = 52;
             this.pbd4b.TabStop = false;
             this.pbd4b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd4b.Click += new System.EventHandler(this.pictureBox9_Click);
+            this.pbd4b.Click += new System.EventHandler(this.pbd4b_Click);
             this.pbd4b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd4a
@@ -451,7 +451,7 @@ namespace ZalneRia
             this.pbd4a.TabIndex = 51;
             this.pbd4a.TabStop = false;
             this.pbd4a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd4a.Click += new System.EventHandler(this.pictureBox10_Click);
+            this.pbd4a.Click += new System.EventHandler(this.pbd4a_Click);
             this.pbd4a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd3b
@@ -464,7 +464,7 @@ namespace ZalneRia
             this.pbd3b.TabIndex = 50;
             this.pbd3b.TabStop = false;
             this.pbd3b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd3b.Click += new System.EventHandler(this.pictureBox7_Click);
+            this.pbd3b.Click += new System.EventHandler(this.pbd3b_Click);
             this.pbd3b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd3a
@@ -477,7 +477,7 @@ namespace ZalneRia
             this.pbd3a.TabIndex = 49;
             this.pbd3a.TabStop = false;
             this.pbd3a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd3a.Click += new System.EventHandler(this.pictureBox8_Click);
+            this.pbd3a.Click += new System.EventHandler(this.pbd3a_Click);
             this.pbd3a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd2b
@@ -490,7 +490,7 @@ namespace ZalneRia
             this.pbd2b.TabIndex = 48;
             this.pbd2b.TabStop = false;
             this.pbd2b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd2b.Click += new System.EventHandler(this.pictureBox5_Click);
+            this.pbd2b.Click += new System.EventHandler(this.pbd2b_Click);
             this.pbd2b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd2a
@@ -503,7 +503,7 @@ namespace ZalneRia
             this.pbd2a.TabIndex = 47;
             this.pbd2a.TabStop = false;
             this.pbd2a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd2a.Click += new System.EventHandler(this.pictureBox6_Click);
+            this.pbd2a.Click += new System.EventHandler(this.pbd2a_Click);
             this.pbd2a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd1b
@@ -516,7 +516,7 @@ namespace ZalneRia
             this.pbd1b.TabIndex = 46;
             this.pbd1b.TabStop = false;
             this.pbd1b.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd1b.Click += new System.EventHandler(this.pictureBox4_Click);
+            this.pbd1b.Click += new System.EventHandler(this.pbd1b_Click);
             this.pbd1b.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // pbd1a
@@ -529,7 +529,7 @@ namespace ZalneRia
             this.pbd1a.TabIndex = 45;
             this.pbd1a.TabStop = false;
             this.pbd1a.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
-            this.pbd1a.Click += new System.EventHandler(this.pictureBox3_Click);
+            this.pbd1a.Click += new System.EventHandler(this.pbd1a_Click);
             this.pbd1a.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
             // 
             // lblqmc
@@ -543,7 +543,7 @@ namespace ZalneRia
             this.lblqmc.TabIndex = 23;
             this.lblqmc.Text = "期末试卷 C卷";
             this.lblqmc.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqmc.Click += new System.EventHandler(this.label22_Click);
+            this.lblqmc.Click += new System.EventHandler(this.lblqmc_Click);
             this.lblqmc.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lblqmb
@@ -557,7 +557,7 @@ namespace ZalneRia
             this.lblqmb.TabIndex = 22;
             this.lblqmb.Text = "期末试卷 B卷";
             this.lblqmb.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqmb.Click += new System.EventHandler(this.label23_Click);
+            this.lblqmb.Click += new System.EventHandler(this.lblqmb_Click);
             this.lblqmb.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lblqma
@@ -571,7 +571,7 @@ namespace ZalneRia
             this.lblqma.TabIndex = 21;
             this.lblqma.Text = "期末试卷 A卷";
             this.lblqma.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqma.Click += new System.EventHandler(this.label24_Click);
+            this.lblqma.Click += new System.EventHandler(this.lblqma_Click);
             this.lblqma.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lblqzc
@@ -585,7 +585,7 @@ namespace ZalneRia
             this.lblqzc.TabIndex = 20;
             this.lblqzc.Text = "期中试卷 C卷";
             this.lblqzc.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqzc.Click += new System.EventHandler(this.label21_Click);
+            this.lblqzc.Click += new System.EventHandler(this.lblqzc_Click);
             this.lblqzc.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lblqzb
@@ -599,7 +599,7 @@ namespace ZalneRia
             this.lblqzb.TabIndex = 19;
             this.lblqzb.Text = "期中试卷 B卷";
             this.lblqzb.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqzb.Click += new System.EventHandler(this.label11_Click);
+            this.lblqzb.Click += new System.EventHandler(this.lblqzb_Click);
             this.lblqzb.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lblqza
@@ -613,7 +613,7 @@ namespace ZalneRia
             this.lblqza.TabIndex = 18;
             this.lblqza.Text = "期中试卷 A卷";
             this.lblqza.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lblqza.Click += new System.EventHandler(this.label12_Click);
+            this.lblqza.Click += new System.EventHandler(this.lblqza_Click);
             this.lblqza.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld9b
@@ -627,7 +627,7 @@ namespace ZalneRia
             this.lbld9b.TabIndex = 17;
             this.lbld9b.Text = "单元测试09 B卷";
             this.lbld9b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld9b.Click += new System.EventHandler(this.label13_Click);
+            this.lbld9b.Click += new System.EventHandler(this.lbld9b_Click);
             this.lbld9b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld9a
@@ -641,7 +641,7 @@ namespace ZalneRia
             this.lbld9a.TabIndex = 16;
             this.lbld9a.Text = "单元测试09 A卷";
             this.lbld9a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld9a.Click += new System.EventHandler(this.label14_Click);
+            this.lbld9a.Click += new System.EventHandler(this.lbld9a_Click);
             this.lbld9a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld8b
@@ -655,7 +655,7 @@ namespace ZalneRia
             this.lbld8b.TabIndex = 15;
             this.lbld8b.Text = "单元测试08 B卷";
             this.lbld8b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld8b.Click += new System.EventHandler(this.label15_Click);
+            this.lbld8b.Click += new System.EventHandler(this.lbld8b_Click);
             this.lbld8b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld8a
@@ -669,7 +669,7 @@ namespace ZalneRia
             this.lbld8a.TabIndex = 14;
             this.lbld8a.Text = "单元测试08 A卷";
             this.lbld8a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld8a.Click += new System.EventHandler(this.label16_Click);
+            this.lbld8a.Click += new System.EventHandler(this.lbld8a_Click);
             this.lbld8a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld7b
@@ -683,7 +683,7 @@ namespace ZalneRia
             this.lbld7b.TabIndex = 13;
             this.lbld7b.Text = "单元测试07 B卷";
             this.lbld7b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld7b.Click += new System.EventHandler(this.label17_Click);
+            this.lbld7b.Click += new System.EventHandler(this.lbld7b_Click);
             this.lbld7b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld7a
@@ -697,7 +697,7 @@ namespace ZalneRia
             this.lbld7a.TabIndex = 12;
             this.lbld7a.Text = "单元测试07 A卷";
             this.lbld7a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld7a.Click += new System.EventHandler(this.label18_Click);
+            this.lbld7a.Click += new System.EventHandler(this.lbld7a_Click);
             this.lbld7a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld6b
@@ -711,7 +711,7 @@ namespace ZalneRia
             this.lbld6b.TabIndex = 11;
             this.lbld6b.Text = "单元测试06 B卷";
             this.lbld6b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld6b.Click += new System.EventHandler(this.label19_Click);
+            this.lbld6b.Click += new System.EventHandler(this.lbld6b_Click);
             this.lbld6b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld6a
@@ -725,7 +725,7 @@ namespace ZalneRia
             this.lbld6a.TabIndex = 10;
             this.lbld6a.Text = "单元测试06 A卷";
             this.lbld6a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld6a.Click += new System.EventHandler(this.label20_Click);
+            this.lbld6a.Click += new System.EventHandler(this.lbld6a_Click);
             this.lbld6a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld5b
@@ -739,7 +739,7 @@ namespace ZalneRia
             this.lbld5b.TabIndex = 9;
             this.lbld5b.Text = "单元测试05 B卷";
             this.lbld5b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld5b.Click += new System.EventHandler(this.label10_Click);
+            this.lbld5b.Click += new System.EventHandler(this.lbld5b_Click);
             this.lbld5b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld5a
@@ -753,7 +753,7 @@ namespace ZalneRia
             this.lbld5a.TabIndex = 8;
             this.lbld5a.Text = "单元测试05 A卷";
             this.lbld5a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld5a.Click += new System.EventHandler(this.label9_Click);
+            this.lbld5a.Click += new System.EventHandler(this.lbld5a_Click);
             this.lbld5a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld4b
@@ -767,7 +767,7 @@ namespace ZalneRia
             this.lbld4b.TabIndex = 7;
             this.lbld4b.Text = "单元测试04 B卷";
             this.lbld4b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld4b.Click += new System.EventHandler(this.label8_Click);
+            this.lbld4b.Click += new System.EventHandler(this.lbld4b_Click);
             this.lbld4b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld4a
@@ -781,7 +781,7 @@ namespace ZalneRia
             this.lbld4a.TabIndex = 6;
             this.lbld4a.Text = "单元测试04 A卷";
             this.lbld4a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld4a.Click += new System.EventHandler(this.label7_Click);
+            this.lbld4a.Click += new System.EventHandler(this.lbld4a_Click);
             this.lbld4a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld3b
@@ -795,7 +795,7 @@ namespace ZalneRia
             this.lbld3b.TabIndex = 5;
             this.lbld3b.Text = "单元测试03 B卷";
             this.lbld3b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld3b.Click += new System.EventHandler(this.label6_Click);
+            this.lbld3b.Click += new System.EventHandler(this.lbld3b_Click);
             this.lbld3b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld3a
@@ -809,7 +809,7 @@ namespace ZalneRia
             this.lbld3a.TabIndex = 4;
             this.lbld3a.Text = "单元测试03 A卷";
             this.lbld3a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld3a.Click += new System.EventHandler(this.label5_Click);
+            this.lbld3a.Click += new System.EventHandler(this.lbld3a_Click);
             this.lbld3a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld2b
@@ -823,7 +823,7 @@ namespace ZalneRia
             this.lbld2b.TabIndex = 3;
             this.lbld2b.Text = "单元测试02 B卷";
             this.lbld2b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld2b.Click += new System.EventHandler(this.label4_Click);
+            this.lbld2b.Click += new System.EventHandler(this.lbld2b_Click);
             this.lbld2b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld2a
@@ -837,7 +837,7 @@ namespace ZalneRia
             this.lbld2a.TabIndex = 2;
             this.lbld2a.Text = "单元测试02 A卷";
             this.lbld2a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld2a.Click += new System.EventHandler(this.label3_Click);
+            this.lbld2a.Click += new System.EventHandler(this.lbld2a_Click);
             this.lbld2a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld1b
@@ -851,7 +851,7 @@ namespace ZalneRia
             this.lbld1b.TabIndex = 1;
             this.lbld1b.Text = "单元测试01 B卷";
             this.lbld1b.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld1b.Click += new System.EventHandler(this.label2_Click);
+            this.lbld1b.Click += new System.EventHandler(this.lbld1b_Click);
             this.lbld1b.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // lbld1a
@@ -865,7 +865,7 @@ namespace ZalneRia
             this.lbld1a.TabIndex = 0;
             this.lbld1a.Text = "单元测试01 A卷";
             this.lbld1a.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
-            this.lbld1a.Click += new System.EventHandler(this.label1_Click);
+            this.lbld1a.Click += new System.EventHandler(this.lbld1a_Click);
             this.lbld1a.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
             // 
             // FormCourse5

@@ -598,12 +598,11 @@ namespace ZalneRia
 
         /// <summary>
         /// Each paper has two handlers, one for the row's label and one for its picture box, and
-        /// both build the same address and suggested name. The designer wiring decides which row a
-        /// handler serves, not the number in its name: label20_Click is unit 06 A and
-        /// pictureBox1_Click is final C. Changing one paper's path means editing both of its
-        /// handlers.
+        /// both build the same address and suggested name. Each handler is named after the control
+        /// it serves: lbld6a_Click is unit 06 A and pbqmc_Click is final C. Changing one paper's
+        /// path means editing both of its handlers.
         /// </summary>
-        private void label1_Click(object sender, EventArgs e)
+        private void lbld1a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             // The address is this base, then courseID, then "/01/" or "/02/", then the paper's
@@ -623,7 +622,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox3_Click(object sender, EventArgs e)
+        private void pbd1a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -639,7 +638,7 @@ namespace ZalneRia
             }
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lbld1b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -655,7 +654,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox4_Click(object sender, EventArgs e)
+        private void pbd1b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -671,7 +670,7 @@ namespace ZalneRia
             }
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lbld2a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -687,7 +686,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox6_Click(object sender, EventArgs e)
+        private void pbd2a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -703,7 +702,7 @@ namespace ZalneRia
             }
         }
 
-        private void label4_Click(object sender, EventArgs e)
+        private void lbld2b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -719,7 +718,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox5_Click(object sender, EventArgs e)
+        private void pbd2b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -735,7 +734,7 @@ namespace ZalneRia
             }
         }
 
-        private void label5_Click(object sender, EventArgs e)
+        private void lbld3a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -751,7 +750,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox8_Click(object sender, EventArgs e)
+        private void pbd3a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -767,7 +766,7 @@ namespace ZalneRia
             }
         }
 
-        private void label6_Click(object sender, EventArgs e)
+        private void lbld3b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -783,7 +782,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox7_Click(object sender, EventArgs e)
+        private void pbd3b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -799,7 +798,7 @@ namespace ZalneRia
             }
         }
 
-        private void label7_Click(object sender, EventArgs e)
+        private void lbld4a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -815,7 +814,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox10_Click(object sender, EventArgs e)
+        private void pbd4a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -831,7 +830,7 @@ namespace ZalneRia
             }
         }
 
-        private void label8_Click(object sender, EventArgs e)
+        private void lbld4b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -847,7 +846,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox9_Click(object sender, EventArgs e)
+        private void pbd4b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -863,7 +862,7 @@ namespace ZalneRia
             }
         }
 
-        private void label9_Click(object sender, EventArgs e)
+        private void lbld5a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -879,7 +878,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox12_Click(object sender, EventArgs e)
+        private void pbd5a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -895,7 +894,7 @@ namespace ZalneRia
             }
         }
 
-        private void label10_Click(object sender, EventArgs e)
+        private void lbld5b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -911,7 +910,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox11_Click(object sender, EventArgs e)
+        private void pbd5b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -927,7 +926,7 @@ namespace ZalneRia
             }
         }
 
-        private void label20_Click(object sender, EventArgs e)
+        private void lbld6a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -943,7 +942,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox13_Click(object sender, EventArgs e)
+        private void pbd6a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -959,7 +958,7 @@ namespace ZalneRia
             }
         }
 
-        private void label19_Click(object sender, EventArgs e)
+        private void lbld6b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -975,7 +974,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox14_Click(object sender, EventArgs e)
+        private void pbd6b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -991,7 +990,7 @@ namespace ZalneRia
             }
         }
 
-        private void label18_Click(object sender, EventArgs e)
+        private void lbld7a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1007,7 +1006,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox24_Click(object sender, EventArgs e)
+        private void pbd7a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1023,7 +1022,7 @@ namespace ZalneRia
             }
         }
 
-        private void label17_Click(object sender, EventArgs e)
+        private void lbld7b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1039,7 +1038,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox23_Click(object sender, EventArgs e)
+        private void pbd7b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1055,7 +1054,7 @@ namespace ZalneRia
             }
         }
 
-        private void label16_Click(object sender, EventArgs e)
+        private void lbld8a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1071,7 +1070,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox22_Click(object sender, EventArgs e)
+        private void pbd8a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1087,7 +1086,7 @@ namespace ZalneRia
             }
         }
 
-        private void label15_Click(object sender, EventArgs e)
+        private void lbld8b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1103,7 +1102,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox21_Click(object sender, EventArgs e)
+        private void pbd8b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1119,7 +1118,7 @@ namespace ZalneRia
             }
         }
 
-        private void label14_Click(object sender, EventArgs e)
+        private void lbld9a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1135,7 +1134,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox20_Click(object sender, EventArgs e)
+        private void pbd9a_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1151,7 +1150,7 @@ namespace ZalneRia
             }
         }
 
-        private void label13_Click(object sender, EventArgs e)
+        private void lbld9b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1167,7 +1166,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox19_Click(object sender, EventArgs e)
+        private void pbd9b_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1188,7 +1187,7 @@ namespace ZalneRia
         /// name, while the row text set in the designer reads 试卷. Match the server name, not the
         /// label, when adding papers.
         /// </summary>
-        private void label12_Click(object sender, EventArgs e)
+        private void lblqza_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1204,7 +1203,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox18_Click(object sender, EventArgs e)
+        private void pbqza_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1220,7 +1219,7 @@ namespace ZalneRia
             }
         }
 
-        private void label11_Click(object sender, EventArgs e)
+        private void lblqzb_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1236,7 +1235,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox17_Click(object sender, EventArgs e)
+        private void pbqzb_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1252,7 +1251,7 @@ namespace ZalneRia
             }
         }
 
-        private void label21_Click(object sender, EventArgs e)
+        private void lblqzc_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1268,7 +1267,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox16_Click(object sender, EventArgs e)
+        private void pbqzc_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1284,7 +1283,7 @@ namespace ZalneRia
             }
         }
 
-        private void label24_Click(object sender, EventArgs e)
+        private void lblqma_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1300,7 +1299,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox15_Click(object sender, EventArgs e)
+        private void pbqma_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1316,7 +1315,7 @@ namespace ZalneRia
             }
         }
 
-        private void label23_Click(object sender, EventArgs e)
+        private void lblqmb_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1332,7 +1331,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pbqmb_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1348,7 +1347,7 @@ namespace ZalneRia
             }
         }
 
-        private void label22_Click(object sender, EventArgs e)
+        private void lblqmc_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
@@ -1364,7 +1363,7 @@ namespace ZalneRia
             }
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void pbqmc_Click(object sender, EventArgs e)
         {
             string courseName = GetCourseName();
             string downFile = "http://downloads.example/upload/";
