@@ -889,9 +889,9 @@ namespace ZalneRia
             this.Text = "FormCourse5";
             this.TransparencyKey = System.Drawing.SystemColors.HotTrack;
             this.Load += new System.EventHandler(this.FormCourse5_Load);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormCourse3_MouseUp);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCourse3_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormCourse3_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormCourse5_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCourse5_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormCourse5_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(this.pbSelTab2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbSelTab1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbExit)).EndInit();

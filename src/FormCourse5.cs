@@ -411,7 +411,7 @@ namespace ZalneRia
         /// Records the grab point in client coordinates. The move and release handlers measure the
         /// drag against it. Only the left button starts a drag.
         /// </summary>
-        private void FormCourse3_MouseDown(object sender, MouseEventArgs e)
+        private void FormCourse5_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -425,7 +425,7 @@ namespace ZalneRia
         /// reports (110, 45), so Left grows by 10 and Top shrinks by 5. These events come only from
         /// the form's own surface, not from the panel or picture boxes on top of it.
         /// </summary>
-        private void FormCourse3_MouseMove(object sender, MouseEventArgs e)
+        private void FormCourse5_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -438,7 +438,7 @@ namespace ZalneRia
         /// Applies any movement left since the last MouseMove, so the window ends where the button
         /// was released.
         /// </summary>
-        private void FormCourse3_MouseUp(object sender, MouseEventArgs e)
+        private void FormCourse5_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
