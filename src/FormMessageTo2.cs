@@ -184,7 +184,7 @@ namespace ZalneRia
         }
         /* 窗体拖动事件*/
         private Point p;
-        private void FormMessage_MouseDown(object sender, MouseEventArgs e)
+        private void FormMessageTo2_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -194,7 +194,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMessage_MouseMove(object sender, MouseEventArgs e)
+        private void FormMessageTo2_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -205,7 +205,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMessage_MouseUp(object sender, MouseEventArgs e)
+        private void FormMessageTo2_MouseUp(object sender, MouseEventArgs e)
         {
             // Applies any offset left over after the last MouseMove of a left-button drag.
             if (e.Button == MouseButtons.Left)
@@ -377,9 +377,9 @@ namespace ZalneRia
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "信息提示";
             this.TransparencyKey = SystemColors.Control;
-            this.MouseDown += new MouseEventHandler(this.FormMessage_MouseDown);
-            this.MouseMove += new MouseEventHandler(this.FormMessage_MouseMove);
-            this.MouseUp += new MouseEventHandler(this.FormMessage_MouseUp);
+            this.MouseDown += new MouseEventHandler(this.FormMessageTo2_MouseDown);
+            this.MouseMove += new MouseEventHandler(this.FormMessageTo2_MouseMove);
+            this.MouseUp += new MouseEventHandler(this.FormMessageTo2_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.pbExit)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
