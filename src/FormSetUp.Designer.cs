@@ -80,9 +80,9 @@ namespace ZalneRia
             this.pbZenretro.Size = new System.Drawing.Size(80, 16);
             this.pbZenretro.TabIndex = 11;
             this.pbZenretro.TabStop = false;
-            this.pbZenretro.Click += new System.EventHandler(this.pbSale_Click);
-            this.pbZenretro.MouseEnter += new System.EventHandler(this.pbSale_MouseEnter);
-            this.pbZenretro.MouseLeave += new System.EventHandler(this.pbSale_MouseLeave);
+            this.pbZenretro.Click += new System.EventHandler(this.pbZenretro_Click);
+            this.pbZenretro.MouseEnter += new System.EventHandler(this.pbZenretro_MouseEnter);
+            this.pbZenretro.MouseLeave += new System.EventHandler(this.pbZenretro_MouseLeave);
             // 
             // panel1
             // 
@@ -136,7 +136,7 @@ namespace ZalneRia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "系统设置";
             this.Load += new System.EventHandler(this.FormSetUp_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormFeed_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormSetUp_Paint);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormSetUp_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSetUp_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormSetUp_MouseUp);

@@ -146,12 +146,12 @@ namespace ZalneRia
             { pbSet.BackgroundImage = PlatformDataBLL.GetImageByName("jibensetting_off"); }
         }
 
-        private void pbSale_MouseEnter(object sender, EventArgs e)
+        private void pbZenretro_MouseEnter(object sender, EventArgs e)
         {
             pbZenretro.BackgroundImage = PlatformDataBLL.GetImageByName("about_us_on");
         }
 
-        private void pbSale_MouseLeave(object sender, EventArgs e)
+        private void pbZenretro_MouseLeave(object sender, EventArgs e)
         {
             if (this.setTab == 2)
             { pbZenretro.BackgroundImage = PlatformDataBLL.GetImageByName("about_us_on"); }
@@ -168,7 +168,7 @@ namespace ZalneRia
             this.cbExit.Visible = true;
         }
 
-        private void pbSale_Click(object sender, EventArgs e)
+        private void pbZenretro_Click(object sender, EventArgs e)
         {
             this.setTab = 2;
             pbSet.BackgroundImage = PlatformDataBLL.GetImageByName("jibensetting_off");
@@ -184,7 +184,7 @@ namespace ZalneRia
             System.Diagnostics.Process.Start("http://www.platform.example/");
         }
 
-        private void FormFeed_Paint(object sender, PaintEventArgs e)
+        private void FormSetUp_Paint(object sender, PaintEventArgs e)
         {
             // Grey one-pixel borders are drawn on the left, right and bottom edges. The top edge
             // has width 0.
