@@ -52,7 +52,7 @@ namespace ZalneRia
             if (ret == DialogResult.Yes)
             {
                 FormShow frmr = new FormShow("提交成功，感谢您的反馈");
-               DialogResult retrm = frmr.ShowDialog();
+                frmr.ShowDialog();
             }
         }
 
