@@ -19,8 +19,7 @@ namespace ZalneRia
 
         private void FormShow_Load(object sender, EventArgs e)
         {
-            System.Threading.ThreadStart ROClose = new System.Threading.ThreadStart(IsClose);
-            thrClose = new System.Threading.Thread(ROClose);
+            thrClose = new System.Threading.Thread(new System.Threading.ThreadStart(CloseAfterDelay));
             // As a background thread, it cannot keep the process alive after the main thread ends.
             thrClose.IsBackground = true;
             thrClose.Start();
@@ -29,7 +28,7 @@ namespace ZalneRia
 
         #region//自动关闭倒计时
         //自动关闭倒计时
-        private void IsClose()
+        private void CloseAfterDelay()
         {
 
             System.Threading.Thread.Sleep(1000);
