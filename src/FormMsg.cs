@@ -9,7 +9,7 @@ namespace ZalneRia
 {
     public partial class FormMsg : Form
     {
-        bool isBool;
+        bool isChecked;
         public FormMsg()
         {
             InitializeComponent();
@@ -36,11 +36,11 @@ namespace ZalneRia
             string xml = ZalneRia.BLL.SqlHelper.GetXml();
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
-            // isBool starts false, matching the initial "checkno" image; each click flips both and
+            // isChecked starts false, matching the initial "checkno" image; each click flips both and
             // rewrites the whole config.
-            if (isBool)
+            if (isChecked)
             {
-                isBool = false;
+                isChecked = false;
                 pbcheck.BackgroundImage = PlatformDataBLL.GetImageByName("checkno");
                 // The stored value is the inverse of the box: unchecked writes "true", checked
                 // writes "false". The node is found by position (fifth child of Platform, then its
@@ -50,7 +50,7 @@ namespace ZalneRia
             }
             else
             {
-                isBool = true;
+                isChecked = true;
                 pbcheck.BackgroundImage = PlatformDataBLL.GetImageByName("checkyes");
                 doc.SelectSingleNode("Platform").ChildNodes[4].ChildNodes[2].InnerXml = "false";
             }
