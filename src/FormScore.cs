@@ -9,7 +9,7 @@ namespace ZalneRia
 
     public class FormScore : Form
     {
-        private bool btnScore;
+        private bool qrCodeShown;
         public static event PicRecordClick picRecordClick;
         private IContainer components = null;
         public static bool ScoreLisShow = false;
@@ -61,13 +61,13 @@ namespace ZalneRia
             Newtonsoft.Json.Linq.JObject jobj = NUserBLL.GetScoreByID(FormUserLogin.userid);
             if ((jobj != null) && (jobj["issuccess"].ToString() == "1"))
             {
-                string str = jobj["message"].ToString();
-                if (str != FormUserLogin.usersrcore)
+                string score = jobj["message"].ToString();
+                if (score != FormUserLogin.usersrcore)
                 {
-                    FormUserLogin.usersrcore = str;
+                    FormUserLogin.usersrcore = score;
                     this.lblScroe.Text = "积分：" + FormUserLogin.usersrcore;
-                    string str2 = UserRightControl.htmlUrl2 + "?userid=" + FormUserLogin.userid + "&r=" + DateTime.Now.ToString("HHmmssfff");
-                    UserRightControl.wbRight.Navigate(str2);
+                    string rightUrl = UserRightControl.htmlUrl2 + "?userid=" + FormUserLogin.userid + "&r=" + DateTime.Now.ToString("HHmmssfff");
+                    UserRightControl.wbRight.Navigate(rightUrl);
                 }
             }
         }
@@ -179,7 +179,7 @@ namespace ZalneRia
 
         private void pbInvitation_Click(object sender, MouseEventArgs e)
         {
-            this.btnScore = true;
+            this.qrCodeShown = true;
             this.lblInvitationMsg.Size = new Size(230, 0x15);
             this.lblInvitationMsg.Location = new Point(30, 150);
             this.lblInvitationMsg.Text = "微信扫一扫，送好友课程，赚积分奖励";
@@ -193,7 +193,7 @@ namespace ZalneRia
 
         private void pbInvitation_MouseEnter(object sender, EventArgs e)
         {
-            if (!this.btnScore)
+            if (!this.qrCodeShown)
             {
                 this.pbInvitation.BackgroundImage = PlatformDataBLL.GetImageByName("Invitation-on");
             }
@@ -201,7 +201,7 @@ namespace ZalneRia
 
         private void pbInvitation_MouseLeave(object sender, EventArgs e)
         {
-            if (!this.btnScore)
+            if (!this.qrCodeShown)
             {
                 this.pbInvitation.BackgroundImage = PlatformDataBLL.GetImageByName("Invitation-off");
             }
