@@ -48,7 +48,7 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblOpen.Visible = false;
                 base.Location = new Point(base.Left - 140, base.Top + 30);
-                this.lblTitle.Size = new Size(0x5b, 0x19);
+                this.lblTitle.Size = new Size(91, 25);
                 this.lblTitle.Image = Resources.pbTitle1;
                 this.pbScroll.Width = 0;
                 WebClient webClient = new WebClient();
@@ -65,7 +65,7 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblContent.Visible = false;
                 this.lblOpen.Visible = false;
-                this.lblTitle.Size = new Size(0x4a, 0x17);
+                this.lblTitle.Size = new Size(74, 23);
                 this.lblTitle.Image = Resources.pbTitle3;
             }
         }
@@ -279,7 +279,7 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblContent.Visible = false;
                 this.lblOpen.Visible = false;
-                this.lblTitle.Size = new Size(0x4a, 0x17);
+                this.lblTitle.Size = new Size(74, 23);
                 this.lblTitle.Image = Resources.pbTitle3;
             }
             else
@@ -295,7 +295,7 @@ namespace ZalneRia
                     }
                     this.lblOpenFile.Visible = true;
                     this.lblOpen.Visible = true;
-                    this.lblTitle.Size = new Size(0x4a, 0x17);
+                    this.lblTitle.Size = new Size(74, 23);
                     this.lblTitle.Image = Resources.pbTitle2;
                 }
                 catch
@@ -303,7 +303,7 @@ namespace ZalneRia
                     this.lblOpenFile.Visible = false;
                     this.lblContent.Visible = false;
                     this.lblOpen.Visible = false;
-                    this.lblTitle.Size = new Size(0x4a, 0x17);
+                    this.lblTitle.Size = new Size(74, 23);
                     this.lblTitle.Image = Resources.pbTitle3;
                 }
             }

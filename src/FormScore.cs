@@ -180,11 +180,11 @@ namespace ZalneRia
         private void pbInvitation_Click(object sender, MouseEventArgs e)
         {
             this.qrCodeShown = true;
-            this.lblInvitationMsg.Size = new Size(230, 0x15);
+            this.lblInvitationMsg.Size = new Size(230, 21);
             this.lblInvitationMsg.Location = new Point(30, 150);
             this.lblInvitationMsg.Text = "微信扫一扫，送好友课程，赚积分奖励";
-            this.pbInvitation.Size = new Size(0x75, 0x75);
-            this.pbInvitation.Location = new Point(0x70, 180);
+            this.pbInvitation.Size = new Size(117, 117);
+            this.pbInvitation.Location = new Point(112, 180);
             string url = "http://platform.example/home/GetUserImage";
             string parameters = "u=" + FormUserLogin.userid;
             this.pbInvitation.BackgroundImage = PlatformDataBLL.GetWebImage(url, parameters);
