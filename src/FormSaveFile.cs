@@ -56,8 +56,8 @@ namespace ZalneRia
                 {
                     webClient.CancelAsync();
                 }
-                webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.oWcient_DownloadProgressChanged);
-                webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.oWcient_DownloadDataCompleted);
+                webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.webClient_DownloadProgressChanged);
+                webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.webClient_DownloadDataCompleted);
                 webClient.DownloadDataAsync(new Uri(this.fileName));
             }
             catch
@@ -271,7 +271,7 @@ namespace ZalneRia
             this.lblOpenFile.Image = Resources.open;
         }
 
-        private void oWcient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+        private void webClient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
         {
             WebClient client = (WebClient) sender;
             if (e.Cancelled)
@@ -310,7 +310,7 @@ namespace ZalneRia
             client.Dispose();
         }
 
-        private void oWcient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        private void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             this.lblContent.Text = "已下载 " + e.ProgressPercentage.ToString() + "%";
             this.pbScroll.Width = Convert.ToInt32((double) (((double) e.ProgressPercentage) * 3.25));
