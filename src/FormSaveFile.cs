@@ -19,7 +19,7 @@ namespace ZalneRia
         private Label lblExit;
         private Label lblContent;
         private Label lblOpen;
-        private PictureBox lblTitle;
+        private PictureBox pbTitle;
         private Label lblOpenFile;
         private PictureBox pbExit;
         private string saveFile;
@@ -48,8 +48,8 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblOpen.Visible = false;
                 base.Location = new Point(base.Left - 140, base.Top + 30);
-                this.lblTitle.Size = new Size(91, 25);
-                this.lblTitle.Image = Resources.pbTitle1;
+                this.pbTitle.Size = new Size(91, 25);
+                this.pbTitle.Image = Resources.pbTitle1;
                 this.pbScroll.Width = 0;
                 WebClient webClient = new WebClient();
                 if (webClient.IsBusy)
@@ -65,8 +65,8 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblContent.Visible = false;
                 this.lblOpen.Visible = false;
-                this.lblTitle.Size = new Size(74, 23);
-                this.lblTitle.Image = Resources.pbTitle3;
+                this.pbTitle.Size = new Size(74, 23);
+                this.pbTitle.Image = Resources.pbTitle3;
             }
         }
 
@@ -101,14 +101,14 @@ namespace ZalneRia
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormSaveFile));
             this.pbExit = new PictureBox();
             this.lblContent = new Label();
-            this.lblTitle = new PictureBox();
+            this.pbTitle = new PictureBox();
             this.panelScroll = new Panel();
             this.pbScroll = new PictureBox();
             this.lblExit = new Label();
             this.lblOpen = new Label();
             this.lblOpenFile = new Label();
             ((ISupportInitialize) this.pbExit).BeginInit();
-            ((ISupportInitialize) this.lblTitle).BeginInit();
+            ((ISupportInitialize) this.pbTitle).BeginInit();
             this.panelScroll.SuspendLayout();
             ((ISupportInitialize) this.pbScroll).BeginInit();
             base.SuspendLayout();
@@ -131,16 +131,16 @@ namespace ZalneRia
             this.lblContent.Size = new Size(41, 12);
             this.lblContent.TabIndex = 7;
             this.lblContent.Text = "已下载";
-            this.lblTitle.BackColor = Color.Transparent;
-            this.lblTitle.BackgroundImage = Resources.pbTitle3;
-            this.lblTitle.Font = new Font("宋体", 10f, FontStyle.Bold);
-            this.lblTitle.ForeColor = Color.White;
-            this.lblTitle.Location = new Point(28, 40);
-            this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new Size(74, 23);
-            this.lblTitle.SizeMode = PictureBoxSizeMode.AutoSize;
-            this.lblTitle.TabIndex = 6;
-            this.lblTitle.TabStop = false;
+            this.pbTitle.BackColor = Color.Transparent;
+            this.pbTitle.BackgroundImage = Resources.pbTitle3;
+            this.pbTitle.Font = new Font("宋体", 10f, FontStyle.Bold);
+            this.pbTitle.ForeColor = Color.White;
+            this.pbTitle.Location = new Point(28, 40);
+            this.pbTitle.Name = "pbTitle";
+            this.pbTitle.Size = new Size(74, 23);
+            this.pbTitle.SizeMode = PictureBoxSizeMode.AutoSize;
+            this.pbTitle.TabIndex = 6;
+            this.pbTitle.TabStop = false;
             this.panelScroll.BackColor = Color.Transparent;
             this.panelScroll.BackgroundImage = Resources.pbScrollBack;
             this.panelScroll.Controls.Add(this.pbScroll);
@@ -199,7 +199,7 @@ namespace ZalneRia
             base.Controls.Add(this.lblOpen);
             base.Controls.Add(this.lblExit);
             base.Controls.Add(this.lblContent);
-            base.Controls.Add(this.lblTitle);
+            base.Controls.Add(this.pbTitle);
             base.Controls.Add(this.panelScroll);
             base.Controls.Add(this.pbExit);
             base.FormBorderStyle = FormBorderStyle.None;
@@ -215,7 +215,7 @@ namespace ZalneRia
             base.MouseDown += new MouseEventHandler(this.FormSaveFile_MouseDown);
             base.MouseMove += new MouseEventHandler(this.FormSaveFile_MouseMove);
             ((ISupportInitialize) this.pbExit).EndInit();
-            ((ISupportInitialize) this.lblTitle).EndInit();
+            ((ISupportInitialize) this.pbTitle).EndInit();
             this.panelScroll.ResumeLayout(false);
             ((ISupportInitialize) this.pbScroll).EndInit();
             base.ResumeLayout(false);
@@ -279,8 +279,8 @@ namespace ZalneRia
                 this.lblOpenFile.Visible = false;
                 this.lblContent.Visible = false;
                 this.lblOpen.Visible = false;
-                this.lblTitle.Size = new Size(74, 23);
-                this.lblTitle.Image = Resources.pbTitle3;
+                this.pbTitle.Size = new Size(74, 23);
+                this.pbTitle.Image = Resources.pbTitle3;
             }
             else
             {
@@ -295,16 +295,16 @@ namespace ZalneRia
                     }
                     this.lblOpenFile.Visible = true;
                     this.lblOpen.Visible = true;
-                    this.lblTitle.Size = new Size(74, 23);
-                    this.lblTitle.Image = Resources.pbTitle2;
+                    this.pbTitle.Size = new Size(74, 23);
+                    this.pbTitle.Image = Resources.pbTitle2;
                 }
                 catch
                 {
                     this.lblOpenFile.Visible = false;
                     this.lblContent.Visible = false;
                     this.lblOpen.Visible = false;
-                    this.lblTitle.Size = new Size(74, 23);
-                    this.lblTitle.Image = Resources.pbTitle3;
+                    this.pbTitle.Size = new Size(74, 23);
+                    this.pbTitle.Image = Resources.pbTitle3;
                 }
             }
             client.Dispose();
