@@ -313,7 +313,7 @@ namespace ZalneRia
         private void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             this.lblContent.Text = "已下载 " + e.ProgressPercentage.ToString() + "%";
-            this.pbScroll.Width = Convert.ToInt32((double) (((double) e.ProgressPercentage) * 3.25));
+            this.pbScroll.Width = Convert.ToInt32(e.ProgressPercentage * 3.25);
         }
 
         private void pbExit_Click(object sender, MouseEventArgs e)

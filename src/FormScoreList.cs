@@ -29,7 +29,7 @@ namespace ZalneRia
             // its designer text "0".
             if (userid != "")
             {
-                lblScoreNum.Text = FormUserLogin.usersrcore.ToString();
+                lblScoreNum.Text = FormUserLogin.usersrcore;
                 JObject result = NUserBLL.ScoreList(userid);
                 // A null result or an issuccess other than "1" leaves the list empty.
                 if (result != null && result["issuccess"].ToString() == "1")

@@ -55,7 +55,7 @@ namespace ZalneRia
                 // With no resolver, DTDs and external entities named in the downloaded XML are not
                 // fetched.
                 xmlDoc.XmlResolver = null;
-                xmlDoc.LoadXml(body.ToString());
+                xmlDoc.LoadXml(body);
                 string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 string newVersion = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
 
@@ -65,7 +65,7 @@ namespace ZalneRia
                 {
                     if (new Version(version) >= new Version(newVersion))
                     {
-                        lblV1.Text = "当前版本是最新版本：" + version.ToString();
+                        lblV1.Text = "当前版本是最新版本：" + version;
                         lblV1.Visible = true;
                         lblV2.Visible = false;
                         btnOK.Visible = false;
@@ -76,8 +76,8 @@ namespace ZalneRia
                     }
                     else
                     {
-                        lblV1.Text = "当前版本：" + version.ToString();
-                        lblV2.Text = "最新版本：" + newVersion.ToString();
+                        lblV1.Text = "当前版本：" + version;
+                        lblV2.Text = "最新版本：" + newVersion;
                         lblV1.Visible = true;
                         lblV2.Visible = true;
                         btnOK.Visible = true;
@@ -90,10 +90,10 @@ namespace ZalneRia
                         // and falls to the catch.
                         string str = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion").ChildNodes.Item(0).ChildNodes.Item(0)).GetAttribute("FileContent");
                         string[] values = str.Split('|');
-                        label1.Text = values[0].ToString();
-                        label2.Text = values[1].ToString();
-                        label3.Text = values[2].ToString();
-                        label4.Text = values[3].ToString();
+                        label1.Text = values[0];
+                        label2.Text = values[1];
+                        label3.Text = values[2];
+                        label4.Text = values[3];
 
                     }
                 }));
