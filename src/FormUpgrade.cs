@@ -40,8 +40,8 @@ namespace ZalneRia
                 // A local ZenretroUpgrade.xml only decides which server manifest is fetched; its
                 // contents are never read.
                 string url = Application.StartupPath + "\\ZenretroUpgrade.xml";
-                bool filePath = File.Exists(url);//判断该文件路径是否存在
-                if (filePath)
+                bool hasLocalManifest = File.Exists(url);//判断该文件路径是否存在
+                if (hasLocalManifest)
                 {
                     url = "http://platform.example//upload/xc/ZenretroUpgrade1.xml";
 
@@ -88,8 +88,8 @@ namespace ZalneRia
                         // The release notes are four '|'-separated lines in the FileContent
                         // attribute of PTVersion's first grandchild. Fewer than four parts throws
                         // and falls to the catch.
-                        string str = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion").ChildNodes.Item(0).ChildNodes.Item(0)).GetAttribute("FileContent");
-                        string[] values = str.Split('|');
+                        string fileContent = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion").ChildNodes.Item(0).ChildNodes.Item(0)).GetAttribute("FileContent");
+                        string[] values = fileContent.Split('|');
                         label1.Text = values[0];
                         label2.Text = values[1];
                         label3.Text = values[2];
