@@ -34,16 +34,16 @@ namespace ZalneRia
                 // A null result or an issuccess other than "1" leaves the list empty.
                 if (result != null && result["issuccess"].ToString() == "1")
                 {
-                    string s = result["message"].ToString();
+                    string rows = result["message"].ToString();
                     // "message" holds the rows as a JSON string, so it is parsed a second time and
                     // must be an array.
-                    JArray json = (JArray)JsonConvert.DeserializeObject(s);
-                    int num = json.Count;
+                    JArray json = (JArray)JsonConvert.DeserializeObject(rows);
+                    int rowCount = json.Count;
                     // Each row is 43 px tall, so 5 rows give 215 px, the designer height. The
                     // scrolled panel grows with the list once it passes its 500 px.
-                    panelScoreList.Height = 43 * num;
+                    panelScoreList.Height = 43 * rowCount;
                     panelList.Height = Math.Max(panelList.Height, panelScoreList.Bottom);
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < rowCount; i++)
                     {
 
                         string uname = json[i]["UserName"].ToString();
