@@ -409,9 +409,7 @@ namespace ZalneRia
 
         private string flashCallCSharp()
         {
-            string strInfo = "cSharpCallFlash2";
-            string[] strIndo1 = { "true" };
-            FashCallFunction(strInfo, strIndo1);
+            FashCallFunction("cSharpCallFlash2", "true");
             return "aaa";
         }
 
@@ -547,15 +545,11 @@ namespace ZalneRia
                                 fs.Dispose();
                                 fs.Close();
                             }
-                            string strInfo = "cSharpCallFlash";
-                            string[] strIndo1 = { cont };
-                            FashCallFunction(strInfo, strIndo1);
+                            FashCallFunction("cSharpCallFlash", cont);
                         }
                         catch
                         {
-                            string strInfo = "cSharpCallFlash";
-                            string[] strIndo1 = { "" };
-                            FashCallFunction(strInfo, strIndo1);
+                            FashCallFunction("cSharpCallFlash", "");
                         }
                         break;
                     }
@@ -612,9 +606,7 @@ namespace ZalneRia
                         string result = FashCallFunction("getStatus");
                         if (result == "<string>11232</string>")
                         {
-                            string strInfo = "outputtttttt";
-                            string[] strIndo1 = { "11232" };
-                            FashCallFunction(strInfo, strIndo1);
+                            FashCallFunction("outputtttttt", "11232");
                         }
                         break;
                     }
