@@ -422,9 +422,8 @@ namespace ZalneRia
             ArrayList args = new ArrayList();
             String fName = ((XmlElement)xmlDoc.SelectSingleNode("invoke")).GetAttribute("name");
             XmlNodeList nodeList = xmlDoc.GetElementsByTagName("arguments").Item(0).ChildNodes;
-            foreach (XmlNode node_loopVariable in nodeList)
+            foreach (XmlElement node in nodeList)
             {
-                XmlElement node = (XmlElement)node_loopVariable;
                 args.Add(node.InnerText);
             }
             switch (fName)
@@ -722,9 +721,8 @@ namespace ZalneRia
                 {
                     Hashtable table = (value as Hashtable);
                     writer.WriteStartElement("object");
-                    foreach (DictionaryEntry pair_loopVariable in table)
+                    foreach (DictionaryEntry pair in table)
                     {
-                        DictionaryEntry pair = pair_loopVariable;
                         writer.WriteStartElement("property");
                         writer.WriteAttributeString("id", pair.Key.ToString());
                         {
