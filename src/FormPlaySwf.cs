@@ -90,7 +90,7 @@ namespace ZalneRia
 
         private IntPtr FlashWndProc(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
         {
-            if (msg == (int)Const.WM_RBUTTONDOWN) //右键按下消息
+            if (msg == Const.WM_RBUTTONDOWN) //右键按下消息
             {
                 short x = (short)(int)lParam; //x坐标
                 short y = (short)((int)lParam >> 16); //y坐标
