@@ -11,13 +11,13 @@ namespace ZalneRia
             InitializeComponent();
             this.Size = new Size(width, height);
             // 605 is about the width of the banner strip, since the third banner ends at 416 +
-            // 190. For a width of 824, l = 109 and the banners start at 119, 316 and 525, which
-            // keeps the designer spacing. A width under 605 makes l negative and shifts the strip
+            // 190. For a width of 824, left = 109 and the banners start at 119, 316 and 525, which
+            // keeps the designer spacing. A width under 605 makes left negative and shifts the strip
             // off the left edge.
-            int l = (width-605) / 2;
-            this.pbDzg1.Location = new Point(l + 10, 0);
-            this.pbDzg2.Location = new Point(l + 207, 0);
-            this.pbDzg3.Location = new Point(l + 416, 0);
+            int left = (width-605) / 2;
+            this.pbDzg1.Location = new Point(left + 10, 0);
+            this.pbDzg2.Location = new Point(left + 207, 0);
+            this.pbDzg3.Location = new Point(left + 416, 0);
             // Centres the article panel. For a 1024-wide control, x = (1024 - 824) / 2 = 100.
             this.panelWeb.Location = new Point((width - this.panelWeb.Width) / 2, 50);
         }
@@ -98,14 +98,14 @@ namespace ZalneRia
         /// </summary>
         private void lblTitle_MouseEnter(object sender, EventArgs e)
         {
-            Label l = (Label)sender;
-            l.Font = titleFontUnderline;
+            Label label = (Label)sender;
+            label.Font = titleFontUnderline;
         }
 
         private void lblTitle_MouseLeave(object sender, EventArgs e)
         {
-            Label l = (Label)sender;
-            l.Font = titleFont;
+            Label label = (Label)sender;
+            label.Font = titleFont;
         }
 
         private void lblTitle1_MouseClick(object sender, MouseEventArgs e)
