@@ -29,7 +29,7 @@ namespace ZalneRia
         private void InitializeComponent()
         {
             this.panelWeb = new System.Windows.Forms.Panel();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblMore = new System.Windows.Forms.Label();
             this.lblTitle3 = new System.Windows.Forms.Label();
             this.lblTitle2 = new System.Windows.Forms.Label();
             this.lblTitle1 = new System.Windows.Forms.Label();
@@ -49,7 +49,7 @@ namespace ZalneRia
             this.panelWeb.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(235)))), ((int)(((byte)(255)))));
             this.panelWeb.BackgroundImage = global::ZalneRia.Properties.Resources.dzgBack;
             this.panelWeb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.panelWeb.Controls.Add(this.label4);
+            this.panelWeb.Controls.Add(this.lblMore);
             this.panelWeb.Controls.Add(this.lblTitle3);
             this.panelWeb.Controls.Add(this.lblTitle2);
             this.panelWeb.Controls.Add(this.lblTitle1);
@@ -60,21 +60,21 @@ namespace ZalneRia
             this.panelWeb.TabIndex = 1;
             this.panelWeb.MouseEnter += new System.EventHandler(this.panelWeb_MouseEnter);
             // 
-            // label4
+            // lblMore
             // 
-            this.label4.AutoSize = true;
-            this.label4.BackColor = System.Drawing.Color.Transparent;
-            this.label4.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(137)))), ((int)(((byte)(255)))));
-            this.label4.Location = new System.Drawing.Point(379, 261);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(66, 21);
-            this.label4.TabIndex = 3;
-            this.label4.Text = "更多>>";
-            this.label4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.label4_MouseClick);
-            this.label4.MouseEnter += new System.EventHandler(this.lblTitle_MouseEnter);
-            this.label4.MouseLeave += new System.EventHandler(this.lblTitle_MouseLeave);
+            this.lblMore.AutoSize = true;
+            this.lblMore.BackColor = System.Drawing.Color.Transparent;
+            this.lblMore.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblMore.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblMore.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(137)))), ((int)(((byte)(255)))));
+            this.lblMore.Location = new System.Drawing.Point(379, 261);
+            this.lblMore.Name = "lblMore";
+            this.lblMore.Size = new System.Drawing.Size(66, 21);
+            this.lblMore.TabIndex = 3;
+            this.lblMore.Text = "更多>>";
+            this.lblMore.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblMore_MouseClick);
+            this.lblMore.MouseEnter += new System.EventHandler(this.lblTitle_MouseEnter);
+            this.lblMore.MouseLeave += new System.EventHandler(this.lblTitle_MouseLeave);
             // 
             // lblTitle3
             // 
@@ -203,7 +203,7 @@ namespace ZalneRia
         private System.Windows.Forms.PictureBox pbDzg2;
         private System.Windows.Forms.PictureBox pbDzg1;
         private System.Windows.Forms.Panel panelWeb;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblMore;
         private System.Windows.Forms.Label lblTitle3;
         private System.Windows.Forms.Label lblTitle2;
         private System.Windows.Forms.Label lblTitle1;

@@ -123,7 +123,7 @@ namespace ZalneRia
             System.Diagnostics.Process.Start("http://www.eduportal.example/family/jymh/cont/id/1103");
         }
 
-        private void label4_MouseClick(object sender, MouseEventArgs e)
+        private void lblMore_MouseClick(object sender, MouseEventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.eduportal.example/family/jymh/index/t/2");
         }
