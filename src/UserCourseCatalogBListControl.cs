@@ -283,29 +283,29 @@ namespace ZalneRia
 
         private void panel_MouseEnter(object sender, EventArgs e)
         {
-            Panel lbl = (Panel)sender;
-            lbl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
+            Panel card = (Panel)sender;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
 
         private void panel_MouseLeave(object sender, EventArgs e)
         {
-            Panel lbl = (Panel)sender;
-            lbl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
+            Panel card = (Panel)sender;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }
 
         private void pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            PictureBox lbl = (PictureBox)sender;
+            PictureBox pb = (PictureBox)sender;
             // The cast needs the picture box to sit directly inside a card Panel, which holds
             // because it is added to panel above.
-            Panel panel = (Panel)lbl.Parent;
+            Panel panel = (Panel)pb.Parent;
             panel.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
 
         private void pictureBox_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox lbl = (PictureBox)sender;
-            Panel panel = (Panel)lbl.Parent;
+            PictureBox pb = (PictureBox)sender;
+            Panel panel = (Panel)pb.Parent;
             panel.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }
 
@@ -406,72 +406,72 @@ namespace ZalneRia
 
         private void lblClothbound_MouseEnter(object sender, EventArgs e)
         {
-            Label lblSpeaking = (Label)sender;
-            lblSpeaking.ForeColor = Color.FromArgb(233, 81, 119);
-            lblSpeaking.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(233, 81, 119);
+            lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
         }
 
         private void lblClothbound_MouseLeave(object sender, EventArgs e)
         {
-            Label lblSpeaking = (Label)sender;
+            Label lbl = (Label)sender;
             // On leave, the label for the selected edition keeps its highlight and underline. The
             // other edition labels return to grey.
             if (Edition == "2")
             {
-                lblSpeaking.ForeColor = Color.FromArgb(233, 81, 119);
-                lblSpeaking.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(233, 81, 119);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
 
             }
             else
             {
-                lblSpeaking.ForeColor = Color.FromArgb(85, 85, 85);
-                lblSpeaking.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(85, 85, 85);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             }
         }
 
         private void lblSimple_MouseEnter(object sender, EventArgs e)
         {
-            Label lblImproveReading = (Label)sender;
-            lblImproveReading.ForeColor = Color.FromArgb(233, 81, 119);
-            lblImproveReading.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(233, 81, 119);
+            lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
 
         }
 
         private void lblSimple_MouseLeave(object sender, EventArgs e)
         {
-            Label lblImproveReading = (Label)sender;
+            Label lbl = (Label)sender;
             if (Edition == "1")
             {
-                lblImproveReading.ForeColor = Color.FromArgb(233, 81, 119);
-                lblImproveReading.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(233, 81, 119);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
 
             }
             else
             {
-                lblImproveReading.ForeColor = Color.FromArgb(85, 85, 85);
-                lblImproveReading.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(85, 85, 85);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             }
         }
 
         private void lblTeacher_MouseEnter(object sender, EventArgs e)
         {
-            Label lblGrammar = (Label)sender;
-            lblGrammar.ForeColor = Color.FromArgb(233, 81, 119);
-            lblGrammar.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(233, 81, 119);
+            lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
         }
 
         private void lblTeacher_MouseLeave(object sender, EventArgs e)
         {
-            Label lblGrammar = (Label)sender;
+            Label lbl = (Label)sender;
             if (Edition == "3")
             {
-                lblGrammar.ForeColor = Color.FromArgb(233, 81, 119);
-                lblGrammar.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(233, 81, 119);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
             }
             else
             {
-                lblGrammar.ForeColor = Color.FromArgb(85, 85, 85);
-                lblGrammar.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.FromArgb(85, 85, 85);
+                lbl.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             }
         }
 
