@@ -369,7 +369,7 @@ namespace ZalneRia
 
         #endregion
 
-        private void UserCourseCatalogListControl_Load(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_Load(object sender, EventArgs e)
         {
             // The grid is built once, on Load. Later rebuilds happen only when the edition
             // changes.
@@ -475,7 +475,7 @@ namespace ZalneRia
             }
         }
 
-        private void UserCourseCatalogListControl_MouseEnter(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_MouseEnter(object sender, EventArgs e)
         {
             this.Focus();
             this.Cursor = Cursors.Arrow;
@@ -504,8 +504,8 @@ namespace ZalneRia
             this.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.Name = "UserCourseCatalogBListControl";
             this.Size = new System.Drawing.Size(650, 487);
-            this.Load += new System.EventHandler(this.UserCourseCatalogListControl_Load);
-            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogListControl_MouseEnter);
+            this.Load += new System.EventHandler(this.UserCourseCatalogBListControl_Load);
+            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogBListControl_MouseEnter);
             this.ResumeLayout(false);
         }
     }
