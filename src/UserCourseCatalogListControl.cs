@@ -102,24 +102,24 @@ namespace ZalneRia
                 // The grid is sized from the current control size, with a 241 px row pitch (227
                 // tile plus a 14 gap) and a 210 px column width. The default 650x487 gives 2 rows
                 // and 3 columns, so 6 tiles fit.
-                int c = this.Height / 241;
-                int l = this.Width / 210;
+                int rows = this.Height / 241;
+                int cols = this.Width / 210;
                 int num = 0;
 
                 // When more courses exist than fit, rows are added and the control grows taller so
                 // a parent can scroll. For example, 7 courses in 3 columns gives 3 rows and a
                 // height of 14 + 241*3 = 737. The height is only ever increased here, never
                 // reduced.
-                if (c * l < xmlCourseList.Count)
+                if (rows * cols < xmlCourseList.Count)
                 {
-                    c = (int)Math.Ceiling((double)xmlCourseList.Count / (double)l);
-                    this.Height = 14 + 241 * c;
+                    rows = (int)Math.Ceiling((double)xmlCourseList.Count / (double)cols);
+                    this.Height = 14 + 241 * rows;
                 }
 
-                for (int i = 0; i < c; i++)
+                for (int i = 0; i < rows; i++)
                 {
 
-                    for (int j = 0; j < l; j++)
+                    for (int j = 0; j < cols; j++)
                     {
 
                         // This only leaves the column loop. The remaining row iterations also
