@@ -245,7 +245,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += new MouseEventHandler(pbName_Click);
+                        pbPay.MouseClick += new MouseEventHandler(pbPay_Click);
 
                         panel.Controls.Add(pbPay);
                         panel.Controls.Add(pictureBox);
@@ -271,14 +271,14 @@ namespace ZalneRia
 
         private void panel_MouseEnter(object sender, EventArgs e)
         {
-            Panel pb = (Panel)sender;
-            pb.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
+            Panel tile = (Panel)sender;
+            tile.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
 
         private void panel_MouseLeave(object sender, EventArgs e)
         {
-            Panel pb = (Panel)sender;
-            pb.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
+            Panel tile = (Panel)sender;
+            tile.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }
 
 
@@ -347,7 +347,7 @@ namespace ZalneRia
         /// <summary>
         /// Raises pictureBox_Click2 with the buy badge as sender, whose Tag holds the course ID.
         /// </summary>
-        private void pbName_Click(object sender, MouseEventArgs e)
+        private void pbPay_Click(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
