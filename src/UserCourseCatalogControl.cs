@@ -117,27 +117,27 @@ namespace ZalneRia
 			// thread changed the field since it was read, and otherwise retries.
 			add
 			{
-				UserCourseCatalogControl.Html_Click html_Click = UserCourseCatalogControl.htmlClickHandler;
-				UserCourseCatalogControl.Html_Click html_Click2;
+				UserCourseCatalogControl.Html_Click handler = UserCourseCatalogControl.htmlClickHandler;
+				UserCourseCatalogControl.Html_Click comparand;
 				do
 				{
-					html_Click2 = html_Click;
-					UserCourseCatalogControl.Html_Click value2 = (UserCourseCatalogControl.Html_Click)Delegate.Combine(html_Click2, value);
-					html_Click = Interlocked.CompareExchange<UserCourseCatalogControl.Html_Click>(ref UserCourseCatalogControl.htmlClickHandler, value2, html_Click2);
+					comparand = handler;
+					UserCourseCatalogControl.Html_Click combined = (UserCourseCatalogControl.Html_Click)Delegate.Combine(comparand, value);
+					handler = Interlocked.CompareExchange<UserCourseCatalogControl.Html_Click>(ref UserCourseCatalogControl.htmlClickHandler, combined, comparand);
 				}
-				while (html_Click != html_Click2);
+				while (handler != comparand);
 			}
 			remove
 			{
-				UserCourseCatalogControl.Html_Click html_Click = UserCourseCatalogControl.htmlClickHandler;
-				UserCourseCatalogControl.Html_Click html_Click2;
+				UserCourseCatalogControl.Html_Click handler = UserCourseCatalogControl.htmlClickHandler;
+				UserCourseCatalogControl.Html_Click comparand;
 				do
 				{
-					html_Click2 = html_Click;
-					UserCourseCatalogControl.Html_Click value2 = (UserCourseCatalogControl.Html_Click)Delegate.Remove(html_Click2, value);
-					html_Click = Interlocked.CompareExchange<UserCourseCatalogControl.Html_Click>(ref UserCourseCatalogControl.htmlClickHandler, value2, html_Click2);
+					comparand = handler;
+					UserCourseCatalogControl.Html_Click remaining = (UserCourseCatalogControl.Html_Click)Delegate.Remove(comparand, value);
+					handler = Interlocked.CompareExchange<UserCourseCatalogControl.Html_Click>(ref UserCourseCatalogControl.htmlClickHandler, remaining, comparand);
 				}
-				while (html_Click != html_Click2);
+				while (handler != comparand);
 			}
 		}
 
