@@ -801,12 +801,11 @@ namespace ZalneRia
 		{
 			try
 			{
-				string text = EXENumber.ToString();
-				string[] array = text.Split(new char[]
+				string[] parts = EXENumber.ToString().Split(new char[]
 				{
 					','
 				});
-				Process.Start(array[0].ToString(), array[1].ToString());
+				Process.Start(parts[0], parts[1]);
 			}
 			catch
 			{
@@ -821,14 +820,13 @@ namespace ZalneRia
 		{
 			try
 			{
-				string text = EXENumber.ToString();
-				string[] array = text.Split(new char[]
+				string[] parts = EXENumber.ToString().Split(new char[]
 				{
 					','
 				});
 				// Verb "Open" with show command 1 opens the file normally. The StringBuilders are
 				// marshalled as ANSI, so the call binds to ShellExecuteA.
-				UserCourseCatalogControl.ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(array[1].ToString()), new StringBuilder(""), new StringBuilder(array[0].ToString()), 1);
+				UserCourseCatalogControl.ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(parts[1]), new StringBuilder(""), new StringBuilder(parts[0]), 1);
 			}
 			catch
 			{
@@ -843,7 +841,7 @@ namespace ZalneRia
 			}
 			UserCourseCatalogControl.CourseType = false;
 			PictureBox pictureBox = (PictureBox)sender;
-			UserCourseCatalogControl.CourseID = pictureBox.Name.ToString();
+			UserCourseCatalogControl.CourseID = pictureBox.Name;
 			this.panelCourse.Controls.Clear();
 			this.userCourseCatalogQuery = new UserCourseCatalogQueryControl(UserCourseCatalogControl.Edition, UserCourseCatalogControl.Subject, UserCourseCatalogControl.CourseID, this.panelCourse.Width - 20, this.panelCourse.Height);
 			this.userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(this.userCourseCatalogQuery_labelExitClick);
@@ -895,7 +893,7 @@ namespace ZalneRia
 			}
 			UserCourseCatalogControl.CourseType = false;
 			Label label = (Label)sender;
-			UserCourseCatalogControl.CourseID = label.Name.ToString();
+			UserCourseCatalogControl.CourseID = label.Name;
 			this.panelCourse.Controls.Clear();
 			this.userCourseCatalogQuery = new UserCourseCatalogQueryControl(UserCourseCatalogControl.Edition, UserCourseCatalogControl.Subject, UserCourseCatalogControl.CourseID, this.panelCourse.Width - 20, this.panelCourse.Height);
 			this.userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(this.userCourseCatalogQuery_labelExitClick);
