@@ -85,7 +85,7 @@ namespace ZalneRia
 
 		private Label lblEnglish;
 
-		private Label lblOersted;
+		private Label lblOlympiad;
 
 		private Label lblComposition;
 
@@ -175,7 +175,7 @@ namespace ZalneRia
 				this.lblMathematics.Image = PlatformDataBLL.GetImageByName("pbMathematics");
 				this.lblEnglish.Image = PlatformDataBLL.GetImageByName("pbEnglish");
 				this.lblComposition.Image = PlatformDataBLL.GetImageByName("pbComposition");
-				this.lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+				this.lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
 				this.lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzg");
 				string subject = UserCourseCatalogControl.Subject;
 				if (subject != null)
@@ -198,7 +198,7 @@ namespace ZalneRia
 						this.lblComposition.Image = PlatformDataBLL.GetImageByName("pbCompositionEnter");
 						break;
 					case "5":
-						this.lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+						this.lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
 						break;
 					case "6":
 						this.lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzgEnter");
@@ -983,7 +983,7 @@ namespace ZalneRia
 			}
 		}
 
-		private void lblOersted_MouseClick(object sender, MouseEventArgs e)
+		private void lblOlympiad_MouseClick(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -1094,21 +1094,21 @@ namespace ZalneRia
 			}
 		}
 
-		private void lblOersted_MouseEnter(object sender, EventArgs e)
+		private void lblOlympiad_MouseEnter(object sender, EventArgs e)
 		{
 			UserCourseCatalogControl.IsWheel = true;
-			this.lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+			this.lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
 		}
 
-		private void lblOersted_MouseLeave(object sender, EventArgs e)
+		private void lblOlympiad_MouseLeave(object sender, EventArgs e)
 		{
 			if (UserCourseCatalogControl.Subject == this.Olympiad)
 			{
-				this.lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+				this.lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
 			}
 			else
 			{
-				this.lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+				this.lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
 			}
 		}
 
@@ -1388,7 +1388,7 @@ namespace ZalneRia
 			this.lblDzg = new Label();
 			this.lblComposition = new Label();
 			this.lblChinese = new Label();
-			this.lblOersted = new Label();
+			this.lblOlympiad = new Label();
 			this.lblMathematics = new Label();
 			this.lblEnglish = new Label();
 			this.panelEdition = new Panel();
@@ -1422,7 +1422,7 @@ namespace ZalneRia
 			this.panelFormTop.Controls.Add(this.lblDzg);
 			this.panelFormTop.Controls.Add(this.lblComposition);
 			this.panelFormTop.Controls.Add(this.lblChinese);
-			this.panelFormTop.Controls.Add(this.lblOersted);
+			this.panelFormTop.Controls.Add(this.lblOlympiad);
 			this.panelFormTop.Controls.Add(this.lblMathematics);
 			this.panelFormTop.Controls.Add(this.lblEnglish);
 			this.panelFormTop.Location = new Point(0, 0);
@@ -1480,18 +1480,18 @@ namespace ZalneRia
 			this.lblChinese.MouseClick += new MouseEventHandler(this.lblChinese_Click);
 			this.lblChinese.MouseEnter += new EventHandler(this.lblChinese_MouseEnter);
 			this.lblChinese.MouseLeave += new EventHandler(this.lblChinese_MouseLeave);
-			this.lblOersted.AutoSize = true;
-			this.lblOersted.BackColor = Color.Transparent;
-			this.lblOersted.Cursor = Cursors.Hand;
-			this.lblOersted.Image = Properties.Resources.pbOlympiad;
-			this.lblOersted.Location = new Point(0, 195);
-			this.lblOersted.Name = "lblOersted";
-			this.lblOersted.Padding = new Padding(92, 13, 90, 14);
-			this.lblOersted.Size = new Size(182, 39);
-			this.lblOersted.TabIndex = 12;
-			this.lblOersted.MouseClick += new MouseEventHandler(this.lblOersted_MouseClick);
-			this.lblOersted.MouseEnter += new EventHandler(this.lblOersted_MouseEnter);
-			this.lblOersted.MouseLeave += new EventHandler(this.lblOersted_MouseLeave);
+			this.lblOlympiad.AutoSize = true;
+			this.lblOlympiad.BackColor = Color.Transparent;
+			this.lblOlympiad.Cursor = Cursors.Hand;
+			this.lblOlympiad.Image = Properties.Resources.pbOlympiad;
+			this.lblOlympiad.Location = new Point(0, 195);
+			this.lblOlympiad.Name = "lblOlympiad";
+			this.lblOlympiad.Padding = new Padding(92, 13, 90, 14);
+			this.lblOlympiad.Size = new Size(182, 39);
+			this.lblOlympiad.TabIndex = 12;
+			this.lblOlympiad.MouseClick += new MouseEventHandler(this.lblOlympiad_MouseClick);
+			this.lblOlympiad.MouseEnter += new EventHandler(this.lblOlympiad_MouseEnter);
+			this.lblOlympiad.MouseLeave += new EventHandler(this.lblOlympiad_MouseLeave);
 			this.lblMathematics.AutoSize = true;
 			this.lblMathematics.BackColor = Color.Transparent;
 			this.lblMathematics.Cursor = Cursors.Hand;
