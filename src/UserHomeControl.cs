@@ -161,8 +161,7 @@ namespace ZalneRia
                                 DateTime atime = Convert.ToDateTime(courseList[j].CourseTime);
                                 if (btime < atime)
                                 {
-                                    var temp = new ZalneRia.Model.CourseModel();
-                                    temp = courseList[i];
+                                    var temp = courseList[i];
                                     courseList[i] = courseList[j];
                                     courseList[j] = temp;
                                 }
