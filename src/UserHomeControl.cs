@@ -647,8 +647,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxAdd_Click value2 = (PBoxAdd_Click)Delegate.Combine(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxAdd_Click>(ref pBoxAddHandler, value2, comparand);
+                    PBoxAdd_Click combined = (PBoxAdd_Click)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxAdd_Click>(ref pBoxAddHandler, combined, comparand);
                 }
                 while (handler != comparand);
             }
@@ -661,8 +661,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxAdd_Click value2 = (PBoxAdd_Click)Delegate.Remove(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxAdd_Click>(ref pBoxAddHandler, value2, comparand);
+                    PBoxAdd_Click remaining = (PBoxAdd_Click)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxAdd_Click>(ref pBoxAddHandler, remaining, comparand);
                 }
                 while (handler != comparand);
             }
@@ -685,8 +685,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxEdit_Click value2 = (PBoxEdit_Click)Delegate.Combine(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxEdit_Click>(ref pBoxEditHandler, value2, comparand);
+                    PBoxEdit_Click combined = (PBoxEdit_Click)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxEdit_Click>(ref pBoxEditHandler, combined, comparand);
                 }
                 while (handler != comparand);
             }
@@ -697,8 +697,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxEdit_Click value2 = (PBoxEdit_Click)Delegate.Remove(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxEdit_Click>(ref pBoxEditHandler, value2, comparand);
+                    PBoxEdit_Click remaining = (PBoxEdit_Click)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxEdit_Click>(ref pBoxEditHandler, remaining, comparand);
                 }
                 while (handler != comparand);
             }
@@ -723,8 +723,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxPlay_Click value2 = (PBoxPlay_Click)Delegate.Combine(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxPlay_Click>(ref pBoxPlayHandler, value2, comparand);
+                    PBoxPlay_Click combined = (PBoxPlay_Click)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxPlay_Click>(ref pBoxPlayHandler, combined, comparand);
                 }
                 while (handler != comparand);
             }
@@ -735,8 +735,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    PBoxPlay_Click value2 = (PBoxPlay_Click)Delegate.Remove(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PBoxPlay_Click>(ref pBoxPlayHandler, value2, comparand);
+                    PBoxPlay_Click remaining = (PBoxPlay_Click)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<PBoxPlay_Click>(ref pBoxPlayHandler, remaining, comparand);
                 }
                 while (handler != comparand);
             }
@@ -763,8 +763,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    LblPlay_Click value2 = (LblPlay_Click)Delegate.Combine(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<LblPlay_Click>(ref lblPlayHandler, value2, comparand);
+                    LblPlay_Click combined = (LblPlay_Click)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<LblPlay_Click>(ref lblPlayHandler, combined, comparand);
                 }
                 while (handler != comparand);
             }
@@ -775,8 +775,8 @@ namespace ZalneRia
                 do
                 {
                     comparand = handler;
-                    LblPlay_Click value2 = (LblPlay_Click)Delegate.Remove(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<LblPlay_Click>(ref lblPlayHandler, value2, comparand);
+                    LblPlay_Click remaining = (LblPlay_Click)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<LblPlay_Click>(ref lblPlayHandler, remaining, comparand);
                 }
                 while (handler != comparand);
             }
