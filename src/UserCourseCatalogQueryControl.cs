@@ -468,19 +468,19 @@ namespace ZalneRia
                 MyWebClient.Credentials = CredentialCache.DefaultCredentials;//获取或设置用于对向 Internet 资源的请求进行身份验证的网络凭据。 
                 Byte[] pageData = MyWebClient.DownloadData(webUrl); //从指定网站下载数据 
                 string pageHtml = Encoding.UTF8.GetString(pageData);
-                int s = 0;
-                int d = 0;
-                string result = "";
+                int imgStart = 0;
+                int imgEnd = 0;
+                string imageName = "";
                 string imgPath = "";
 
-                s = pageHtml.IndexOf("<img src=\"", 0);
-                d = pageHtml.IndexOf("\" alt=\"\">", s + 1);
+                imgStart = pageHtml.IndexOf("<img src=\"", 0);
+                imgEnd = pageHtml.IndexOf("\" alt=\"\">", imgStart + 1);
                 //页面无图片或图片无标记时不再截取
-                while (s != -1 && d != -1)
+                while (imgStart != -1 && imgEnd != -1)
                 {
                     //获取图片的名称
-                    result = pageHtml.Substring(s + 10 + 9, d - s - 10 - 9);
-                    imgPath = Application.StartupPath + "/html/" + courseid + "/images" + "/" + result;
+                    imageName = pageHtml.Substring(imgStart + 10 + 9, imgEnd - imgStart - 10 - 9);
+                    imgPath = Application.StartupPath + "/html/" + courseid + "/images" + "/" + imageName;
                     if (IsInsideFolder(Application.StartupPath + "/html/" + courseid + "/images", imgPath))
                     {
                         FileInfo file = new FileInfo(imgPath);
@@ -493,24 +493,24 @@ namespace ZalneRia
                         //判断当前文件是否存在，若不存在，则下载
                         if (!File.Exists(imgPath))
                         {
-                            MyWebClient.DownloadFile("http://courses.example/webs/" + courseid + "/images" + "/" + result, imgPath); //下载图片，本地文件图片名与原图片名相同
+                            MyWebClient.DownloadFile("http://courses.example/webs/" + courseid + "/images" + "/" + imageName, imgPath); //下载图片，本地文件图片名与原图片名相同
                         }
                     }
 
-                    s = pageHtml.IndexOf("<img src=\"", d + 1);
-                    if (s == -1)
+                    imgStart = pageHtml.IndexOf("<img src=\"", imgEnd + 1);
+                    if (imgStart == -1)
                     {
                         break;
                     }
                     //获取图片下一个标记的位置
-                    d = pageHtml.IndexOf("\" alt=\"\">", s + 1);
+                    imgEnd = pageHtml.IndexOf("\" alt=\"\">", imgStart + 1);
                 }
                 //将index文件保存到本地
                 Directory.CreateDirectory(Application.StartupPath + "/html/" + courseid);
-                Byte[] filename = Encoding.UTF8.GetBytes(pageHtml);
+                Byte[] pageBytes = Encoding.UTF8.GetBytes(pageHtml);
                 using (FileStream outStream = new FileStream(Application.StartupPath + "/html/" + courseid + "/index.html", FileMode.Create))
                 {
-                    outStream.Write(filename, 0, filename.Length);
+                    outStream.Write(pageBytes, 0, pageBytes.Length);
                     outStream.Close();
                 }
                 //判断index2文件是否存在
@@ -518,10 +518,10 @@ namespace ZalneRia
                 if (!File.Exists(path))
                 {
                     string webUrl1 = "http://courses.example/home/hname?cid=" + courseid;
-                    filename = MyWebClient.DownloadData(webUrl1); //从指定网站下载数据 
+                    pageBytes = MyWebClient.DownloadData(webUrl1); //从指定网站下载数据 
                     using (FileStream outStream1 = new FileStream(path, FileMode.Create))
                     {
-                        outStream1.Write(filename, 0, filename.Length);
+                        outStream1.Write(pageBytes, 0, pageBytes.Length);
                         outStream1.Close();
                     }
                 }
