@@ -524,44 +524,44 @@ namespace ZalneRia
         private void pictureNewBox_MouseEnter(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImgEnter");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImgEnter");
             panelTab.Focus();
         }
 
         private void pictureNewBox_MouseLeave(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImg");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImg");
             panelTab.Focus();
         }
 
         private void pictureBox_MouseEnter(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
             panelTab.Focus();
         }
 
         private void pictureBox_MouseLeave(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
             panelTab.Focus();
         }
 
         private void pictureBoxExit_MouseEnter(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
             // lblExit is a child of panelTab like the cards, so the card's Location is in the same
             // coordinates. The label spans x + 100 to x + 165, 18 px above the card, which puts it
             // over the delete button at x 150.
-            Point point = t.Location;
+            Point point = card.Location;
             int x = point.X + 100;
             int y = point.Y - 18;
             lblExit.Location = new Point(x, y);
@@ -571,48 +571,48 @@ namespace ZalneRia
         private void pictureBoxExit_MouseLeave(object sender, EventArgs e)
         {
             PictureBox p = (PictureBox)sender;
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
+            Panel card = (Panel)p.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
             lblExit.Visible = false;
         }
 
         private void lblNameNew_MouseEnter(object sender, EventArgs e)
         {
-            Label p = (Label)sender;
-            p.ForeColor = Color.FromArgb(251, 73, 0);
-            p.Font = new Font("宋体", 9, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImgEnter");
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(251, 73, 0);
+            lbl.Font = new Font("宋体", 9, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            Panel card = (Panel)lbl.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImgEnter");
             panelTab.Focus();
         }
 
         private void lblNameNew_MouseLeave(object sender, EventArgs e)
         {
-            Label p = (Label)sender;
-            p.ForeColor = Color.FromArgb(85, 85, 85);
-            p.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImg");
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(85, 85, 85);
+            lbl.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            Panel card = (Panel)lbl.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeNewImg");
             panelTab.Focus();
         }
 
         private void lblName_MouseEnter(object sender, EventArgs e)
         {
-            Label p = (Label)sender;
-            p.ForeColor = Color.FromArgb(251, 73, 0);
-            p.Font = new Font("宋体", 9, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(251, 73, 0);
+            lbl.Font = new Font("宋体", 9, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            Panel card = (Panel)lbl.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImgEnter");
             panelTab.Focus();
         }
 
         private void lblName_MouseLeave(object sender, EventArgs e)
         {
-            Label p = (Label)sender;
-            p.ForeColor = Color.FromArgb(85, 85, 85);
-            p.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            Panel t = (Panel)p.Parent;
-            t.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
+            Label lbl = (Label)sender;
+            lbl.ForeColor = Color.FromArgb(85, 85, 85);
+            lbl.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            Panel card = (Panel)lbl.Parent;
+            card.BackgroundImage = PlatformDataBLL.GetImageByName("homeImg");
             panelTab.Focus();
         }
 
