@@ -40,12 +40,12 @@ namespace ZalneRia
 		/// <summary>
 		/// Draws a 1-pixel gray border on the left, right and bottom only; the top gets width 0.
 		/// </summary>
-		private void FormFeed_Paint(object sender, PaintEventArgs e)
+		private void FormActivation_Paint(object sender, PaintEventArgs e)
 		{
 			ControlPaint.DrawBorder(e.Graphics, base.ClientRectangle, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid, Color.White, 0, ButtonBorderStyle.None, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid);
 		}
 
-		private void FormMsg_MouseDown(object sender, MouseEventArgs e)
+		private void FormActivation_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -53,7 +53,7 @@ namespace ZalneRia
 			}
 		}
 
-		private void FormMsg_MouseMove(object sender, MouseEventArgs e)
+		private void FormActivation_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -65,7 +65,7 @@ namespace ZalneRia
 			}
 		}
 
-		private void FormMsg_MouseUp(object sender, MouseEventArgs e)
+		private void FormActivation_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -283,10 +283,10 @@ namespace ZalneRia
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "激活";
 			base.Load += new System.EventHandler(this.FormActivation_Load);
-			base.Paint += new System.Windows.Forms.PaintEventHandler(this.FormFeed_Paint);
-			base.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
-			base.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
-			base.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);
+			base.Paint += new System.Windows.Forms.PaintEventHandler(this.FormActivation_Paint);
+			base.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormActivation_MouseDown);
+			base.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormActivation_MouseMove);
+			base.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormActivation_MouseUp);
 			((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbExit)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbActivation)).EndInit();

@@ -146,10 +146,10 @@ namespace ZalneRia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "课程激活";
             this.Load += new System.EventHandler(this.FormCourseActivation_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormFeed_Paint);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormCourseActivation_Paint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCourseActivation_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormCourseActivation_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormCourseActivation_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.pbExit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbActivation)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();

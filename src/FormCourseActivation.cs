@@ -122,10 +122,10 @@ namespace ZalneRia
 
         #region 事件处理
         /***************************************************
-         * 函数名称：FormFeed_Paint
+         * 函数名称：FormCourseActivation_Paint
          * 功能说明：窗体外框
         ***************************************************/
-        private void FormFeed_Paint(object sender, PaintEventArgs e)
+        private void FormCourseActivation_Paint(object sender, PaintEventArgs e)
         {
             // Arguments run left, top, right, bottom: a 1 px grey border on three sides and none
             // along the top edge.
@@ -136,7 +136,7 @@ namespace ZalneRia
         /// The form has no title bar, so it is dragged by its client area. p holds the press point
         /// in client coordinates.
         /// </summary>
-        private void FormMsg_MouseDown(object sender, MouseEventArgs e)
+        private void FormCourseActivation_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -144,7 +144,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMsg_MouseMove(object sender, MouseEventArgs e)
+        private void FormCourseActivation_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -155,7 +155,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMsg_MouseUp(object sender, MouseEventArgs e)
+        private void FormCourseActivation_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

@@ -248,10 +248,10 @@ namespace ZalneRia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "支付中心";
             this.Load += new System.EventHandler(this.FormCoursePay_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormFeed_Paint);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormCoursePay_Paint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCoursePay_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormCoursePay_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormCoursePay_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbWxpay)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbAlipay)).EndInit();

@@ -195,7 +195,7 @@ namespace ZalneRia
         }
 
 
-        private void FormFeed_Paint(object sender, PaintEventArgs e)
+        private void FormCoursePay_Paint(object sender, PaintEventArgs e)
         {
             // Sides go left, top, right, bottom. The top is width 0, so it draws no line.
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle,
@@ -212,13 +212,13 @@ namespace ZalneRia
         /// </summary>
         Point p = new Point();
 
-        private void FormMsg_MouseDown(object sender, MouseEventArgs e)
+        private void FormCoursePay_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
                 p = e.Location;
         }
 
-        private void FormMsg_MouseMove(object sender, MouseEventArgs e)
+        private void FormCoursePay_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -227,7 +227,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMsg_MouseUp(object sender, MouseEventArgs e)
+        private void FormCoursePay_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

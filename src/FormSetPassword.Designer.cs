@@ -76,7 +76,7 @@ namespace ZalneRia
             this.Text = "修改密码";
             this.Load += new System.EventHandler(this.FormSetPassword_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSetPassword_FormClosed);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormFeed_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormSetPassword_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
             this.panelSetPass.ResumeLayout(false);
             this.ResumeLayout(false);

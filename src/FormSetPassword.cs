@@ -44,13 +44,13 @@ namespace ZalneRia
 			this.pbClose.BackgroundImage = PlatformDataBLL.GetImageByName("close-off");
 		}
 
-		private void FormFeed_Paint(object sender, PaintEventArgs e)
+		private void FormSetPassword_Paint(object sender, PaintEventArgs e)
 		{
             // Border widths run left, top, right, bottom: grey 1 px on all sides but the top.
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid, Color.White, 0, ButtonBorderStyle.None, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid, Color.FromArgb(191, 191, 191), 1, ButtonBorderStyle.Solid);
 		}
 
-		private void FormMsg_MouseDown(object sender, MouseEventArgs e)
+		private void FormSetPassword_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -60,7 +60,7 @@ namespace ZalneRia
 			}
 		}
 
-		private void FormMsg_MouseMove(object sender, MouseEventArgs e)
+		private void FormSetPassword_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -69,7 +69,7 @@ namespace ZalneRia
 			}
 		}
 
-		private void FormMsg_MouseUp(object sender, MouseEventArgs e)
+		private void FormSetPassword_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{

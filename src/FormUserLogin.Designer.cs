@@ -34,9 +34,9 @@ namespace ZalneRia
             this.panelLogin.Name = "panelLogin";
             this.panelLogin.Size = new System.Drawing.Size(376, 450);
             this.panelLogin.TabIndex = 0;
-            this.panelLogin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
-            this.panelLogin.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
-            this.panelLogin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);
+            this.panelLogin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseDown);
+            this.panelLogin.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseMove);
+            this.panelLogin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseUp);
             // 
             // panelConent
             // 
@@ -74,9 +74,9 @@ namespace ZalneRia
             this.Text = "登录";
             this.Load += new System.EventHandler(this.FormUserLogin_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUserLogin_FormClosed);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormMsg_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormUserLogin_MouseUp);
             this.panelLogin.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
             this.ResumeLayout(false);

@@ -325,7 +325,7 @@ namespace ZalneRia
         /// from this point is used.
         /// </summary>
         private Point p;//声明一个Point类型变量
-        private void FormMsg_MouseDown(object sender, MouseEventArgs e)
+        private void FormUserLogin_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -337,7 +337,7 @@ namespace ZalneRia
         /// Moving the form by the cursor's change puts the press point back under the cursor, so
         /// each move applies only the motion since the last one.
         /// </summary>
-        private void FormMsg_MouseMove(object sender, MouseEventArgs e)
+        private void FormUserLogin_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -346,7 +346,7 @@ namespace ZalneRia
             }
         }
 
-        private void FormMsg_MouseUp(object sender, MouseEventArgs e)
+        private void FormUserLogin_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
